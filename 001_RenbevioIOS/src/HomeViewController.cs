@@ -1,0 +1,122 @@
+using System.Linq.Expressions;
+using System.Reactive;
+using System.Reactive.Concurrency;
+using System.Reactive.Linq;
+using FFImageLoading.Cross;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.IoC;
+using MvvmCross.Plugin.WebBrowser;
+using MvvmCross.Platforms.Ios;
+using MvvmCross.Platforms.Ios.Binding.Views;
+using MvvmCross.Platforms.Ios.Presenters;
+using MvvmCross.Platforms.Ios.Presenters.Attributes;
+using MvvmCross.Platforms.Ios.Views;
+using UIKit;
+using CoreGraphics;
+using CoreLocation;
+using MapKit;
+using Renbevio.IOS.Actions;
+using Renbevio.Presentation.Services;
+using Renbevio.Presentation.Utils;
+using Renbevio.Presentation.ViewModels;
+using Renbevio.Presentation.Framework;
+using Renbevio.IOS.Views;
+using Renbevio.IOS.Views.Custom;
+using Renbevio.Presentation.Shared.Models;
+using Renbevio.Presentation.Resources;
+using ObjCRuntime;
+using Foundation;
+using Newtonsoft.Json;
+using AVFoundation;
+using AudioToolbox;
+using WebKit;
+using Renbevio.IOS.Views.DropMenu;
+using System.Timers;
+using Firebase.Analytics;
+
+namespace Renbevio.IOS
+{
+    [Register("HomeViewController")]
+    public partial class HomeViewController : MvxViewController<HomeViewModel>, PullableViewDelegate
+    {
+
+        public override void ViewDidLoad()
+        {
+            BaseModel.ENV = BaseModel.ENV_TYPE.IOS;
+            _appDelegate.Misc.CalculateTickerWidth();
+
+            // The map constraint is recomputed on every orientation change that the settings
+            // service reports.
+            Mvx.IoCProvider.Resolve<ISettingsService>().OrientationChanged += SetupConstraints;
+
+            StartTickerTimer();
+        }
+
+        public override void DidReceiveMemoryWarning()
+        {
+            base.DidReceiveMemoryWarning();
+            // A memory warning also recomputes the map constraint.
+            SetupConstraints();
+        }
+
+        public void PullableViewDidChangeState(SlidingUpView pView, bool opened, float axisVelocity)
+        {
+        }
+
+        private void SetupConstraints()
+        {
+            // Adjust map bottom constraint so it doesn't get covered up by the UIView provider
+            if (mapConstraint != null)
+            {
+                // The map keeps the screen height minus the revealed part of the sliding view
+                // minus 27 points. For example, an 812-point screen with RevealedValue 300 gives
+                // 812 - 300 - 27 = 485.
+                mapConstraint.Constant = UIScreen.MainScreen.Bounds.Height - slidingUpView.RevealedValue - 27;
+            }          
+        }
+
+        [Outlet]
+        UIButton currentLocation { get; set; }
+
+        [Outlet]
+        NSLayoutConstraint mapConstraint { get; set; }
+
+        [Outlet]
+        MKMapView mapView { get; set; }
+
+        [Outlet]
+        UIScrollView tickerView { get; set; }
+
+        /// <summary>
+        /// Each outlet is disposed and then set to null, so a second call skips views that are
+        /// already released.
+        /// </summary>
+        void ReleaseDesignerOutlets()
+        {
+            if (currentLocation != null)
+            {
+                currentLocation.Dispose();
+                currentLocation = null;
+            }
+
+            if (mapConstraint != null)
+            {
+                mapConstraint.Dispose();
+                mapConstraint = null;
+            }
+
+            if (mapView != null)
+            {
+                mapView.Dispose();
+                mapView = null;
+            }
+
+            if (tickerView != null)
+            {
+                tickerView.Dispose();
+                tickerView = null;
+            }
+        }
+    }
+}

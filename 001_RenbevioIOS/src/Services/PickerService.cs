@@ -1,0 +1,80 @@
+using System;
+using Foundation;
+using UIKit;
+using System.Threading.Tasks;
+
+namespace Renbevio.IOS.Services
+{
+    public class PickerService : Renbevio.Common.Infrastructure.IPickerService
+    {
+        private UIDatePicker datePicker;
+
+        public PickerService()
+        {
+        }
+
+        /// <summary>
+        /// The task completes with the chosen time on Ok, or with null on Cancel.
+        /// </summary>
+        public async Task<DateTime?> ShowTimePicker()
+        {
+            var tcs = new TaskCompletionSource<DateTime?>();
+
+            Input(obj =>
+            {
+                // The picker is read from the field, so a newer picker presented before Ok is
+                // tapped would supply the value.
+                var nsDate = datePicker.Date;
+                var dDate = DateExtensions.NSDateToDateTime(nsDate);
+                tcs.TrySetResult(dDate);
+            }, obj => tcs.TrySetResult(default(DateTime?)), false);
+
+            return await tcs.Task;
+        }
+
+        private void Input(Action<UIAlertAction> OkClicked, Action<UIAlertAction> CancelClicked, bool isDatePicker)
+        {
+            var title = "Select time:";
+            if (isDatePicker)
+                title = "Select date:";
+            // allow right sizex
+            var dobAlert = UIAlertController.Create(title, "\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n", UIAlertControllerStyle.Alert);
+
+            datePicker = new UIDatePicker
+            {
+                Mode = isDatePicker ? UIDatePickerMode.Date : UIDatePickerMode.Time
+            };
+            
+            datePicker.TimeZone = NSTimeZone.SystemTimeZone;
+            
+            if (isDatePicker)
+                datePicker.MaximumDate = NSDate.Now;
+
+            // Starts the picker at the current moment.
+            datePicker.SetDate(NSDate.FromTimeIntervalSinceNow(0), true);
+            dobAlert.Add(datePicker);
+
+            dobAlert.AddAction(UIAlertAction.Create("Ok", UIAlertActionStyle.Default, OkClicked));
+
+            dobAlert.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Cancel, CancelClicked));
+
+            // The picker is presented on the root controller, not the topmost one, and without
+            // animation.
+            UIApplication.SharedApplication.KeyWindow.RootViewController.PresentViewController(dobAlert, false, null);
+        }
+    }
+
+    public static class DateExtensions
+    {
+        /// <summary>
+        /// NSDate counts seconds from 1 Jan 2001, so 86400 seconds gives 2 Jan 2001. The kind is
+        /// Unspecified and the seconds are treated as UTC.
+        /// </summary>
+        static DateTime _nsRef = new DateTime(2001, 1, 1);
+
+        public static DateTime NSDateToDateTime(NSDate date)
+        {
+            return _nsRef.AddSeconds(date.SecondsSinceReferenceDate);
+        }
+    }
+}

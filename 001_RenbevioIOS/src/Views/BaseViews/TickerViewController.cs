@@ -1,0 +1,43 @@
+using Renbevio.Business.Common.TechnicalServices;
+using Renbevio.Business.Hacon;
+using Renbevio.Business.Hacon.Models;
+using Renbevio.IOS.Services;
+using Renbevio.Presentation.Services.Localization;
+using Renbevio.Presentation.ViewModels;
+using CoreGraphics;
+using Foundation;
+using UIKit;
+using MvvmCross.Platforms.Ios.Binding.Views;
+
+namespace Renbevio.IOS.Views.BaseViews
+{
+    public class TickerViewController<TViewModel> : BaseViewController<TViewModel> where TViewModel : PageTickerViewModel
+    {
+        private int _tickerIndex=0;
+        public int TickerIndex { set { _tickerIndex = value; } }
+
+        private UICollectionView lc;
+
+        public TickerViewController(string nibName, NSBundle bundle) : base(nibName, bundle)
+        {
+        }
+
+        public override void ViewDidAppear(bool animated)
+        {
+            // Zero, the default, means no scroll; any positive value scrolls.
+            if (_tickerIndex > 0)
+            {
+                // The index is incremented before use, so TickerIndex 3 scrolls to item 4; an
+                // index past the item count makes ScrollToItem fail.
+                _tickerIndex++;
+                var index = NSIndexPath.Create(_tickerIndex, 0);
+                // lc must have been set through LstTickers before the view appears, or this
+                // throws.
+                lc.ScrollToItem(index,UICollectionViewScrollPosition.Left,true);
+            }
+            base.ViewDidAppear(animated);
+        }
+
+        public virtual UICollectionView LstTickers { set { lc = value; } }
+    }
+}

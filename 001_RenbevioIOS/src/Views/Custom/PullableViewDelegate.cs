@@ -1,0 +1,33 @@
+using SystemConfiguration;
+using System.Net.Sockets;
+using ObjCRuntime;
+using CoreGraphics;
+using AVFoundation;
+
+using Foundation;
+using UIKit;
+using Renbevio.Presentation.Utils;
+using Renbevio.Presentation.Services;
+using Renbevio.Presentation.Framework;
+using Renbevio.Presentation.Shared.Models;
+using Renbevio.Presentation.ViewModels;
+using Renbevio.Presentation.Resources;
+using System.Timers;
+using PDRating;
+using AudioToolbox;
+using Firebase.Analytics;
+using TripPlanner;
+using Renbevio.Common;
+using System.Reactive.Concurrency;
+
+namespace Renbevio.IOS.Views.Custom
+{
+    /// <summary>
+    /// Implemented by HomeViewController. It receives the new open state and a velocity each time
+    /// the sliding view changes state.
+    /// </summary>
+    public interface PullableViewDelegate
+    {
+        void PullableViewDidChangeState(SlidingUpView pView, bool opened, float axisVelocity);
+    }
+}

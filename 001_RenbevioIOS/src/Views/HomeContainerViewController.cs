@@ -1,0 +1,246 @@
+using System;
+using CoreLocation;
+using Foundation;
+using UIKit;
+using MvvmCross;
+using MvvmCross.Logging;
+using MvvmCross.Platforms.Ios.Views;
+using ObjCRuntime;
+using Renbevio.Common;
+using Renbevio.Presentation.ViewModels;
+using Renbevio.Presentation.Shared.Models;
+using Renbevio.Presentation.Services;
+using Renbevio.IOS.Actions;
+using Renbevio.IOS.Utils;
+
+using System.Timers;
+using MvvmCross.Plugin.WebBrowser;
+using System.Reactive;
+using System.Reactive.Concurrency;
+using System.Reactive.Linq;
+using System.Reactive.Threading.Tasks;
+using Renbevio.Presentation.Framework;
+using TripPlanner.TMAP;
+using TripPlanner;
+using WebKit;
+using Renbevio.IOS.Views.DropMenu;
+
+namespace Renbevio.IOS.Views
+{
+    [Register("HomeContainerViewController")]
+    public class HomeContainerViewController : MvxViewController<Renbevio.IOS.ViewModels.HomeContainerViewModel>, IUITextFieldDelegate
+    {
+        public override void ViewDidLoad()
+        {
+
+        }
+
+        /// <summary>
+        /// Title colours are reapplied whenever the trait collection changes, for example when the
+        /// interface switches between light and dark appearance.
+        /// </summary>
+        public override void TraitCollectionDidChange(UITraitCollection previousTraitCollection)
+        {
+            SetControlFontColor();
+        }
+
+        public void SetControlFontColor()
+        {
+            // Outlets are null before the view loads and after release, so colours are set only
+            // when all five buttons exist. btnHomeFilter is left unchanged.
+            if (btnHomeSearch != null && btnHomePlan != null && btnHomeRoute != null && btnHomeSchedule != null && btnHomeChat != null)
+            {
+                // The util service is resolved again for each button. Only the Normal state
+                // receives the colour.
+                btnHomeSearch.SetTitleColor(Mvx.IoCProvider.Resolve<IUtilService>().GetNormalColor(), UIControlState.Normal);
+                btnHomePlan.SetTitleColor(Mvx.IoCProvider.Resolve<IUtilService>().GetNormalColor(), UIControlState.Normal);
+                btnHomeRoute.SetTitleColor(Mvx.IoCProvider.Resolve<IUtilService>().GetNormalColor(), UIControlState.Normal);
+                btnHomeSchedule.SetTitleColor(Mvx.IoCProvider.Resolve<IUtilService>().GetNormalColor(), UIControlState.Normal);
+                btnHomeChat.SetTitleColor(Mvx.IoCProvider.Resolve<IUtilService>().GetNormalColor(), UIControlState.Normal);
+            }
+        }
+
+        private void agencyClicked(UIAlertAction obj)
+        {
+            // Every alert action handler makes the same call, LoadHasContainerView(true),
+            // whichever action was tapped.
+            ViewModel.LoadHasContainerView(true);
+
+        }
+
+        private void CancelClicked(UIAlertAction obj)
+        {
+            ViewModel.LoadHasContainerView(true);
+        }
+
+        private void infoClicked(UIAlertAction obj)
+        {
+            ViewModel.LoadHasContainerView(true);
+
+        }
+
+        private void favoriteClicked(UIAlertAction obj)
+        {
+            ViewModel.LoadHasContainerView(true);
+
+        }
+
+        private void feedbackClicked(UIAlertAction obj)
+        {
+            ViewModel.LoadHasContainerView(true);
+
+        }
+
+        void tripplanClicked(UIAlertAction obj)
+        {
+            ViewModel.LoadHasContainerView(true);
+
+        }
+
+        private void SetupButtonStatus()
+        {
+
+        }
+
+        private void refreshGameWebPage()
+        {
+
+        }
+
+        public override void DidReceiveMemoryWarning()
+        {
+            base.DidReceiveMemoryWarning();
+        }
+
+        /// <summary>
+        /// Shows the container view.
+        /// </summary>
+        /// <param name="vc">Vc.</param>
+        private void ShowContainerView(UIViewController vc)
+        {
+            try
+            {
+                // Only the first entry returned by SearchTextField is removed before the new child
+                // is added. Any further entries stay in place.
+                var myTabBar = viewContainer.SearchTextField();
+
+                if (myTabBar.Count > 0)
+                {
+                    RemoveChildViewController(myTabBar[0]);
+                }
+
+                // Child containment order: add the child controller, size and insert its view,
+                // then call DidMoveToParentViewController last.
+                AddChildViewController(vc);
+                vc.View.Frame = viewContainer.Frame;
+                viewContainer.Add(vc.View);
+                vc.DidMoveToParentViewController(this);
+            }
+            catch (Exception ex)
+            {
+                // Failures are logged and swallowed. An earlier child may already have been
+                // removed when the new one fails to attach.
+                MvxRemoteBusIoCConfiguration.Resolve<IMvxLog>().Log(MvxLogLevel.Error, () => ex.Message, ex);
+            }
+        }
+
+        /// <summary>
+        /// Hides the container view.
+        /// </summary>
+        /// <param name="vc">Vc.</param>
+        private void HideContainerView(UIViewController vc)
+        {
+            try
+            {
+                // The view leaves the hierarchy before the controller leaves its parent.
+                vc.View.RemoveFromSuperview();
+                vc.RemoveFromParentViewController();
+
+            }
+            catch (Exception ex)
+            {
+                // Errors are logged, not rethrown, so callers never see a failure.
+                MvxRemoteBusIoCConfiguration.Resolve<IMvxLog>().Log(MvxLogLevel.Error, () => ex.Message, ex);
+            }
+        }
+
+        [Outlet]
+        UIButton btnHomeChat { get; set; }
+
+        [Outlet]
+        UIButton btnHomeFilter { get; set; }
+
+        [Outlet]
+        UIButton btnHomePlan { get; set; }
+
+        [Outlet]
+        UIButton btnHomeRoute { get; set; }
+
+        [Outlet]
+        UIButton btnHomeSchedule { get; set; }
+
+        [Outlet]
+        UIButton btnHomeSearch { get; set; }
+
+        [Outlet]
+        UITextField txtSearch { get; set; }
+
+        [Outlet]
+        UIView viewContainer { get; set; }
+
+        /// <summary>
+        /// Each outlet is disposed and then set to null, so repeated calls skip views that are
+        /// already released.
+        /// </summary>
+        void ReleaseDesignerOutlets()
+        {
+            if (btnHomeChat != null)
+            {
+                btnHomeChat.Dispose();
+                btnHomeChat = null;
+            }
+
+            if (btnHomeFilter != null)
+            {
+                btnHomeFilter.Dispose();
+                btnHomeFilter = null;
+            }
+
+            if (btnHomePlan != null)
+            {
+                btnHomePlan.Dispose();
+                btnHomePlan = null;
+            }
+
+            if (btnHomeRoute != null)
+            {
+                btnHomeRoute.Dispose();
+                btnHomeRoute = null;
+            }
+
+            if (btnHomeSchedule != null)
+            {
+                btnHomeSchedule.Dispose();
+                btnHomeSchedule = null;
+            }
+
+            if (btnHomeSearch != null)
+            {
+                btnHomeSearch.Dispose();
+                btnHomeSearch = null;
+            }
+
+            if (txtSearch != null)
+            {
+                txtSearch.Dispose();
+                txtSearch = null;
+            }
+
+            if (viewContainer != null)
+            {
+                viewContainer.Dispose();
+                viewContainer = null;
+            }
+        }
+    }
+}

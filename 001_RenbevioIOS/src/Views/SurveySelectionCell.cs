@@ -1,0 +1,100 @@
+using Foundation;
+using UIKit;
+using System.Windows.Input;
+using Renbevio.Presentation.ViewModels;
+using MvvmCross.Plugin.Color.Platforms.Ios;
+using MvvmCross.WeakSubscription;
+using Renbevio.Business.Enums;
+using Renbevio.Presentation.Models;
+using UltimatePDRatingIos;
+using MvvmCross.Platforms.Ios.Binding.Views;
+using CoreGraphics;
+using MvvmCross.Binding.BindingContext;
+using MvvmCross;
+using Renbevio.Common.Helpers;
+using Renbevio.IOS.Controls.BasicControls;
+
+namespace Renbevio.IOS.Views
+{
+    [Register ("SurveySelectionCell")]
+    public partial class SurveySelectionCell : MvxTableViewCell
+    {
+        /// <summary>
+        /// Loads the nib once, before the first cell of this type is made.
+        /// </summary>
+        static SurveySelectionCell()
+        {
+            NSBundle.MainBundle.LoadNib("SurveySelectionCell", null, null);
+        }
+
+        public override void AwakeFromNib()
+        {
+            base.AwakeFromNib();
+
+            this.ContentView.BackgroundColor = UIColor.White;
+
+            // Setup layout constraints
+            this.SetupLayoutConstraints(this.TableView);
+            
+            // Hide the line separator
+            this.SeparatorInset = new UIEdgeInsets(0, this.Frame.Size.Width, 0, 0);
+
+            // Only the question title is bound here. The selectable answers live in rows handled
+            // by SurveySelectionTableSource.
+            this.DelayBind(() => {
+                var set = this.CreateBindingSet<SurveySelectionCell, SurveyQuestionItemModel>();
+                set.Bind(lblTitle).To(vm => vm.QuestionName);
+                set.Apply();
+            });
+        }
+
+        /// <summary>
+        /// The tableView argument is not read. The line is placed at the bottom of the frame as it
+        /// is during AwakeFromNib, and is 0.2 points tall.
+        /// </summary>
+        private void SetupLayoutConstraints(UITableView tableView)
+        {
+            // Custom for cell bottom border line.
+            var viewLineLeft = new UIView();
+            viewLineLeft.BackgroundColor = UIColor.LightGray;
+            viewLineLeft.Frame = new CGRect(0, Frame.Size.Height, Frame.Size.Width, 0.2f);
+            this.ContentView.Add(viewLineLeft);
+        }
+
+        #region -- UIComponent --
+
+        [Outlet]
+        UIKit.UILabel lblTitle { get; set; }
+
+        #endregion
+
+        #region IMPLEMENT RELEASE CACHE MEMORY
+        void ReleaseDesignerOutlets()
+        {
+            ControlHelper.ReleaseControl(this.lblTitle);
+            this.lblTitle = null;
+            
+        }
+
+        #endregion
+    }
+
+    public partial class SurveySelectionTableSource : MvxTableViewSource
+    {
+        /// <summary>
+        /// The command gets the tapped row's item view model. If it is null, taps do nothing.
+        /// </summary>
+        public ICommand SelectItem { get; set; }
+
+        /// <summary>
+        /// Overrides the default selection so that a tap only runs SelectItem, passing the view
+        /// model of the visible cell at that index.
+        /// </summary>
+        public override void RowSelected(UITableView tableView, NSIndexPath indexPath)
+        {
+            // CellAt returns null for a row that is not on screen, so this call depends on the row
+            // being visible when it is tapped.
+            SelectItem?.Execute(tableView.CellAt(indexPath).GetItemViewModel());
+        }
+    }
+}

@@ -1,0 +1,121 @@
+using System;
+
+using UIKit;
+using Foundation;
+using MapKit;
+using CoreGraphics;
+
+using Renbevio.Business.Dto;
+
+using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Ios.Views;
+
+using PDRating;
+
+using TripPlanner;
+using TripPlanner.PublicInterface;
+
+using Renbevio.Presentation.ViewModels;
+using Renbevio.Common;
+using Renbevio.IOS.Views.Custom;
+
+namespace Renbevio.IOS.Views
+{
+    public partial class TripDetailViewController : MvvmCross.Platforms.Ios.Views.MvxViewController<TripDetailViewModel>, PullableViewDelegate
+    {
+        public override void ViewDidLoad()
+        {
+            base.ViewDidLoad();
+
+            var listSource = new ItineraryTableSource(tableViewList);
+
+            tableViewList.Source = listSource;
+            tableViewList.ReloadData();
+            tableViewList.Hidden = false;
+
+            // This controller receives the sliding panel's open and close changes through
+            // PullableViewDidChangeState.
+            SlidingUpView.SetViewDelegate(this);
+
+            btnClose.Hidden = true;
+
+            btnClose.TintColor = UIColor.White;
+            btnClose.TouchUpInside += OnCloseTouchUpInside;
+
+            var set = this.CreateBindingSet<TripDetailViewController, TripDetailViewModel>();
+            set.Bind(this.lblTitle).To(vm => vm.Title);
+            set.Apply();
+        }
+
+        public override void DidReceiveMemoryWarning()
+        {
+            base.DidReceiveMemoryWarning();
+        }
+
+        void TickerUpdate(NSTimer obj)
+        {
+        }
+
+        public void PullableViewDidChangeState(SlidingUpView pView, Boolean opened, float axisVelocity)
+        {
+            // The map and button changes are marshalled to the main thread. The ticker code after
+            // this block runs on the calling thread.
+            InvokeOnMainThread(() =>
+            {
+                var contentInset = mapview.LayoutMargins;
+                if (pView.IsOpened)
+                {
+                    btnClose.Hidden = false;
+                    // Opening subtracts OpenedMargin and closing adds it back. The two branches
+                    // must stay symmetric, or the margin drifts with each toggle.
+                    mapview.LayoutMargins = new UIEdgeInsets(contentInset.Top, contentInset.Left, contentInset.Bottom - pView.OpenedMargin, contentInset.Right);
+                    foreach (var anno in mapview.Annotations)
+                    {
+                        // Only annotations whose exact type is MapMarker match. The map centres on
+                        // the first match and returns, skipping ShowAnnotations.
+                        if (anno.GetType() == typeof(MapMarker))
+                        {
+                            mapview.SetCenterCoordinate(anno.Coordinate, true);
+                            return;
+                        }
+                    }
+
+                    mapview.ShowAnnotations(mapview.Annotations, true);
+                }
+                else
+                {
+                    btnClose.Hidden = true;
+                    mapview.LayoutMargins = new UIEdgeInsets(contentInset.Top, contentInset.Left, contentInset.Bottom + pView.OpenedMargin, contentInset.Right);
+                    lblTitle.Hidden = false;
+                    lblTitle.TextColor = UIColor.White;
+
+                    lblTitle.SetNeedsDisplay();
+                }
+            });
+
+            if (opened)
+            {
+                // The ticker scroll view is reset to the origin with a content height of 85.
+                tickerView.ContentOffset = new CGPoint(0, 0);
+                tickerView.ContentSize = new CGSize(0, 85);
+                CGRect frame = new CGRect(0, 0, 0, 0);
+                tickerView.Frame = frame;
+                foreach (var item in tickerView.Subviews)
+                {
+                    frame.Width += item.Frame.Width + 5;
+                }
+
+
+                View.SetNeedsDisplay();
+                View.SetNeedsLayout();
+    
+            }
+        }
+
+        // The action method when the close / more-detail button gets clicked.
+        private void OnCloseTouchUpInside(object sender, EventArgs e)
+        {
+            ModalPresentationStyle = UIModalPresentationStyle.FullScreen;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+namespace Renbevio.Common.Google
+{
+    /// <summary>
+    /// Geocoding response: matched addresses and the service status.
+    /// </summary>
+    public class GeocodingResult
+    {
+        /// <summary>
+        /// Can hold several matches for one query, or none.
+        /// </summary>
+        private List<GeocodedAddress> results;
+
+        private ResultStatus status;
+
+        public List<GeocodedAddress> Results
+        {
+            set
+            {
+                this.results = value;
+            }
+        }
+
+        public ResultStatus Status
+        {
+            set
+            {
+                this.status = value;
+            }
+        }
+    }
+}

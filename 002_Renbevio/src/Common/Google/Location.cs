@@ -1,0 +1,30 @@
+using Newtonsoft.Json;
+
+namespace Renbevio.Common.Google
+{
+    /// <summary>
+    /// A latitude/longitude pair in degrees, stored as doubles.
+    /// </summary>
+    public class Location
+    {
+        private double lat;
+
+        private double lng;
+
+        public double Lat
+        {
+            set
+            {
+                this.lat = value;
+            }
+        }
+
+        public double Lng
+        {
+            set
+            {
+                this.lng = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,30 @@
+using Newtonsoft.Json;
+
+namespace Renbevio.Common.Google
+{
+    /// <summary>
+    /// Place details add an id and name to the geocoded address fields.
+    /// </summary>
+    public class PlaceDetails : GeocodedAddress
+    {
+        private string placeId;
+
+        private string name;
+
+        public string PlaceId
+        {
+            set
+            {
+                this.placeId = value;
+            }
+        }
+
+        public string Name
+        {
+            set
+            {
+                this.name = value;
+            }
+        }
+    }
+}

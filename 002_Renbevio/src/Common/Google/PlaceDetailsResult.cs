@@ -1,0 +1,30 @@
+using Newtonsoft.Json;
+
+namespace Renbevio.Common.Google
+{
+    /// <summary>
+    /// Place details response: one place and the service status.
+    /// </summary>
+    public class PlaceDetailsResult
+    {
+        private PlaceDetails result;
+
+        private ResultStatus status;
+
+        public PlaceDetails Result
+        {
+            set
+            {
+                this.result = value;
+            }
+        }
+
+        public ResultStatus Status
+        {
+            set
+            {
+                this.status = value;
+            }
+        }
+    }
+}

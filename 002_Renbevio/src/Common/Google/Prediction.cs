@@ -1,0 +1,45 @@
+using Newtonsoft.Json;
+using System.Collections.Generic;
+
+namespace Renbevio.Common.Google
+{
+    /// <summary>
+    /// Autocomplete suggestion; it implements IPlaceId so its place id can be passed on.
+    /// </summary>
+    public class Prediction : IPlaceId
+    {
+        private string description;
+
+        /// <summary>
+        /// Identifies the place for a follow-up details request.
+        /// </summary>
+        private string placeId;
+
+        private List<PlaceType> types;
+
+        public string Description
+        {
+            set
+            {
+                this.description = value;
+            }
+        }
+
+        public string PlaceId
+        {
+            set
+            {
+                this.placeId = value;
+            }
+        }
+
+        public List<PlaceType> Types
+        {
+            set
+            {
+                this.types = value;
+            }
+        }
+
+    }
+}

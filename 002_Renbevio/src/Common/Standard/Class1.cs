@@ -1,0 +1,9 @@
+namespace Renbevio.Common.Standard
+{
+    /// <summary>
+    /// Empty type with no members.
+    /// </summary>
+    public class Class1
+    {
+    }
+}

@@ -1,0 +1,107 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Windows.Input;
+using Renbevio.Client.Transport;
+using MvvmCross.Commands;
+using MvvmCross.ViewModels;
+
+namespace Renbevio.Presentation.ViewModels
+{
+    /// <summary>
+    /// Departures at one stop, with one StopHoursModel row per dictionary key returned by
+    /// Collect_Hours_By_Day.
+    /// </summary>
+    public class StopScheduleViewModel : MvxViewModel
+    {
+        private ObservableCollection<StopHoursModel> _lstStopHours;
+        private Dictionary<DateTime, List<DateTime>> _scheduleList;
+        private string _number;
+        private string _name;
+        private Route_Stop _stop;
+        private ICommand _showAllStops;
+
+        public ObservableCollection<StopHoursModel> LstStopHours{set => _lstStopHours = value;}
+        public Dictionary<DateTime, List<DateTime>> ScheduleList{set => _scheduleList = value;}
+
+        public StopScheduleViewModel(Route_Pattern_Details.Route_Pattern_Stop stop)
+        {
+            Number = stop.number;
+            Name = stop.name;
+
+            Stop = new Route_Stop(stop.number, stop.id, stop.name, stop.direction, stop.pullout);
+            // Rebuilds the rows from the current _scheduleList into a new collection, replacing
+            // the reference rather than editing the old collection.
+            ShowAllStops = new MvxCommand(() =>
+            {
+                LstStopHours = new ObservableCollection<StopHoursModel>();
+                _lstStopHours.Clear();
+                foreach (var i in _scheduleList)
+                {
+                    _lstStopHours.Add(new StopHoursModel(i));
+                }
+            });
+            
+            // This must run before the loop below, because _scheduleList is null until then. Rows
+            // follow the dictionary's enumeration order.
+            ScheduleList = stop.Collect_Hours_By_Day();
+            LstStopHours = new ObservableCollection<StopHoursModel>();
+            foreach (var i in _scheduleList)
+            {
+                _lstStopHours.Add(new StopHoursModel(i));
+            }
+        }
+
+        public string Number
+        {
+            set => _number = value;
+        }
+
+        public string Name
+        {
+            set => _name = value;
+        }
+
+        public Route_Stop Stop
+        {
+            set => _stop = value;
+        }
+
+        public ICommand ShowAllStops
+        {
+            set => _showAllStops = value;
+        }
+
+        public class StopHoursModel: MvxViewModel
+        {
+            private string _hour;
+            private List<string> _hours;
+            private string _tt;
+                
+            public StopHoursModel(KeyValuePair<DateTime, List<DateTime>> y)
+            {
+                // Only TimeOfDay is compared, so the date part of the key is ignored. Example: at
+                // 14:30 in a 24-hour culture, a 09:00 key reads "Earlier (09:00)" and a 15:00 key
+                // reads "15:00".
+                Hour = DateTime.Now.TimeOfDay > y.Key.TimeOfDay ? $"Earlier ({y.Key.ToShortTimeString()})": y.Key.ToShortTimeString();
+                // Every departure is formatted with the current culture's short time pattern.
+                Hours = y.Value.ConvertAll(new Converter<DateTime, string>(t => t.ToShortTimeString()));
+            }
+
+            public string Hour
+            {
+                set => _hour = value;
+            }
+
+            public List<string> Hours
+            {
+                set => _hours = value;
+            }
+
+            public string tt
+            {
+                set => _tt = value;
+            }
+        }
+    }
+}

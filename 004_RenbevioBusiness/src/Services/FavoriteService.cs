@@ -1,0 +1,111 @@
+using Renbevio.Business.Custom;
+using Renbevio.Common;
+using Renbevio.Sqlite;
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace Renbevio.Business.Services
+{
+    public class FavoriteService : IFavoriteService
+    {
+        private ISQLiteAsyncConnection _cnx;
+
+        public FavoriteService()
+        {
+        }
+
+        string _filter;
+        /// <summary>
+        /// Stores the filter that ToggleFavorite later uses as the route identifier, then notifies
+        /// subscribers with the given origin.
+        /// </summary>
+        public void SetFilter(string filter, FilterOrigin origin = FilterOrigin.Ignore)
+        {
+            _filter = filter;
+            _filterChanged?.Invoke(this,new FilterEventArgs(filter,origin));
+        }
+
+        event EventHandler<FilterEventArgs> _filterChanged;
+        public event EventHandler<FilterEventArgs> FilterChanged
+        {
+            add => _filterChanged += value;
+            remove => _filterChanged -= value;
+        }
+
+        /// <summary>
+        /// The parameter is not read. If a route favourite with the current filter exists it is
+        /// deleted, otherwise it is inserted, so two calls in a row leave the table as it was.
+        /// Being async void, a database failure is not returned to the caller.
+        /// </summary>
+        public async void ToggleFavorite(bool refreshSchedule)
+        {
+            Favorites fav = await this.GetFavoriteByFilter(_filter,FavoritesType.Route);
+
+            if (fav == null)
+            {
+                // The favourite is stored with the filter as Identifier, so a null or stale filter
+                // is saved as it stands.
+                fav = new Favorites { Identifier = _filter, type = FavoritesType.Route };
+                await this.SaveFavorite(fav);
+            }
+            else
+                await this.DeleteFav(fav);
+
+            // Raised only after the insert or delete has finished, so listeners that read the
+            // table see the new state.
+            _favoriteToggled?.Invoke(this, EventArgs.Empty);
+        }
+
+        EventHandler _favoriteToggled;
+        public event EventHandler FavoriteToggled
+        {
+            add => _favoriteToggled += value;
+            remove => _favoriteToggled -= value;
+        }
+
+        #region busquedas en sqlite
+
+        async Task<List<Favorites>> GetFavorites(FavoritesType type)
+        {
+            var result = await _cnx.Table<Favorites>().Where(f => f.type == type).ToListAsync();
+
+            return result;
+        }
+
+        /// <summary>
+        /// Matches on Identifier alone, so it can return a favourite of any type that shares the
+        /// identifier.
+        /// </summary>
+        private async Task<Favorites> GetFavoriteByFilter(string identifier)
+        {
+            var result = await _cnx.Table<Favorites>()
+                         .Where(p => p.Identifier == identifier)
+                         .FirstOrDefaultAsync();
+            return result;
+        }
+
+        /// <summary>
+        /// Retorna un favorito por el identificador y el tipo
+        /// </summary>
+        async Task<Favorites> GetFavoriteByFilter(string identifier, FavoritesType type)
+        {
+            var result = await _cnx.Table<Favorites>()
+                        .Where(p => p.Identifier == identifier && p.type == type)
+                        .FirstOrDefaultAsync();
+            return result;
+        }
+
+        async Task<int> DeleteFav(Favorites fav)
+        {
+            return await _cnx.DeleteAsync(fav);
+        }
+
+        async Task<bool> SaveFavorite(Favorites fav)
+        {
+            // True when the insert reports at least one affected row.
+            return await _cnx.InsertAsync(fav) > 0;
+        }
+        #endregion
+    }
+}

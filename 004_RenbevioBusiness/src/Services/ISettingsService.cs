@@ -1,0 +1,21 @@
+using MvvmCross.Plugin.File;
+using System.Threading.Tasks;
+
+namespace Renbevio.Business.Services
+{
+    /// <summary>
+    /// Contract for app settings and the trip planner URL.
+    /// </summary>
+    public interface ISettingsService
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        Task<SettingsModel> GetSettings();
+
+        /// <summary>
+        /// Synchronous, unlike GetSettings.
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        string GetTripPlanUrl();
+
+    }
+}

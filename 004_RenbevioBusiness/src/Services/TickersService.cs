@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using MvvmCross.Base;
+using Renbevio.Business.BP;
+using Renbevio.Client.User;
+using Renbevio.Common;
+
+namespace Renbevio.Business.Services
+{
+	public class TickersService : MvxMainThreadDispatchingObject, ITickerService
+	{
+        /// <summary>
+        /// A public field rather than a property, so callers can replace the list without raising
+        /// TickersCollectionChanged.
+        /// </summary>
+        public List<Msg_Ticker> Tickers;
+        public event EventHandler<BoolEventArgs> TickersCollectionChanged;
+		public TickersService()
+		{
+		}
+	}
+}

@@ -1,0 +1,19 @@
+using Newtonsoft.Json;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+
+namespace Renbevio.Client
+{
+    /// <summary>
+    /// Shared base for the service clients; each subclass sets _serverOk before calling its proxy.
+    /// </summary>
+    public abstract class BaseClient
+    {
+        protected bool _serverOk;
+
+        protected const string TARGET_SERVER = "kotol";
+        protected const string TARGET_IP = "transit-service.example:8080";
+
+        public string TargetServer { get; }
+    }
+}
