@@ -14,67 +14,67 @@ namespace TripPlanner {
         /// Times here are plain ints with no Specified flag, so an absent value reads as zero.
         /// </summary>
         [JsonProperty("durationField")]
-        public int duration { set; private get; }
+        public int duration { get; set; }
 
         [JsonProperty("startTimeField")]
-        public System.DateTime startTime { set; private get; }
+        public System.DateTime startTime { get; set; }
 
         [JsonProperty("startTimeFieldSpecified")]
-        public bool startTimeSpecified { set; private get; }
+        public bool startTimeSpecified { get; set; }
 
         [JsonProperty("endTimeField")]
-        public System.DateTime endTime { set; private get; }
+        public System.DateTime endTime { get; set; }
 
         [JsonProperty("endTimeFieldSpecified")]
-        public bool endTimeSpecified { set; private get; }
+        public bool endTimeSpecified { get; set; }
 
         [JsonProperty("walkTimeField")]
-        public int walkTime { set; private get; }
+        public int walkTime { get; set; }
 
         [JsonProperty("transitTimeField")]
-        public int transitTime { set; private get; }
+        public int transitTime { get; set; }
 
         [JsonProperty("waitingTimeField")]
-        public int waitingTime { set; private get; }
+        public int waitingTime { get; set; }
 
         [JsonProperty("walkDistanceField")]
-        public double walkDistance { set; private get; }
+        public double walkDistance { get; set; }
 
         [JsonProperty("walkDistanceFieldSpecified")]
-        public bool walkDistanceSpecified { set; private get; }
+        public bool walkDistanceSpecified { get; set; }
 
         [JsonProperty("elevationLostField")]
-        public double elevationLost { set; private get; }
+        public double elevationLost { get; set; }
 
         [JsonProperty("elevationLostFieldSpecified")]
-        public bool elevationLostSpecified { set; private get; }
+        public bool elevationLostSpecified { get; set; }
 
         [JsonProperty("elevationGainedField")]
-        public double elevationGained { set; private get; }
+        public double elevationGained { get; set; }
 
         [JsonProperty("elevationGainedFieldSpecified")]
-        public bool elevationGainedSpecified { set; private get; }
+        public bool elevationGainedSpecified { get; set; }
 
         [JsonProperty("transfersField")]
-        public int transfers { set; private get; }
+        public int transfers { get; set; }
 
         [JsonProperty("transfersFieldSpecified")]
-        public bool transfersSpecified { set; private get; }
+        public bool transfersSpecified { get; set; }
 
         [JsonProperty("fareField")]
-        public Fare fare { set; private get; }
+        public Fare fare { get; set; }
 
         /// <summary>
         /// Null when the key is missing; an empty JSON array gives an empty list.
         /// </summary>
         [JsonProperty("legsField")]
-        public System.Collections.Generic.IList<Legs> legs { set; private get; }
+        public System.Collections.Generic.IList<Legs> legs { get; set; }
 
         /// <summary>
         /// Has no Specified flag, so an absent value and false look the same.
         /// </summary>
         [JsonProperty("tooSlopedField")]
-        public bool tooSloped { set; private get; }
+        public bool tooSloped { get; set; }
     }
 
 }

@@ -10,21 +10,21 @@ namespace TripPlanner {
     public class Plan {
 
         [JsonProperty("dateField")]
-        public System.DateTime date { set; private get; }
+        public System.DateTime date { get; set; }
 
         [JsonProperty("dateFieldSpecified")]
-        public bool dateSpecified { set; private get; }
+        public bool dateSpecified { get; set; }
 
         [JsonProperty("fromField")]
-        public From from { set; private get; }
+        public From from { get; set; }
 
         [JsonProperty("toField")]
-        public To to { set; private get; }
+        public To to { get; set; }
 
         /// <summary>
         /// Null when the key is missing, which is distinct from an empty list of trips.
         /// </summary>
         [JsonProperty("itinerariesField")]
-        public System.Collections.Generic.IList<Itineraries> itineraries { set; private get; }
+        public System.Collections.Generic.IList<Itineraries> itineraries { get; set; }
     }
 }

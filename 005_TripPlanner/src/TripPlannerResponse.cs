@@ -8,13 +8,13 @@ namespace TripPlanner {
     public class TripPlannerResponse {
 
         [JsonProperty("requestParametersField")]
-        public System.Collections.Generic.IList<RequestParameters> requestParameters { set; private get; }
+        public System.Collections.Generic.IList<RequestParameters> requestParameters { get; set; }
 
         [JsonProperty("planField")]
-        public Plan plan { set; private get; }
+        public Plan plan { get; set; }
 
         [JsonProperty("errorField")]
-        public Error error { set; private get; }
+        public Error error { get; set; }
     }
 
     /// <summary>
@@ -22,15 +22,15 @@ namespace TripPlanner {
     /// </summary>
     public class Error {
         [JsonProperty("idField")]
-        public int id { set; private get; }
+        public int id { get; set; }
 
         /// <summary>
         /// Null when absent; an empty list means the key was present with no entries.
         /// </summary>
         [JsonProperty("missingField")]
-        public System.Collections.Generic.IList<string> missing { set; private get; }
+        public System.Collections.Generic.IList<string> missing { get; set; }
 
         [JsonProperty("noPathField")]
-        public bool noPath { set; private get; }
+        public bool noPath { get; set; }
     }
 }

@@ -64,6 +64,22 @@ namespace Renbevio.Client
             var url = ProviderConfiguration.GetFullURL("Renbevio.Client.Standard.Configuration.AgencyList.json", TARGET_SERVER);
             _proxy = ServiceHelper.GetUserService(basicBinding, new EndpointAddress(url));
         }
+
+        /// <summary>
+        /// Whether the server answers; the calls that need it go on only then.
+        /// </summary>
+        Task<bool> TestSecurityIDAsync()
+        {
+            return _proxy.ServerOkAsync();
+        }
+
+        /// <summary>
+        /// Whether securityId can be sent: it is set and the server answers.
+        /// </summary>
+        async Task<bool> TestSecurityIDAsync(byte[] securityId)
+        {
+            return securityId != null && securityId.Length > 0 && await TestSecurityIDAsync();
+        }
         #endregion
 
         #region Public events
@@ -242,7 +258,7 @@ namespace Renbevio.Client
             InitializeServiceClient();
 
             var secIsOk = false;
-            // The proxy is cleaned after the check and then used again for the fetch below.
+            // The proxy is cleaned after the check; the fetch below opens a fresh one.
             try
             {
                 secIsOk = await TestSecurityIDAsync(securityId);
@@ -254,6 +270,7 @@ namespace Renbevio.Client
 
             if (secIsOk)
             {
+                InitializeServiceClient();
                 try
                 {
                     var res = await _proxy.GetGeneralItemsNearPositionAsync(securityId, position);
@@ -308,6 +325,7 @@ namespace Renbevio.Client
             List<Public_Transport_Near_By_Route> res = null;
             if (secIsOk)
             {
+                InitializeServiceClient();
                 try
                 {      
                     res = await _proxy.GetPublicTransportRoutesNearPositionAsync(securityId, position);
@@ -349,6 +367,7 @@ namespace Renbevio.Client
 
             if (secIsOk)
             {
+                InitializeServiceClient();
                 try
                 {
                     res = await _proxy.GetPublicTransportRoutesFavFromPositionAsync(securityId, position);

@@ -3,6 +3,7 @@ using Renbevio.Client.User;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Public_Transport_Route = Renbevio.Client.User.Public_Transport_Route;
 
 namespace Renbevio.Business.Services
 {

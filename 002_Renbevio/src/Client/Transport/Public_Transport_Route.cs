@@ -37,99 +37,155 @@ namespace Renbevio.Client.Transport {
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Agency_ID {
+            get {
+                return this.Agency_IDField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.Agency_IDField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Agency_Route_ID {
+            get {
+                return this.Agency_Route_IDField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.Agency_Route_IDField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Alternate {
+            get {
+                return this.AlternateField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.AlternateField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Descriptition {
+            get {
+                return this.DescriptitionField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.DescriptitionField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Direction {
+            get {
+                return this.DirectionField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.DirectionField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.DateTime First_Exit {
+            get {
+                return this.First_ExitField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.First_ExitField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Internal_Route_ID {
+            get {
+                return this.Internal_Route_IDField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.Internal_Route_IDField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public System.DateTime Last_Exit {
+            get {
+                return this.Last_ExitField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.Last_ExitField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Line {
+            get {
+                return this.LineField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.LineField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Route_Color {
+            get {
+                return this.Route_ColorField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.Route_ColorField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Route_Text_Color {
+            get {
+                return this.Route_Text_ColorField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.Route_Text_ColorField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Public_Transport_Route.Ravaliable_Route_Types Route_Type {
+            get {
+                return this.Route_TypeField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.Route_TypeField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Route_URL {
+            get {
+                return this.Route_URLField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.Route_URLField = value;
             }
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Sign {
+            get {
+                return this.SignField;
+            }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set {
+                this.SignField = value;
             }
         }
 

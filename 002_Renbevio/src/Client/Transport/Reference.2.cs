@@ -1,4 +1,4 @@
-namespace Renbevio.Client.Transport {
+namespace Renbevio.Client.Transport.Tempuri {
     using System.Runtime.Serialization;
     using System;
     
@@ -540,7 +540,7 @@ namespace Renbevio.Client.Transport {
     }
 }
 
-namespace Renbevio.Client.Transport {
+namespace Renbevio.Client.Transport.Tempuri {
     using System.Runtime.Serialization;
     using System;
     
@@ -999,6 +999,9 @@ namespace Renbevio.Client.Transport {
         }
     }
     
+}
+
+namespace Renbevio.Client.Transport {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public partial class iGARLATOR_Public_Transport_ConsumerClient : System.ServiceModel.ClientBase<iGARLATOR_Public_Transport_Consumer>, iGARLATOR_Public_Transport_Consumer {
@@ -1175,15 +1178,15 @@ namespace Renbevio.Client.Transport {
         }
         
         public iGARLATOR_Public_Transport_ConsumerClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName) {
+                base(GetBindingForEndpoint(endpointConfigurationName), GetEndpointAddress(endpointConfigurationName)) {
         }
         
         public iGARLATOR_Public_Transport_ConsumerClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
+                base(GetBindingForEndpoint(endpointConfigurationName), new System.ServiceModel.EndpointAddress(remoteAddress)) {
         }
         
         public iGARLATOR_Public_Transport_ConsumerClient(string endpointConfigurationName, System.ServiceModel.EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress) {
+                base(GetBindingForEndpoint(endpointConfigurationName), remoteAddress) {
         }
         
         public iGARLATOR_Public_Transport_ConsumerClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 

@@ -34,5 +34,15 @@ namespace Renbevio.Common.Exceptions
         /// Body text of the failed response, for logging and error display.
         /// </summary>
         public string ResponseBody { get; private set; }
+
+        public ServiceResponseException(HttpResponseMessage response, string responseBody)
+            : base($"{(int)response.StatusCode} {response.ReasonPhrase}: {responseBody}")
+        {
+            Response = response;
+            StatusCode = response.StatusCode;
+            ResponseBody = responseBody;
+            IsClientError = (int)StatusCode >= 400 && (int)StatusCode < 500;
+            IsServerError = (int)StatusCode >= 500;
+        }
     }
 }

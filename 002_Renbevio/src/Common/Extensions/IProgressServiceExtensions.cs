@@ -19,7 +19,7 @@ namespace Renbevio.Common.Extensions
         {
             // The using block ends the progress UI even when function throws, so the indicator
             // never stays on after a failure.
-            using (progress.StartProgressUi())
+            using (progress.Show())
             {
                 await function();
             }
@@ -35,7 +35,7 @@ namespace Renbevio.Common.Extensions
         {
             // Awaiting inside the using keeps the UI shown until the result is ready, not just
             // until the task is created.
-            using (progress.StartProgressUi())
+            using (progress.Show())
             {
                 return await function();
             }
@@ -50,7 +50,7 @@ namespace Renbevio.Common.Extensions
         {
             // The task is already running before the UI starts, so the indicator covers only the
             // time still left to await.
-            using (progress.StartProgressUi())
+            using (progress.Show())
             {
                 await task;
             }
@@ -66,7 +66,7 @@ namespace Renbevio.Common.Extensions
         {
             // As above, the indicator only covers the time still left on the task, and an
             // exception from the task still closes the UI.
-            using (progress.StartProgressUi())
+            using (progress.Show())
             {
                 return await task;
             }

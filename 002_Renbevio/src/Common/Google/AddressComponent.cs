@@ -19,6 +19,11 @@ namespace Renbevio.Common.Google
 
         public string LongName
         {
+            get
+            {
+                return this.longName;
+            }
+
             set
             {
                 this.longName = value;
@@ -27,6 +32,11 @@ namespace Renbevio.Common.Google
 
         public string ShortName
         {
+            get
+            {
+                return this.shortName;
+            }
+
             set
             {
                 this.shortName = value;
@@ -35,6 +45,11 @@ namespace Renbevio.Common.Google
 
         public List<PlaceType> Types
         {
+            get
+            {
+                return this.types;
+            }
+
             set
             {
                 this.types = value;

@@ -17,6 +17,11 @@ namespace Renbevio.Common.Google
 
         public List<Route> Routes
         {
+            get
+            {
+                return this.routes;
+            }
+
             set
             {
                 this.routes = value;
@@ -25,6 +30,11 @@ namespace Renbevio.Common.Google
 
         public ResultStatus Status
         {
+            get
+            {
+                return this.status;
+            }
+
             set
             {
                 this.status = value;

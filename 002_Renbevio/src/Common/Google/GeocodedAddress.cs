@@ -25,6 +25,11 @@ namespace Renbevio.Common.Google
 
         public List<AddressComponent> AddressComponents
         {
+            get
+            {
+                return this.addressComponents;
+            }
+
             set
             {
                 this.addressComponents = value;
@@ -33,6 +38,11 @@ namespace Renbevio.Common.Google
 
         public string FormattedAddress
         {
+            get
+            {
+                return this.formattedAddress;
+            }
+
             set
             {
                 this.formattedAddress = value;
@@ -41,6 +51,11 @@ namespace Renbevio.Common.Google
 
         public List<PlaceType> Types
         {
+            get
+            {
+                return this.types;
+            }
+
             set
             {
                 this.types = value;
@@ -49,6 +64,11 @@ namespace Renbevio.Common.Google
 
         public Geometry Geometry
         {
+            get
+            {
+                return this.geometry;
+            }
+
             set
             {
                 this.geometry = value;

@@ -17,6 +17,11 @@ namespace Renbevio.Common.Google
 
         public List<GeocodedAddress> Results
         {
+            get
+            {
+                return this.results;
+            }
+
             set
             {
                 this.results = value;
@@ -25,6 +30,11 @@ namespace Renbevio.Common.Google
 
         public ResultStatus Status
         {
+            get
+            {
+                return this.status;
+            }
+
             set
             {
                 this.status = value;

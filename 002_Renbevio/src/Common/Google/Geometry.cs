@@ -11,6 +11,11 @@ namespace Renbevio.Common.Google
 
         public Location Location
         {
+            get
+            {
+                return this.location;
+            }
+
             set
             {
                 this.location = value;

@@ -23,6 +23,11 @@ namespace Renbevio.Common.Google
 
         public string EndAddress
         {
+            get
+            {
+                return this.endAddress;
+            }
+
             set
             {
                 this.endAddress = value;
@@ -31,6 +36,11 @@ namespace Renbevio.Common.Google
 
         public Location EndLocation
         {
+            get
+            {
+                return this.endLocation;
+            }
+
             set
             {
                 this.endLocation = value;
@@ -39,6 +49,11 @@ namespace Renbevio.Common.Google
 
         public string StartAddress
         {
+            get
+            {
+                return this.startAddress;
+            }
+
             set
             {
                 this.startAddress = value;
@@ -47,6 +62,11 @@ namespace Renbevio.Common.Google
 
         public Location StartLocation
         {
+            get
+            {
+                return this.startLocation;
+            }
+
             set
             {
                 this.startLocation = value;
@@ -55,6 +75,11 @@ namespace Renbevio.Common.Google
 
         public List<Step> Steps
         {
+            get
+            {
+                return this.steps;
+            }
+
             set
             {
                 this.steps = value;

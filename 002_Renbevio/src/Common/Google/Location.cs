@@ -13,6 +13,11 @@ namespace Renbevio.Common.Google
 
         public double Lat
         {
+            get
+            {
+                return this.lat;
+            }
+
             set
             {
                 this.lat = value;
@@ -21,6 +26,11 @@ namespace Renbevio.Common.Google
 
         public double Lng
         {
+            get
+            {
+                return this.lng;
+            }
+
             set
             {
                 this.lng = value;

@@ -32,6 +32,11 @@ namespace Renbevio.Common.Google
         #region Public Properties
         public string Address
         {
+            get
+            {
+                return this.address;
+            }
+
             set
             {
                 this.address = value;
@@ -40,6 +45,11 @@ namespace Renbevio.Common.Google
 
         public string City
         {
+            get
+            {
+                return this.city;
+            }
+
             set
             {
                 this.city = value;
@@ -48,6 +58,11 @@ namespace Renbevio.Common.Google
 
         public string State
         {
+            get
+            {
+                return this.state;
+            }
+
             set
             {
                 this.state = value;
@@ -56,6 +71,11 @@ namespace Renbevio.Common.Google
 
         public string ZipCode
         {
+            get
+            {
+                return this.zipCode;
+            }
+
             set
             {
                 this.zipCode = value;
@@ -64,6 +84,11 @@ namespace Renbevio.Common.Google
 
         public string Country
         {
+            get
+            {
+                return this.country;
+            }
+
             set
             {
                 this.country = value;
@@ -72,6 +97,11 @@ namespace Renbevio.Common.Google
 
         public string LocationName
         {
+            get
+            {
+                return this.locationName;
+            }
+
             set
             {
                 this.locationName = value;
@@ -80,6 +110,11 @@ namespace Renbevio.Common.Google
 
         public XYComponent XY
         {
+            get
+            {
+                return this.xy;
+            }
+
             set
             {
                 this.xy = value;

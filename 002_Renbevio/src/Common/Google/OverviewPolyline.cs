@@ -11,6 +11,11 @@ namespace Renbevio.Common.Google
 
         public string Points
         {
+            get
+            {
+                return this.points;
+            }
+
             set
             {
                 this.points = value;

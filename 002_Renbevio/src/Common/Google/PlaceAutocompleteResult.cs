@@ -17,6 +17,11 @@ namespace Renbevio.Common.Google
 
         public ResultStatus Status
         {
+            get
+            {
+                return this.status;
+            }
+
             set
             {
                 this.status = value;
@@ -25,6 +30,11 @@ namespace Renbevio.Common.Google
 
         public List<Prediction> Predictions
         {
+            get
+            {
+                return this.predictions;
+            }
+
             set
             {
                 this.predictions = value;

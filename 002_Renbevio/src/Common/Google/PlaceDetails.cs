@@ -13,6 +13,11 @@ namespace Renbevio.Common.Google
 
         public string PlaceId
         {
+            get
+            {
+                return this.placeId;
+            }
+
             set
             {
                 this.placeId = value;
@@ -21,6 +26,11 @@ namespace Renbevio.Common.Google
 
         public string Name
         {
+            get
+            {
+                return this.name;
+            }
+
             set
             {
                 this.name = value;

@@ -13,6 +13,11 @@ namespace Renbevio.Common.Google
 
         public PlaceDetails Result
         {
+            get
+            {
+                return this.result;
+            }
+
             set
             {
                 this.result = value;
@@ -21,6 +26,11 @@ namespace Renbevio.Common.Google
 
         public ResultStatus Status
         {
+            get
+            {
+                return this.status;
+            }
+
             set
             {
                 this.status = value;

@@ -19,6 +19,11 @@ namespace Renbevio.Common.Google
 
         public string Description
         {
+            get
+            {
+                return this.description;
+            }
+
             set
             {
                 this.description = value;
@@ -27,6 +32,11 @@ namespace Renbevio.Common.Google
 
         public string PlaceId
         {
+            get
+            {
+                return this.placeId;
+            }
+
             set
             {
                 this.placeId = value;
@@ -35,6 +45,11 @@ namespace Renbevio.Common.Google
 
         public List<PlaceType> Types
         {
+            get
+            {
+                return this.types;
+            }
+
             set
             {
                 this.types = value;

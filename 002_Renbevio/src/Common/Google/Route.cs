@@ -24,6 +24,11 @@ namespace Renbevio.Common.Google
 
         public string Copyrights
         {
+            get
+            {
+                return this.copyrights;
+            }
+
             set
             {
                 this.copyrights = value;
@@ -32,6 +37,11 @@ namespace Renbevio.Common.Google
 
         public List<Leg> Legs
         {
+            get
+            {
+                return this.legs;
+            }
+
             set
             {
                 this.legs = value;
@@ -40,6 +50,11 @@ namespace Renbevio.Common.Google
 
         public string Summary
         {
+            get
+            {
+                return this.summary;
+            }
+
             set
             {
                 this.summary = value;
@@ -48,6 +63,11 @@ namespace Renbevio.Common.Google
 
         public OverviewPolyline OverviewPolyline
         {
+            get
+            {
+                return this.overviewPolyline;
+            }
+
             set
             {
                 this.overviewPolyline = value;

@@ -20,6 +20,11 @@ namespace Renbevio.Common.Google
 
         public Location EndLocation
         {
+            get
+            {
+                return this.endLocation;
+            }
+
             set
             {
                 this.endLocation = value;
@@ -28,6 +33,11 @@ namespace Renbevio.Common.Google
 
         public string HtmlInstructions
         {
+            get
+            {
+                return this.htmlInstructions;
+            }
+
             set
             {
                 this.htmlInstructions = value;
@@ -36,6 +46,11 @@ namespace Renbevio.Common.Google
 
         public Location StartLocation
         {
+            get
+            {
+                return this.startLocation;
+            }
+
             set
             {
                 this.startLocation = value;
@@ -44,6 +59,11 @@ namespace Renbevio.Common.Google
 
         public string TravelMode
         {
+            get
+            {
+                return this.travelMode;
+            }
+
             set
             {
                 this.travelMode = value;

@@ -3,8 +3,7 @@ using System;
 namespace Renbevio.Common.Utils
 {
     /// <summary>
-    /// Trip-planning request. Every property has only a setter, so values go in but are read back
-    /// only through the private fields.
+    /// Trip-planning request.
     /// </summary>
     public class TripPlannerRequest
     {
@@ -31,6 +30,11 @@ namespace Renbevio.Common.Utils
         #region Public Property
         public XYComponent From
         {
+            get
+            {
+                return this.from;
+            }
+
             set
             {
                 this.from = value;
@@ -39,6 +43,11 @@ namespace Renbevio.Common.Utils
 
         public XYComponent To
         {
+            get
+            {
+                return this.to;
+            }
+
             set
             {
                 this.to = value;
@@ -47,6 +56,11 @@ namespace Renbevio.Common.Utils
 
         public Boolean ArriveBy
         {
+            get
+            {
+                return this.arriveBy;
+            }
+
             set
             {
                 this.arriveBy = value;
@@ -55,6 +69,11 @@ namespace Renbevio.Common.Utils
 
         public Int32 MaxWalk
         {
+            get
+            {
+                return this.maxWalk;
+            }
+
             set
             {
                 this.maxWalk = value;
@@ -63,6 +82,11 @@ namespace Renbevio.Common.Utils
 
         public String Date
         {
+            get
+            {
+                return this.date;
+            }
+
             set
             {
                 this.date = value;
@@ -71,6 +95,11 @@ namespace Renbevio.Common.Utils
 
         public String Time
         {
+            get
+            {
+                return this.time;
+            }
+
             set
             {
                 this.time = value;
@@ -79,6 +108,11 @@ namespace Renbevio.Common.Utils
 
         public Boolean WheelChair
         {
+            get
+            {
+                return this.wheelChair;
+            }
+
             set
             {
                 this.wheelChair = value;
@@ -87,6 +121,11 @@ namespace Renbevio.Common.Utils
 
         public String[] Mode
         {
+            get
+            {
+                return this.mode;
+            }
+
             set
             {
                 this.mode = value;
