@@ -5,8 +5,7 @@ using System.Collections.Generic;
 namespace TripPlanner {
 
     /// <summary>
-    /// One offered trip, read from JSON; like Legs, its values can be set but not read from outside
-    /// the class.
+    /// One offered trip, read from JSON.
     /// </summary>
     public class Itineraries {
 

@@ -14,6 +14,11 @@ namespace Renbevio.Client
         protected const string TARGET_SERVER = "kotol";
         protected const string TARGET_IP = "transit-service.example:8080";
 
-        public string TargetServer { get; }
+        public string TargetServer { get; } = TARGET_SERVER;
+
+        /// <summary>
+        /// How many failed calls in a row the monitoring allows before it reports an outage.
+        /// </summary>
+        public int MaxFails { get; set; }
     }
 }

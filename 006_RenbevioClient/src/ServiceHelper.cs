@@ -110,6 +110,11 @@ namespace Renbevio.Client
         {
             return Task.Factory.FromAsync(proxy.BeginGet_Routes_Around_Compressed_No_Siri, proxy.EndGet_Routes_Around_Compressed_No_Siri, securityId, position, null);
         }
+
+        public static Task<List<Agency>> GetAgenciesAsync(this iGARLATOR_User proxy)
+        {
+            return Task.Factory.FromAsync(proxy.BeginGet_Agencies, proxy.EndGet_Agencies, null);
+        }
         #endregion
 
         #region Transport service

@@ -90,6 +90,22 @@ namespace Renbevio.Client
 
         #region Public methods
         /// <summary>
+        /// Whether the user service answers.
+        /// </summary>
+        public async Task<bool> ServerOkAsync()
+        {
+            InitializeServiceClient();
+            try
+            {
+                return await TestSecurityIDAsync();
+            }
+            finally
+            {
+                await _proxy.CleanAsync();
+            }
+        }
+
+        /// <summary>
         /// Attempts to obtain a valid SecurityID from IMEI and Version, authenticating against
         /// the configured backend
         /// </summary>

@@ -58,6 +58,7 @@ namespace TransitServer
                 responses = service.Answers.Count,
                 positions = service.Positions.Values.Sum(p => p.Count)
             }));
+            HttpEndpoints.Map(app);
             return app;
         }
 

@@ -19,6 +19,9 @@ namespace TransitServer
         public List<TickerData> Tickers { get; set; }
         public List<QuestionnaireData> Questionnaires { get; set; }
         public List<UserData> Users { get; set; }
+        public List<PlaceData> Places { get; set; }
+        public SettingsData Settings { get; set; }
+        public string DatabaseVersion { get; set; }
 
         public static TransitData Load(string path)
         {
@@ -170,5 +173,25 @@ namespace TransitServer
         public string Password { get; set; }
         public string ProfileId { get; set; }
         public string FullName { get; set; }
+    }
+
+    public class PlaceData
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+        public string Address { get; set; }
+        public string City { get; set; }
+        public double Lat { get; set; }
+        public double Lon { get; set; }
+        public List<string> Types { get; set; }
+    }
+
+    /// <summary>
+    /// The app's settings document; addresses are relative to the server.
+    /// </summary>
+    public class SettingsData
+    {
+        public string FeedBackUrl { get; set; }
+        public string InfoUrl { get; set; }
     }
 }

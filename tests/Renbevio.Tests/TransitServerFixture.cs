@@ -20,7 +20,7 @@ namespace Renbevio.Tests
         public string Address { get; private set; }
         public GarlaTorService Service => App.Services.GetRequiredService<GarlaTorService>();
 
-        public async Task InitializeAsync()
+        public virtual async Task InitializeAsync()
         {
             App = Program.Build(new[] { "--port", "0" });
             await App.StartAsync();

@@ -80,12 +80,19 @@ namespace Renbevio.Common {
         empty_img
     }
 
+    public enum Platform {
+        Android,
+        iOS
+    }
+
     public enum FilterOrigin {
         Around,
         Schedule,
         Planner,
         Feedback,
         Global,
-        Map
+        Map,
+        all,
+        Ignore
     }
 }

@@ -1,5 +1,7 @@
 using Renbevio.Client.User;
+using Renbevio.Common.Google;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace Renbevio.Business.BP
 {
@@ -9,5 +11,10 @@ namespace Renbevio.Business.BP
     public interface IProviderService
     {
         List<Agency> GetAgenciesAround();
+
+        /// <summary>
+        /// The rider's position on the map, or the map centre while there is none.
+        /// </summary>
+        Task<Location> GetCurrentAsync();
     }
 }

@@ -46,5 +46,7 @@ namespace Renbevio.Business.BP
         Task<bool> ToggleFavorite(Favorite_Item fav, bool toAdd);
 
         int GetClientTimings();
+
+        Task<UserSettings> GetLastSettingsAsync();
     }
 }

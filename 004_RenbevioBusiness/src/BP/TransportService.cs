@@ -6,7 +6,6 @@ using Renbevio.Common.Extensions;
 using Renbevio.Common.Infrastructure;
 using Renbevio.Client;
 using Renbevio.Client.Transport;
-using Renbevio.Client.Transport.State;
 
 namespace Renbevio.Business.BP
 {
@@ -22,6 +21,8 @@ namespace Renbevio.Business.BP
 
         public TransportService(IUserService userService)
         {
+            _userService = userService;
+            _client = new TransportClient();
         }
 
         /// <summary>
@@ -33,52 +34,52 @@ namespace Renbevio.Business.BP
 
         }
 
-        public async Task<Pattern_Flat_Item[]> GetRoutesAsync(bool fullInfo)
+        public async Task<Pattern_Flat_Item[]> GetFlattenRoutes(bool fullInfo)
         {
-            return await _client.GetRoutesAsync(_userService.UserLogin, fullInfo);
+            return await _client.GetLinePatternsAsync(await _userService.GetSecurityId(), DateTime.Today, fullInfo);
 
         }
 
-        public async Task<Route_Details[]> GetRouteAsync(Public_Transport_Route route, string shapeId)
+        public async Task<Route_Details[]> GetRouteFullInfo(Public_Transport_Route route, string shapeId)
         {
-            return await _client.GetRouteAsync(route, _userService.UserLogin, shapeId);
+            return await _client.GetTransportLineInfosAsync(await _userService.GetSecurityId(), route, shapeId);
         }
 
-        public async Task<List<Route_Pattern_Details>> GetPatternsAsync(Public_Transport_Route route, DateTime date)
+        public async Task<List<Route_Pattern_Details>> GetPatterns(Public_Transport_Route route, DateTime date)
         {
-            var res = await _client.GetPatternsAsync(route, _userService.UserLogin, date);
+            var res = await _client.GetRoutePatternsAsync(await _userService.GetSecurityId(), route, date);
 
             // Converts the client array to a list; a null array from the client throws here.
             return res.ToList<Route_Pattern_Details>();
         }
 
-        public async Task<List<Questionnaire>> GetSurveys()
+        public async Task<List<Questionnaire>> GetAllQuestionnaires()
         {
-            var res = await _client.GetSurveys(_userService.UserLogin);
+            var res = await _client.GetQuestionnaireAsync(await _userService.GetSecurityId());
 
             return res.ToList<Questionnaire>();
         }
 
-        public async Task<List<User_Feedback_Item>> GetFeedbackReports(int id) 
+        public async Task<List<User_Feedback_Item>> GetQuestionnaireItems(int id) 
         {
             // Surveys are fetched once and cached, so later calls reuse the first answer even if
             // the server changes.
-            if (_surveys == null) _surveys = await GetSurveys();
+            if (_surveys == null) _surveys = await GetAllQuestionnaires();
 
-            // Always completes with null whatever id is passed.
-            return null;
+            // Null when no questionnaire has that id.
+            return _surveys.FirstOrDefault(s => s.Questionnaire_ID == id)?.Questionnaire_Items;
         }
 
-        public async Task<bool> PostFeedbackReports(Questionnaire_Response[] items)
+        public async Task<bool> SendSurveys(Questionnaire_Response[] items)
         {
             // True or false comes straight from the client's post result.
-            return await _client.PostFeedbackReports(items, _userService.UserLogin);
+            return await _client.PostQuestionnaireResponseAsync(await _userService.GetSecurityId(), items);
         }
 
-        public async Task<List<General_Arround_Object>> GetArround(Public_Transport_Route route, General_Position pos)
+        public async Task<List<General_Arround_Object>> GetMovingBuses(Public_Transport_Route route, General_Position pos)
         {
             // Nearby points depend on both the route and the traveller position.
-            var res = await _client.GetArround(route, pos, _userService.UserLogin);
+            var res = await _client.GetGeneralItemsNearBusPositionAsync(await _userService.GetSecurityId(), route, pos);
 
             return res.ToList<General_Arround_Object>();
         }

@@ -7,6 +7,7 @@ using Renbevio.Sqlite;
 using MvvmCross;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 
 namespace Renbevio.Business.BP
@@ -26,22 +27,23 @@ namespace Renbevio.Business.BP
 
         public UserService()
         {
+            Init();
         }
 
         /// <summary>
         /// Cached after the first non-null reply, so later calls skip the server; a null reply is
-        /// asked for again next time. Needs Init first, since _client is set there.
+        /// asked for again next time.
         /// </summary>
         public async Task<byte[]> GetSecurityId()
         {
             var ienv = Mvx.IoCProvider.Resolve<IEnvironmentService>();
-            var devId = ienv.GetDeviceId();
+            var devId = ienv.GetIMEI();
             var platform = ienv.Platform;
 
             // Calls that overlap before the first reply arrives each send their own request.
             if (_securityId == null)
             {
-                var result = await _client.GetSecurityId(devId,App.PackageName,(int)App.AppKeys.A48);
+                var result = await _client.GetSecurityIDAsync(devId, ienv.GetVersion());
 
                 _securityId = result;
             }
@@ -50,8 +52,8 @@ namespace Renbevio.Business.BP
         }
 
         /// <summary>
-        /// The security id is fetched first so the favourite call runs after it exists. Any reply
-        /// that is not a bool counts as false.
+        /// The security id is fetched first so the favourite call runs after it exists. A call the
+        /// server did not take counts as false.
         /// </summary>
         public async Task<bool> ToggleFavorite(Favorite_Item fav, bool toAdd)
         {
@@ -60,17 +62,18 @@ namespace Renbevio.Business.BP
 
             await GetSecurityId();
 
+            // The server's answer arrives through FavoriteUpdated, which sets _favUpdateSuccess.
             if (toAdd)
             {
-                var result = await _client.AddToFavorites(fav);
+                await _client.SetFavoriteAsync(_securityId, fav);
 
-                return result as bool? ?? false;
+                return _favUpdateSuccess;
             }
             else
             {
-                var result = await _client.RemoveFromFavorites(fav);
+                await _client.DeleteFavoriteAsync(_securityId, fav);
 
-                return result as bool? ?? false;
+                return _favUpdateSuccess;
             }
 
         }
@@ -84,11 +87,12 @@ namespace Renbevio.Business.BP
 
 
         /// <summary>
-        /// The cache key is the type name. Never returns null; a cache miss gives a new empty list.
+        /// The lists last fetched by the client. Never returns null; nothing fetched yet gives a
+        /// new empty list.
         /// </summary>
         public List<Msg_Ticker> GetTickers()
         {
-            var result = Cache.GetValue<List<Msg_Ticker>>($"{nameof(Msg_Ticker)}");
+            var result = _client.Tickers;
 
             if (result != null)
             {
@@ -99,7 +103,7 @@ namespace Renbevio.Business.BP
         }
         public List<Public_Transport_Near_By_Route> GetRoutes()
         {
-            var result = Cache.GetValue<List<Public_Transport_Near_By_Route>>($"{nameof(Public_Transport_Near_By_Route)}");
+            var result = _client.Routes;
 
             if (result != null)
             {
@@ -109,11 +113,11 @@ namespace Renbevio.Business.BP
             return new List<Public_Transport_Near_By_Route>();
         }
         /// <summary>
-        /// Uses its own key with a "Fav" suffix, which GetItemsAroundFav fills.
+        /// The favourite routes, which GetItemsAroundFav fills.
         /// </summary>
         public List<Public_Transport_Near_By_Route> GetRoutesFav()
         {
-            var result = Cache.GetValue<List<Public_Transport_Near_By_Route>>($"{nameof(Public_Transport_Near_By_Route)}Fav");
+            var result = _client.RoutesFav;
 
             if (result != null)
             {
@@ -125,7 +129,7 @@ namespace Renbevio.Business.BP
 
         public List<General_Arround_Object> GetGeneralObjects()
         {
-            var result = Cache.GetValue<List<General_Arround_Object>>($"{nameof(General_Arround_Object)}");
+            var result = _client.GeneralObjects;
 
             if (result != null)
             {
@@ -139,18 +143,15 @@ namespace Renbevio.Business.BP
         {
             var securityId = await GetSecurityId();
 
-            var devPar = new Dev_Params(Mvx.IoCProvider.Resolve<IEnvironmentService>(), securityId);
+            var map = Mvx.IoCProvider.Resolve<IMapService>().GetMapCenterPos();
 
-            var result = await _client.GetRoutesAroundFav(devPar);
+            await _client.CatchPublicTransportRoutesFavFromPositionAsync(securityId, map);
 
-            // A reply that is not a route list is neither cached nor returned; the caller gets an
-            // empty list.
-            var items = result as List<Public_Transport_Near_By_Route>;
+            // Without an answer the caller gets an empty list.
+            var items = _client.RoutesFav;
 
             if (items != null)
             {
-                Cache.SetValue($"{nameof(Public_Transport_Near_By_Route)}Fav", items);
-
                 return items;
             }
 
@@ -186,7 +187,7 @@ namespace Renbevio.Business.BP
         /// </summary>
         public void SubscribeToMapMoving()
         {
-            MvxMessenger.ShapeChanged += MvxMessenger_ShapeChanged;
+            Mvx.IoCProvider.Resolve<IMapService>().MapMoved += MvxMessenger_ShapeChanged;
         }
 
         /// <summary>
@@ -211,19 +212,21 @@ namespace Renbevio.Business.BP
 
             var mapService = Mvx.IoCProvider.Resolve<IMapService>();
 
-            var map = await mapService.GetMapPosition();
+            var map = mapService.GetMapCenterPos();
 
-            var pos = new General_Position(map.Latitude, map.Longitude);
+            var pos = new General_Position { Lat = map.Lat, Lon = map.Lon };
 
-            // Marked real only when fake GPS is off.
-            var userPos = new User_Reported_Position(new General_Position(map.Latitude, map.Longitude), !_isFakeGPS,
-                                                        new Location(), securityId);
+            var userPos = new User_Reported_Position { Lat = map.Lat, Lon = map.Lon, Reported_on = DateTime.Now };
 
             // Sends the map centre through two requests, the plain position first and then the
-            // transport lookup.
-            var result = await _client.ImUserPosition(pos);
+            // transport lookup; the general items around follow.
+            await _client.SetUserLocationsAsync(securityId, userPos, new List<User_Reported_Position>());
 
-            var resultPT = await _client.PublicTransportNearBy(userPos);
+            await _client.CatchPublicTransportRoutesNearPositionAsync(securityId, pos);
+
+            client_ItemsReceived(this, new BoolEventArgs(true));
+
+            await _client.CatchGeneralItemsNearPositionAsync(securityId, pos);
         }
 
         public void StartPositioning()
@@ -238,7 +241,7 @@ namespace Renbevio.Business.BP
 
         public async Task StartLocation()
         {
-            await GetSecurityId();
+            await _client.CatchTickersAsync(await GetSecurityId());
 
             await SetUserPosition();
         }
@@ -252,7 +255,7 @@ namespace Renbevio.Business.BP
         {
             var mapService = Mvx.IoCProvider.Resolve<IMapService>();
 
-            return null;
+            return mapService.GetUserPos();
         }
         public string GetBaseUrl()
         {
@@ -268,27 +271,36 @@ namespace Renbevio.Business.BP
             return baseUrl;
         }
         /// <summary>
-        /// Must run before any call that uses _client. The client starts at Location.Default, with
-        /// its coordinates passed as strings.
+        /// Must run before any call that uses _client; the constructor runs it.
         /// </summary>
-        public async void Init(IUserRequests handler, Settings_Param[] settings)
+        public void Init()
         {
-            var ienv = Mvx.IoCProvider.Resolve<IEnvironmentService>();
+            _client = new UserClient();
 
-            var pos = new General_Position(Location.Default.Latitude.ToString(), Location.Default.Longitude.ToString());
+            _client.FavoriteUpdated += client_FavoriteUpdated;
+            _client.GeneralItemsUpdated += client_GeneralItemsReceived;
+            _client.TickersUpdated += client_PTStopsReceived;
+        }
 
-            _client = new UserClient(handler, pos, ienv, settings);
+        void client_FavoriteUpdated(object sender, BoolEventArgs e)
+        {
+            _favUpdateSuccess = e.Value;
+            _favUpdateCompleted = true;
+        }
 
-            _client.ItemsReceived += client_ItemsReceived;
-            _client.GeneralItemsReceived += client_GeneralItemsReceived;
-            _client.PTStopsReceived += client_PTStopsReceived;
+        /// <summary>
+        /// The settings of the last session: the language addresses are shown in is the device's.
+        /// </summary>
+        public Task<UserSettings> GetLastSettingsAsync()
+        {
+            return Task.FromResult(new UserSettings { AddressLang = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName });
         }
 
         public int GetClientTimings()
         {
             if (_client != null)
             {
-                var timings = _client.ClientTimings;
+                var timings = _client.CollectTimings;
                 return timings;
             }
 

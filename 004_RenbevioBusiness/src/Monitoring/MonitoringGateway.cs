@@ -1,3 +1,4 @@
+using System;
 using System.Threading.Tasks;
 using Renbevio.Common;
 using Renbevio.Common.Infrastructure;
@@ -52,23 +53,56 @@ namespace Renbevio.Business.Monitoring
 
         public async Task<MonitoringResult> MonitoringServicesAvailableAsync(string imei, string version)
         {
-            // Always completes with null, so callers must handle a null result.
-            return null;
+            return _resServOk = await Check(_resServOk, "Server_OK", _userClient, () => _userClient.ServerOkAsync());
         }
 
         public async Task<MonitoringResult> MonitoringLoginAsync(string imei, string version)
         {
-            return null;
+            return _resLogin = await Check(_resLogin, "M_User_Login", _userClient, async () =>
+            {
+                _login = await _userClient.GetSecurityIDAsync(imei, version);
+                return _login != null;
+            });
         }
 
+        /// <summary>
+        /// Reads today's flat routes with the security id of the last login.
+        /// </summary>
         public async Task<MonitoringResult> MonitoringGetAsync()
         {
-            return null;
+            return _resRoutes = await Check(_resRoutes, "Get_Full_Flat_Routes_List", _transportClient, async () =>
+                (await _transportClient.GetLinePatternsAsync(_login, DateTime.Today, false))?.Length > 0);
         }
 
+        /// <summary>
+        /// Posts an empty answer list with the security id of the last login.
+        /// </summary>
         public async Task<MonitoringResult> MonitoringPostAsync()
         {
-            return null;
+            return _resReports = await Check(_resReports, "Set_Questions_Answers", _transportClient, () =>
+                _transportClient.PostQuestionnaireResponseAsync(_login, new Questionnaire_Response[0]));
+        }
+
+        /// <summary>
+        /// Runs one check and counts the failures in a row against the client's MaxFails; the
+        /// previous result of the same check tells whether service came back.
+        /// </summary>
+        async Task<MonitoringResult> Check(MonitoringResult previous, string method, BaseClient client, Func<Task<bool>> check)
+        {
+            var result = new MonitoringResult
+            {
+                Method = method,
+                TargetServer = client.TargetServer,
+                TargetDB = _userClient.TargetDB,
+                TestMaxFails = client.MaxFails
+            };
+            await result.Run(check);
+            result.FailCount = result.Success ? 0 : (previous?.FailCount ?? 0) + 1;
+            result.TotalFails = (previous?.TotalFails ?? 0) + (result.Success ? 0 : 1);
+            result.MaxFailureReached = result.FailCount >= client.MaxFails;
+            result.IsInFailure = !result.Success;
+            result.BackToNormal = result.Success && previous != null && previous.IsInFailure;
+            return result;
         }
     }
 }

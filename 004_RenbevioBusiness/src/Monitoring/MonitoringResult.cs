@@ -1,10 +1,11 @@
 using System;
+using System.Diagnostics;
+using System.Threading.Tasks;
 
 namespace Renbevio.Business.Monitoring
 {
     /// <summary>
-    /// Every other property is write-only from outside, so a result is filled in by callers and
-    /// read back only inside this class.
+    /// The outcome of one monitoring check.
     /// </summary>
     public class MonitoringResult
     {
@@ -14,24 +15,48 @@ namespace Renbevio.Business.Monitoring
         {
         }
 
-        public int TestMaxFails { set; private get; }
-        public int FailCount { set; private get; }
-        public int TotalFails { set; private get; }
-        public string ErrorMsg { set; private get; }
-        public string Method { set; private get; }
-        public string TargetServer { set; private get; }
-        public string TargetDB { set; private get; }
-        public bool MaxFailureReached { set; private get; }
+        public int TestMaxFails { get; set; }
+        public int FailCount { get; set; }
+        public int TotalFails { get; set; }
+        public string ErrorMsg { get; set; }
+        public string Method { get; set; }
+        public string TargetServer { get; set; }
+        public string TargetDB { get; set; }
+        public bool MaxFailureReached { get; set; }
         /// <summary>
-        /// The only readable member; its setter is private, so callers can read the time but never
-        /// set it.
+        /// When the check ran; its setter is private, so callers can read the time but never set
+        /// it.
         /// </summary>
         public DateTime MonitoringTime { private set; get; }
-        public bool IsInFailure { set; private get; }
-        public bool BackToNormal { set; private get; }
+
+        /// <summary>
+        /// How long the check took.
+        /// </summary>
+        public TimeSpan Duration { get; private set; }
+
+        /// <summary>
+        /// Runs check, timing it, and records whether it succeeded or why it failed.
+        /// </summary>
+        public async Task Run(Func<Task<bool>> check)
+        {
+            MonitoringTime = DateTime.Now;
+            var watch = Stopwatch.StartNew();
+            try
+            {
+                Success = await check();
+            }
+            catch (Exception ex)
+            {
+                Success = false;
+                ErrorMsg = ex.Message;
+            }
+            Duration = watch.Elapsed;
+        }
+        public bool IsInFailure { get; set; }
+        public bool BackToNormal { get; set; }
         /// <summary>
         /// Backed by an explicit field rather than an auto property.
         /// </summary>
-        public bool Success { set { _success = value; } private get { return _success; } }
+        public bool Success { set { _success = value; } get { return _success; } }
     }
 }

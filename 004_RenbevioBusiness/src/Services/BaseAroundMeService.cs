@@ -14,6 +14,10 @@ namespace Renbevio.Business.Services
     {
         ObservableCollectionEx<T> _items;
         public ObservableCollectionEx<T> Items { set => _items = value; }
+        public ObservableCollectionEx<T> GetItems()
+        {
+            return _items;
+        }
 
         NotifyCollectionChangedEventHandler _itemsCollectionChanged;
         public void SubscribeCollectionChanged()

@@ -2,21 +2,24 @@ using Renbevio.Business.BP;
 using Renbevio.Client.Transport;
 using Renbevio.Client.User;
 using Renbevio.Common;
+using Renbevio.Common.Google;
 using MvvmCross.Base;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using TripPlanner.Utilities;
+using Public_Transport_Route = Renbevio.Client.Transport.Public_Transport_Route;
 
 namespace Renbevio.Business.Services
 {
     /// <summary>
     /// Keeps the nearby-route, favourite-route, general-item and moving-bus collections in step
-    /// with the transport service. Collections are assigned through write-only properties and are
-    /// expected to be set before the refresh methods run.
+    /// with the user and transport services. Collections start empty and can be replaced through
+    /// write-only properties.
     /// </summary>
     public class FavService : MvxMainThreadDispatchingObject, IFavService
     {
@@ -44,6 +47,8 @@ namespace Renbevio.Business.Services
         private string _headsign = string.Empty;
         // indica que el bus esta en movimiento
         private bool _busMoving = false;
+        // los clientes del servidor atienden una llamada a la vez
+        private readonly SemaphoreSlim _serverGate = new SemaphoreSlim(1);
         //define la ruta seleccionada
         private Public_Transport_Route _selectedRoute;
 
@@ -51,13 +56,13 @@ namespace Renbevio.Business.Services
         private List<Agency> _selectedAgencies;
         public List<Agency> SelectedAgencies { set => _selectedAgencies = value; }
 
-        ObservableCollection<Public_Transport_Near_By_Route> _routesAround;
+        ObservableCollection<Public_Transport_Near_By_Route> _routesAround = new ObservableCollection<Public_Transport_Near_By_Route>();
         public ObservableCollection<Public_Transport_Near_By_Route> RoutesAround 
         {
             set => _routesAround = value;
         }
 
-        ObservableCollection<Public_Transport_Near_By_Route> _routesAroundFav;
+        ObservableCollection<Public_Transport_Near_By_Route> _routesAroundFav = new ObservableCollection<Public_Transport_Near_By_Route>();
         public ObservableCollection<Public_Transport_Near_By_Route> RoutesAroundFav 
         {
             set => _routesAroundFav = value;
@@ -81,13 +86,13 @@ namespace Renbevio.Business.Services
             });
         }
 
-        ObservableCollection<Renbevio.Client.User.General_Arround_Object> _generalItems;
+        ObservableCollection<Renbevio.Client.User.General_Arround_Object> _generalItems = new ObservableCollection<Renbevio.Client.User.General_Arround_Object>();
         public ObservableCollection<Renbevio.Client.User.General_Arround_Object> GeneralItems 
         {
             set => _generalItems = value;
         }
 
-        ObservableCollection<Renbevio.Client.Transport.General_Arround_Object> _movingBuses;
+        ObservableCollection<Renbevio.Client.Transport.General_Arround_Object> _movingBuses = new ObservableCollection<Renbevio.Client.Transport.General_Arround_Object>();
         public ObservableCollection<Renbevio.Client.Transport.General_Arround_Object> MovingBuses 
         { 
             set => _movingBuses = value; 
@@ -112,8 +117,99 @@ namespace Renbevio.Business.Services
         }
 
 
-        public FavService()
+        public FavService(IUserService userService, ITransportService transportService, IMapService mapService, IProviderService providerService)
         {
+            _userService = userService;
+            _transportService = transportService;
+            _mapService = mapService;
+            _providerService = providerService;
+
+            ItemsAroundCollectionChanged += UpdateRoutesOnMap;
+            ItemsAroundCollectionChanged += UpdateGeneralItemsOnMap;
+        }
+
+        public List<Public_Transport_Near_By_Route> GetRoutesAround()
+        {
+            return _routesAround.ToList();
+        }
+
+        public List<Public_Transport_Near_By_Route> GetRoutesAroundFav()
+        {
+            return _routesAroundFav.ToList();
+        }
+
+        public async Task<List<Pattern_Flat_Item>> GetFlattenRoutes()
+        {
+            _flattenRoutes = (await OneAtATime(() => _transportService.GetFlattenRoutes(false)))?.ToList();
+            return _flattenRoutes;
+        }
+
+        public List<Renbevio.Client.User.General_Arround_Object> GetGeneralItems()
+        {
+            return _generalItems.ToList();
+        }
+
+        public async Task RequestSchedule(int stopId = 0, string headsign = "", int routeId = 0, bool gotoSchedule = false)
+        {
+            _stopId = stopId;
+            _routeId = routeId;
+            _headsign = headsign;
+
+            GetSchedulesByStopId(gotoSchedule);
+        }
+
+        public async Task RequestAround()
+        {
+            OnAroundRequested();
+        }
+
+        /// <summary>
+        /// Hands the stops of the routes around, the general items and the moving buses to the map.
+        /// </summary>
+        public async Task UpdateMapForAround()
+        {
+            _mapService.SetBusValues(_routesAround.Where(r => r.Stops_Arround != null).SelectMany(r => r.Stops_Arround).ToList());
+            _mapService.SetGeneralValues(_generalItems.ToList());
+            _mapService.SetMovingBusesValues(_movingBuses.ToList());
+
+            await _mapService.RefreshStopIcons();
+            await _mapService.RefreshGeneralIcons();
+            await _mapService.RefreshMovingBuses();
+        }
+
+        /// <summary>
+        /// Selects the route and brings its moving buses.
+        /// </summary>
+        public async Task SelectRoute(Public_Transport_Route route)
+        {
+            _selectedRoute = route;
+
+            await GetMovingRouteInfoById(new List<Public_Transport_Route> { route });
+        }
+
+        public Tuple<int, int, string> GetStopAndSign()
+        {
+            return new Tuple<int, int, string>(_stopId, _routeId, _headsign);
+        }
+
+        /// <summary>
+        /// Selects the agencies whose routes are listed, then asks for the routes around again.
+        /// </summary>
+        public async Task SelectAgencies(List<Agency> agencies)
+        {
+            _selectedAgencies = agencies;
+
+            await TryUpdateRouteAround();
+        }
+
+        public List<Agency> GetAgenciesAround()
+        {
+            return _providerService.GetAgenciesAround();
+        }
+
+        public List<Agency> GetSelectedAgencies()
+        {
+            return _selectedAgencies;
         }
 
         #region EVENT concept to load and update
@@ -131,22 +227,20 @@ namespace Renbevio.Business.Services
 
         /// <summary>
         /// Runs only when the event value is true. It refreshes each favourite route 300 ms apart,
-        /// updates arrival texts, and sets the flag back to true after TIME_TO_REFRESH_BUSES. The
-        /// result of GetMovingRouteInfo is not awaited, so the estimates may still be loading when
-        /// UpdateTimeInfoRoutes reads them.
+        /// updates arrival texts, and sets the flag back to true after TIME_TO_REFRESH_BUSES.
         /// </summary>
         async void UpdateRoutesOnMap(object sender, BoolEventArgs e)
         {
-            _busMoving = e.value;
+            _busMoving = e.Value;
 
             if (_busMoving)
             {
                 if (_routesAroundFav != null)
                 {
-                    foreach (var r in _routesAroundFav)
+                    foreach (var r in _routesAroundFav.ToList())
                     {
                         await Task.Delay(300);
-                        var pt_tmp = GetMovingRouteInfo(new List<Public_Transport_Near_By_Route> { r });
+                        var pt_tmp = await GetMovingRouteInfo(new List<Public_Transport_Near_By_Route> { r });
                     }
                 }
 
@@ -167,33 +261,37 @@ namespace Renbevio.Business.Services
 
         async void UpdateGeneralItemsOnMap(object sender, BoolEventArgs e)
         {
-            _busMoving = e.value;
+            _busMoving = e.Value;
 
             if (_busMoving)
             {
+                // trae los items generales del user service
+                _generalItems.Clear();
+                foreach (var g in _userService.GetGeneralObjects())
+                    _generalItems.Add(g);
+
                 // The selected route's general item is removed before its bus information is
                 // fetched again.
                 if (_selectedRoute != null && _generalItems != null)
                 {
-                    var item = _generalItems.FirstOrDefault(g => g.Route_ShortName == _selectedRoute.Route_ShortName);
+                    var item = _generalItems.FirstOrDefault(g => g.Route_ShortName == _selectedRoute.Line);
 
                     if (item != null)
                         _generalItems.Remove(item);
 
                     await Task.Delay(300);
-                    var pt_tmp = GetMovingRouteInfoById(new List<Public_Transport_Route> { _selectedRoute });
+                    var pt_tmp = await GetMovingRouteInfoById(new List<Public_Transport_Route> { _selectedRoute });
 
                     UpdateTimeInfoRoutes();
                 }
 
                 if (_movingBuses != null)
                 {
-                    foreach (var m in _movingBuses)
+                    // Each route of the moving buses is asked once.
+                    foreach (var m in _movingBuses.DistinctBy(b => b.Route?.Internal_Route_ID).ToList())
                     {
                         await Task.Delay(300);
-                        // Cast throws unless every nearby route is also a Public_Transport_Route,
-                        // and the same list is requested once for each moving bus.
-                        var pt_tmp = GetMovingRouteInfoById(_routesAround.Cast<Public_Transport_Route>().ToList());
+                        var pt_tmp = await GetMovingRouteInfoById(new List<Public_Transport_Route> { m.Route });
                     }
                 }
 
@@ -241,13 +339,14 @@ namespace Renbevio.Business.Services
         #endregion
 
         /// <summary>
-        /// Both requests are started without being awaited and run side by side.
+        /// The moving buses are asked once the routes around are in: the clients take one call at
+        /// a time.
         /// </summary>
-        void updateField()
+        async Task updateField()
         {
             // llama a la api
-            GetNearByPointsAsync();
-            GetMovingBusesByArround();
+            await GetNearByPointsAsync();
+            await GetMovingBusesByArround();
         }
 
 #pragma warning disable CS1998 // Async method lacks 'await' operators and will run synchronously
@@ -280,34 +379,33 @@ namespace Renbevio.Business.Services
 
         private async Task<List<Renbevio.Client.Transport.General_Arround_Object>> GetMovingBusesByArround()
         {
-            var points = await _transportService.GetRouteFromFlattenRoutes(_flattenRoutes);
+            var points = await GetFlattenRoutes();
 
             // actualiza las rutas
-            if (points != null && points.Length > 0)
+            if (points != null && points.Count > 0)
             {
                 if (_movingBuses == null)
                     _movingBuses = new ObservableCollection<Renbevio.Client.Transport.General_Arround_Object>();
 
-                // Buses are appended and never removed, so repeated calls add duplicates. The
-                // method always returns null.
-                foreach (var item in points)
-                    _movingBuses.Add(item);
+                // The buses of each route replace the ones it had.
+                await GetMovingRouteInfoById(points.Where(p => p.Is_Base).Select(p => p.Route_Info).ToList());
             }
 
-            return null;
+            return _movingBuses.ToList();
         }
 
         /// <summary>
         /// Metodo para obtener los paraderos
         /// </summary>
-        private async void GetNearByPointsAsync()
+        private async Task GetNearByPointsAsync()
         {
-            // With no selected agencies nothing is requested and no event is raised. Agency ids
-            // are sent comma-joined, for example 3 and 7 become "3,7".
+            // With no selected agencies nothing is requested and no event is raised. Only the
+            // routes of the selected agencies are kept.
             var agencies = _selectedAgencies;
             if (agencies != null && agencies.Count > 0)
             {
-                var points = await _transportService.GetNearByPointsAsync(_current, string.Join(",", agencies.Select(i => i.Id)));
+                await OneAtATime(async () => { await _userService.SetUserPosition(); return true; });
+                var points = _userService.GetRoutes().Where(p => agencies.Any(i => i.ID == p.Agency_ID)).ToList();
 
                 // New points are matched on route, stop, headsign and direction. Stale points are
                 // removed 500 ms later, after the event below has already fired.
@@ -333,11 +431,14 @@ namespace Renbevio.Business.Services
         /// <summary>
         /// Metodo para actualizar las rutas del favorito
         /// </summary>
-        public async void UpdateRoutesForFavs()
+        public async Task UpdateRoutesAroundFav()
         {
-            // Unlike GetNearByPointsAsync, this has no guard against an empty favourite set or a
-            // null result.
-            var points = await _transportService.GetFavNearByPointsAsync(_current, _routesAroundFav);
+            // Unlike GetNearByPointsAsync, this has no guard against an empty favourite set;
+            // without an answer the favourites stay as they are.
+            _current = await _providerService.GetCurrentAsync();
+            var points = await OneAtATime(_userService.GetItemsAroundFav);
+            if (points == null)
+                return;
 
                 foreach (var p in points)
                     if (!_routesAroundFav.Any(r => r.Route_Id == p.Route_Id && r.Stop_ID == p.Stop_ID && r.Headsign == p.Headsign && r.Direction_Id == p.Direction_Id))
@@ -365,17 +466,17 @@ namespace Renbevio.Business.Services
             {
                 foreach (var item in routes)
                 {
-                    var result = await _transportService.GetMovingRouteByPointId(item, _current);
+                    var result = await GetMovingRouteByPointId(item);
 
                     if (result == null)
                         continue;
 
                     // A route counts as operating only when a departure exists and
-                    // Distance_To_Stop parses as an invariant-culture number. Otherwise its
+                    // Time_To_Stop parses as an invariant-culture number. Otherwise its
                     // previous estimate is cleared.
                     if (result.Headsign == TripPlanner.Utilities.PointOSM.HTML_NO_DEPARTURE)
                         item.Ej_Operacion = null;
-                    else if (!double.TryParse(result.Distance_To_Stop, NumberStyles.Any, CultureInfo.InvariantCulture, out _))
+                    else if (!double.TryParse(result.Time_To_Stop, NumberStyles.Any, CultureInfo.InvariantCulture, out _))
                         item.Ej_Operacion = null;
                     else
                         item.Ej_Operacion = result;
@@ -393,16 +494,21 @@ namespace Renbevio.Business.Services
         /// <param name="routes"></param>
         private async Task<Public_Transport_Route> GetMovingRouteInfoById(List<Public_Transport_Route> routes)
         {
-            // The results are discarded and null is always returned, so this only triggers the
-            // requests.
+            // The moving buses of each route are replaced by the ones the server gives now; null is
+            // always returned.
             if (_current != null && routes != null)
             {
                 foreach (var item in routes)
                 {
-                    var result = await _transportService.GetMovingRouteById(item, _current);
+                    var result = await OneAtATime(() => _transportService.GetMovingBuses(item, new Renbevio.Client.Transport.General_Position { Lat = _current.Lat, Lon = _current.Lng }));
 
                     if (result == null)
                         continue;
+
+                    foreach (var b in _movingBuses.Where(b => b.Route?.Internal_Route_ID == item.Internal_Route_ID).ToList())
+                        _movingBuses.Remove(b);
+                    foreach (var b in result)
+                        _movingBuses.Add(b);
                 }
             }
 
@@ -410,25 +516,59 @@ namespace Renbevio.Business.Services
         }
 
         /// <summary>
+        /// La proxima salida de la ruta en su paradero y hacia su letrero, del horario de hoy
+        /// </summary>
+        private async Task<Route_Estimate> GetMovingRouteByPointId(Public_Transport_Near_By_Route route)
+        {
+            var now = DateTime.Now;
+            var patterns = await OneAtATime(() => _transportService.GetPatterns(new Public_Transport_Route { Internal_Route_ID = route.Route_Id }, now));
+            if (patterns == null)
+                return null;
+
+            var next = patterns.Where(p => p.Sign == route.Headsign && p.Stops != null).SelectMany(p => p.Stops)
+                .Where(s => s.Internal_Stop_ID == route.Stop_ID && s.Schedule_Time != null).SelectMany(s => s.Schedule_Time)
+                .Where(t => t >= now).OrderBy(t => t).ToList();
+
+            return new Route_Estimate
+            {
+                Route_ShortName = route.Route_ShortName,
+                Headsign = next.Count == 0 ? TripPlanner.Utilities.PointOSM.HTML_NO_DEPARTURE : route.Headsign,
+                Distance_To_Stop = (route.Stops_Arround?.FirstOrDefault()?.Distance_From_Me ?? 0).ToString(CultureInfo.InvariantCulture),
+                Time_To_Stop = next.Count == 0 ? null : Math.Floor((next[0] - now).TotalMinutes).ToString(CultureInfo.InvariantCulture)
+            };
+        }
+
+        /// <summary>
+        /// Texto del tiempo de llegada: vacio cuando el bus llega en menos de 2 minutos; un texto
+        /// que no es numero queda igual
+        /// </summary>
+        private static string UpdateNearText(string timeToStop)
+        {
+            if (!double.TryParse(timeToStop, NumberStyles.Any, CultureInfo.InvariantCulture, out double t))
+                return timeToStop;
+
+            return t < 2 ? string.Empty : t.ToString(CultureInfo.InvariantCulture) + " min";
+        }
+
+        /// <summary>
         /// Actualiza el tiempo y la proximidad de la posicion actual
         /// </summary>
         private async void UpdateTimeInfoRoutes()
         {
-            foreach (var route in _routesAround)
+            foreach (var route in _routesAround.ToList())
             {
-                if (route.Ej_Operacion == null)
+                // An estimate already shown as near waits for the next one.
+                if (route.Ej_Operacion == null || string.IsNullOrEmpty(route.Ej_Operacion.Time_To_Stop))
                     continue;
 
-                string ret = await _transportService.UpdateNearText(route.Ej_Operacion.Time_To_Stop);
+                string ret = UpdateNearText(route.Ej_Operacion.Time_To_Stop);
 
                 if (string.IsNullOrEmpty(ret))
                 {
-                    if (_selectedRoute != null && route.Route_ShortName == _selectedRoute.Route_ShortName)
+                    if (_selectedRoute != null && route.Route_ShortName == _selectedRoute.Line)
                     {
-                        // double.Parse uses the current culture and throws on text that is not a
-                        // number, and an exception in this async void method is not returned to
-                        // the caller.
-                        double t = double.Parse(route.Ej_Operacion.Time_To_Stop);
+                        // UpdateNearText gives an empty text only for a number.
+                        double t = double.Parse(route.Ej_Operacion.Time_To_Stop, CultureInfo.InvariantCulture);
 
                         if (t < 1)
                         {
@@ -437,12 +577,8 @@ namespace Renbevio.Business.Services
 
                             if (gen_tmp.Count > 0)
                             {
-                                // gen_tmp holds only items of this route and the re-add filter
-                                // excludes that same route, so the general items end up empty.
-                                _generalItems.Clear();
-
-                                foreach (var g in gen_tmp.Where(g => g.Route_ShortName != route.Ej_Operacion.Route_ShortName))
-                                    _generalItems.Add(g);
+                                foreach (var g in gen_tmp)
+                                    _generalItems.Remove(g);
                             }
                         }
                         else if (t < 2)
@@ -463,7 +599,7 @@ namespace Renbevio.Business.Services
 
                         foreach (var r in rtTmp)
                         {
-                            double t = double.Parse(route.Ej_Operacion.Time_To_Stop);
+                            double t = double.Parse(route.Ej_Operacion.Time_To_Stop, CultureInfo.InvariantCulture);
 
                             if (t < 1)
                             {
@@ -501,9 +637,35 @@ namespace Renbevio.Business.Services
             }
         }
 
+        /// <summary>
+        /// Runs the server call once no other call of this service is running. A call that fails
+        /// gives no answer (null), as the clients do when the server is not there.
+        /// </summary>
+        private async Task<T> OneAtATime<T>(Func<Task<T>> call)
+        {
+            await _serverGate.WaitAsync();
+            try
+            {
+                return await call();
+            }
+            catch
+            {
+                return default(T);
+            }
+            finally
+            {
+                _serverGate.Release();
+            }
+        }
+
         private async Task<bool> Start()
         {
+            // en la 1era carga, sin agencias elegidas se usan las agencias alrededor
+            if (_selectedAgencies == null)
+                _selectedAgencies = GetAgenciesAround();
+
             await TryUpdateRouteAround();
+            _firstLoad = false;
             return true;
         }
 
@@ -512,7 +674,7 @@ namespace Renbevio.Business.Services
             // The location is read before any request because every nearby, favourite and
             // moving-bus query uses _current.
             _current = await _providerService.GetCurrentAsync();
-            updateField();
+            await updateField();
         }
     }
 }

@@ -1,6 +1,8 @@
 using Renbevio.Business.Custom;
 using Renbevio.Common;
+using Renbevio.Common.Infrastructure;
 using Renbevio.Sqlite;
+using SQLite;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -11,8 +13,38 @@ namespace Renbevio.Business.Services
     {
         private ISQLiteAsyncConnection _cnx;
 
-        public FavoriteService()
+        public FavoriteService(IFileManager fileManager)
         {
+            _cnx = new SQLiteAsyncConnection(fileManager.Combine(fileManager.PersonalFolder, "Renbevio.db3"));
+        }
+
+        /// <summary>
+        /// Creates the favourites table when the database does not have it yet.
+        /// </summary>
+        public async Task CheckTable()
+        {
+            await _cnx.CreateTableAsync<Favorites>();
+        }
+
+        public async Task AddFavorites(Favorites f)
+        {
+            await CheckTable();
+            await SaveFavorite(f);
+        }
+
+        public async Task DeleteFavorite(Favorites f)
+        {
+            await CheckTable();
+            await DeleteFav(f);
+        }
+
+        /// <summary>
+        /// Whether a favourite of any type has this identifier.
+        /// </summary>
+        public async Task<bool> IsFavorite(string name)
+        {
+            await CheckTable();
+            return await GetFavoriteByFilter(name) != null;
         }
 
         string _filter;
@@ -40,13 +72,14 @@ namespace Renbevio.Business.Services
         /// </summary>
         public async void ToggleFavorite(bool refreshSchedule)
         {
-            Favorites fav = await this.GetFavoriteByFilter(_filter,FavoritesType.Route);
+            await CheckTable();
+            Favorites fav = await this.GetFavoriteByFilter(_filter,FavoritesType.Routes);
 
             if (fav == null)
             {
                 // The favourite is stored with the filter as Identifier, so a null or stale filter
                 // is saved as it stands.
-                fav = new Favorites { Identifier = _filter, type = FavoritesType.Route };
+                fav = new Favorites { Identifier = _filter, type = FavoritesType.Routes };
                 await this.SaveFavorite(fav);
             }
             else
@@ -66,8 +99,9 @@ namespace Renbevio.Business.Services
 
         #region busquedas en sqlite
 
-        async Task<List<Favorites>> GetFavorites(FavoritesType type)
+        public async Task<List<Favorites>> GetFavorites(FavoritesType type)
         {
+            await CheckTable();
             var result = await _cnx.Table<Favorites>().Where(f => f.type == type).ToListAsync();
 
             return result;

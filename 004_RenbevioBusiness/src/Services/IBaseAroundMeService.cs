@@ -4,6 +4,7 @@ using Renbevio.Client.User;
 using Renbevio.Common;
 using Renbevio.Common.Infrastructure;
 using Renbevio.Sqlite;
+using SQLite;
 using Renbevio.Business.Custom;
 
 namespace Renbevio.Business.Services

@@ -1,4 +1,3 @@
-using Renbevio.Business.Connection;
 using Renbevio.Client.Transport;
 using Renbevio.Client.User;
 using Renbevio.Common;
@@ -6,6 +5,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Public_Transport_Route = Renbevio.Client.Transport.Public_Transport_Route;
 
 namespace Renbevio.Business.Services
 {

@@ -1,4 +1,4 @@
-using Renbevio.Business.Connection;
+using Renbevio.Sqlite;
 using Renbevio.Common;
 
 using System;

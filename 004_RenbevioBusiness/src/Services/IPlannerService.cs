@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using TripPlanner;
 using Renbevio.Business.Services.LocationService;
 using Renbevio.Common;
+using Renbevio.Sqlite;
 
 namespace Renbevio.Business.Services
 {

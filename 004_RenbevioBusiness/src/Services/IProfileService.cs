@@ -1,4 +1,5 @@
 using Renbevio.Common;
+using Renbevio.Sqlite;
 using System.Threading.Tasks;
 
 namespace Renbevio.Business.Services

@@ -4,6 +4,7 @@ using Renbevio.Common;
 using Renbevio.Client.User;
 using Renbevio.Client.Transport;
 using System.Collections.Generic;
+using Public_Transport_Route = Renbevio.Client.Transport.Public_Transport_Route;
 
 namespace Renbevio.Business.Services
 {

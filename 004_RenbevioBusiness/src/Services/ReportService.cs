@@ -1,6 +1,7 @@
 using Renbevio.Business.BP;
 using Renbevio.Client.Transport;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
 namespace Renbevio.Business.Services
 {
@@ -17,8 +18,30 @@ namespace Renbevio.Business.Services
         private List<Questionnaire_Response> _questionnaires;
         private List<User_Feedback_Item> _items;
 
-        public ReportService() { }
+        public ReportService(ITransportService transportService)
+        {
+            _transportService = transportService;
+            _items = new List<User_Feedback_Item>();
+        }
 
-        public void AddItem(User_Feedback_Item item) { }
+        public void AddItem(User_Feedback_Item item)
+        {
+            _items.Add(item);
+        }
+
+        /// <summary>
+        /// Sends the response with the items added so far; they are kept for another try when the
+        /// server refuses them.
+        /// </summary>
+        public async Task<bool> SendReport(Questionnaire_Response qr)
+        {
+            qr.Items = new List<User_Feedback_Item>(_items);
+            var sent = await _transportService.SendSurveys(new[] { qr });
+            if (sent)
+            {
+                _items.Clear();
+            }
+            return sent;
+        }
     }
 }

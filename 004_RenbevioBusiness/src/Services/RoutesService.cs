@@ -6,15 +6,19 @@ using Renbevio.Common;
 using Renbevio.Business.BP;
 using Renbevio.Client.User;
 using Renbevio.Client.Transport;
+using System.Threading.Tasks;
+using Public_Transport_Route = Renbevio.Client.Transport.Public_Transport_Route;
 
 namespace Renbevio.Business.Services
 {	
     /// <summary>
     /// Dispatches work to the UI thread through MvvmCross, so changes to the bound observable
-    /// collections can be raised where the views expect them.
+    /// collections can be raised where the views expect them. The work itself is FavService's:
+    /// each member hands on to it and its events are raised again from here.
     /// </summary>
     public class RoutesService : MvxMainThreadDispatchingObject, IRoutesService
     {
+        private readonly IFavService _favService;
         private readonly IUserService _userService;
         private readonly ITransportService _transportService;
         private readonly IMapService _mapService;
@@ -77,17 +81,68 @@ namespace Renbevio.Business.Services
                 _flattenRoutes = value;
             }
         }
-        public RoutesService()
+        public RoutesService(IFavService favService)
         {
+            _favService = favService;
+
+            _favService.ItemsAroundCollectionChanged += OnItemAroundCollectionChanged;
+            _favService.ScheduleRequested += (s, e) => ScheduleRequested?.Invoke(this, e);
+            _favService.AroundRequested += (s, e) => AroundRequested?.Invoke(this, e);
+        }
+        public List<Public_Transport_Near_By_Route> GetRoutesAround()
+        {
+            return _favService.GetRoutesAround();
+        }
+        public Task<List<Pattern_Flat_Item>> GetFlattenRoutes()
+        {
+            return _favService.GetFlattenRoutes();
+        }
+        public List<Renbevio.Client.User.General_Arround_Object> GetGeneralItems()
+        {
+            return _favService.GetGeneralItems();
+        }
+        public Task RequestSchedule(int stopId = 0, string headsign = "", int routeId = 0, bool gotoSchedule = false)
+        {
+            return _favService.RequestSchedule(stopId, headsign, routeId, gotoSchedule);
+        }
+        public Task RequestAround()
+        {
+            return _favService.RequestAround();
+        }
+        public Task UpdateMapForAround()
+        {
+            return _favService.UpdateMapForAround();
+        }
+        public Task SelectRoute(Public_Transport_Route route)
+        {
+            return _favService.SelectRoute(route);
+        }
+        public Tuple<int, int, string> GetStopAndSign()
+        {
+            return _favService.GetStopAndSign();
+        }
+        public Task SelectAgencies(List<Agency> agencies)
+        {
+            return _favService.SelectAgencies(agencies);
+        }
+        public List<Agency> GetAgenciesAround()
+        {
+            return _favService.GetAgenciesAround();
+        }
+        public List<Agency> GetSelectedAgencies()
+        {
+            return _favService.GetSelectedAgencies();
         }
         /// <summary>
         /// Records the stop, route and headsign that a later schedule or map request uses.
         /// </summary>
         public void SetStopAndSign(int stopId, int routeId, string headsign)
         {
+            _favService.SetStopAndSign(stopId, routeId, headsign);
         }
         private void OnItemAroundCollectionChanged(object sender, BoolEventArgs e)
         {
+            ItemsAroundCollectionChanged?.Invoke(this, e);
         }
         private void UpdateRoutesOnMap(object sender, BoolEventArgs e)
         {

@@ -1,4 +1,8 @@
 using Renbevio.Client.User;
+using Renbevio.Client.Configuration;
+using System;
+using System.Net.Http;
+using System.Threading.Tasks;
 
 namespace Renbevio.Business.Services
 {
@@ -12,17 +16,33 @@ namespace Renbevio.Business.Services
         private readonly IRestService _restClient;
         public SettingsService(IRestService restClient)
 		{
+            // Both live on the transit server, so RENBEVIO_SERVER moves them with it.
+            var server = new Uri(ProviderConfiguration.GetFullURL("Renbevio.Client.Standard.Configuration.AgencyList.json", "kotol"));
+            defaultUrl = new Uri(server, "/settings").ToString();
+            tripplanUrl = new Uri(server, "/otp/routers/default/plan").ToString();
+            _restClient = restClient;
 		}
+
+        public async Task<SettingsModel> GetSettings()
+        {
+            return await _restClient.MakeApiCall<SettingsModel>(defaultUrl, HttpMethod.Get);
+        }
+
+        public string GetTripPlanUrl()
+        {
+            return tripplanUrl;
+        }
 	}
     public class SettingsModel
     {
         private string _feedBackUrl;
         private string _infoUrl;
-        /// <summary>
-        /// Write-only, like InfoUrl below; the stored value is not read back through the property.
-        /// </summary>
         public string FeedBackUrl
         {
+            get
+            {
+                return _feedBackUrl;
+            }
             set
             {
                 _feedBackUrl = value;
@@ -30,6 +50,10 @@ namespace Renbevio.Business.Services
         }
         public string InfoUrl
         {
+            get
+            {
+                return _infoUrl;
+            }
             set
             {
                 _infoUrl = value;

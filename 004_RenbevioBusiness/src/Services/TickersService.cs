@@ -15,8 +15,25 @@ namespace Renbevio.Business.Services
         /// </summary>
         public List<Msg_Ticker> Tickers;
         public event EventHandler<BoolEventArgs> TickersCollectionChanged;
-		public TickersService()
+		private readonly IUserService _userService;
+
+		public TickersService(IUserService userService)
 		{
+			_userService = userService;
+			_userService.TickersUpdated += (sender, e) =>
+			{
+				Tickers = _userService.GetTickers();
+				InvokeOnMainThread(() => TickersCollectionChanged?.Invoke(this, e));
+			};
+		}
+
+		/// <summary>
+		/// The tickers the user service last fetched.
+		/// </summary>
+		public List<Msg_Ticker> GetTickers()
+		{
+			Tickers = _userService.GetTickers();
+			return Tickers;
 		}
 	}
 }

@@ -25,6 +25,7 @@ namespace Renbevio.Common.Infrastructure {
         string GetIMEI();
         string GetVersion();
         bool HasNetwork();
+        Platform Platform { get; }
     }
 
     public interface ISerializer {

@@ -21,6 +21,10 @@ namespace Renbevio.Business.Services.LocationService
         private double _longitude;
         public float Error
         {
+            get
+            {
+                return _error;
+            }
             set
             {
                 _error = value;
@@ -31,6 +35,10 @@ namespace Renbevio.Business.Services.LocationService
         /// </summary>
         public DateTime Time
         {
+            get
+            {
+                return _time;
+            }
             set
             {
                 _time = value;
@@ -38,6 +46,10 @@ namespace Renbevio.Business.Services.LocationService
         }
         public double Latitude
         {
+            get
+            {
+                return _latitude;
+            }
             set
             {
                 _latitude = value;
@@ -45,6 +57,10 @@ namespace Renbevio.Business.Services.LocationService
         }
         public double Longitude
         {
+            get
+            {
+                return _longitude;
+            }
             set
             {
                 _longitude = value;
