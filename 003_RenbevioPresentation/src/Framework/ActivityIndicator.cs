@@ -18,6 +18,7 @@ namespace Renbevio.Presentation.Framework
         {
             _counter = 0;
             _isActive = new BehaviorSubject<bool>(false);
+            IsActive = _isActive.AsObservable();
         }
 
         public IObservable<bool> IsActive { get; private set; }

@@ -1,5 +1,4 @@
 using AsyncAwaitBestPractices;
-using Renbevio.Client.AppServices;
 using Renbevio.Client.Transport;
 using Renbevio.Common;
 using Renbevio.Presentation.ViewModels;
@@ -12,5 +11,10 @@ namespace Renbevio.Presentation.Framework {
 	public abstract class PageViewModel : BaseViewModel {
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void OnViewUnloaded() { }
+
+		public override void ViewDestroy(bool viewFinishing = true) {
+			base.ViewDestroy(viewFinishing);
+			OnViewUnloaded();
+		}
 	}
 }

@@ -37,6 +37,16 @@ namespace Renbevio.Presentation.ViewModels
 
         public bool IsFavorite { set; get; }
 
+        /// <summary>
+        /// The compass sector, in eighths clockwise from north, in which the stop lies.
+        /// </summary>
+        public int Heading { set; get; }
+
+        /// <summary>
+        /// The name of the Heading sector.
+        /// </summary>
+        public string HeadingDb { set; get; }
+
         public void RefreshInfos()
         {
         }

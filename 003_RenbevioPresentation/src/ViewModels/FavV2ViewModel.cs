@@ -2,21 +2,18 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 
 using System.Threading.Tasks;
 using System.Reactive.Linq;
 using System.Reactive.Disposables;
 using Renbevio.Common;
 using Renbevio.Business;
-using Renbevio.Presentation.Actions;
 
 using Renbevio.Presentation.Framework;
 
 using Renbevio.Client.User;
 using Renbevio.Client;
-using Renbevio.Common.Reactive;
-using Renbevio.Common.Reactive.Controllers;
-using Renbevio.Common.Reactive.Messages;
 
 namespace Renbevio.Presentation.ViewModels
 {
@@ -32,10 +29,6 @@ namespace Renbevio.Presentation.ViewModels
 
         bool _favoritedisplayed = false;
 
-        List<TransportIemViewModel> _filteredItems;
-
-        public List<TransportIemViewModel> FilteredItems { set => _filteredItems = value; }
-
         string _searchString;
 
         public string SearchString { set => _searchString = value; }
@@ -46,11 +39,7 @@ namespace Renbevio.Presentation.ViewModels
 
         bool _showFavorite;
 
-        public bool DisplayFavorites { set => _showFavorite = value; }
-
-        List<TransportIemViewModel> _items;
-
-        public List<TransportIemViewModel> Items { set => _items = value; }
+        public bool DisplayFavorites { set => _favoritedisplayed = _showFavorite = value; }
 
         /// <summary>
         /// The user-state subscription is not lifetime-tracked because OnUserClientState removes it
@@ -88,10 +77,11 @@ namespace Renbevio.Presentation.ViewModels
         }
         void OnAroundLocations(object sender, FilterEventArgs e)
         {
-            
+            // The filter is the id of the stop.
+            int.TryParse(e.Filter, out int itemId);
             // The cache lookup only gates the handler; when the id is not a cached stop or
             // favourites are hidden, nothing is re-queried.
-            var newStop = (Stop)(this.Cache.Get(Stop.TableID, e.ItemID));
+            var newStop = (Stop)(this.Cache.Get(Stop.TableID, itemId));
             if (newStop != null && _showFavorite )
             {
                 AroundStopsResult stopsResult = (AroundStopsResult)Cache.Run(new AroundStopsQuery(_searchString));
@@ -103,12 +93,10 @@ namespace Renbevio.Presentation.ViewModels
                     SectionComposite stopOnLine = stopsResult.Elements[i];
                     stops[i] = (Stop)Cache.Get(Stop.TableID, stopOnLine.Section);
                     
-                    if (e.ItemID == stops[i].ID)
+                    if (itemId == stops[i].ID)
                     {
                         _queryString = _searchString;
-                        // The filter compares item ids with the loop index as text, so it matches
-                        // by position in the around-stops result, not by stop id.
-                        _filteredItems = _items.Where(x => x.ItemID == i.ToString()).ToList();
+                        FilteredItems = Items.Where(x => x.ItemType == ItemType.BusStop && x.Id == itemId).ToList();
                         // The first search runs unfiltered and the second runs with the favourite
                         // filter; while the first is still running, the second returns at the
                         // IsQueryRunning check.
@@ -124,7 +112,9 @@ namespace Renbevio.Presentation.ViewModels
         }
         void OnAroundLines(object sender, FilterEventArgs e)
         {
-            var newLine = (Line)(this.Cache.Get(Line.TableID, e.ItemID));
+            // The filter is the id of the line.
+            int.TryParse(e.Filter, out int itemId);
+            var newLine = (Line)(this.Cache.Get(Line.TableID, itemId));
             if (newLine != null && _showFavorite )
             {
                 AroundLinesResult linesResult = (AroundLinesResult)Cache.Run(new AroundLinesQuery(_searchString));
@@ -135,10 +125,10 @@ namespace Renbevio.Presentation.ViewModels
                 {
                     lines[i] = (Line)Cache.Get(Line.TableID, linesResult.Lines[i]);
 
-                    if (e.ItemID == lines[i].ID)
+                    if (itemId == lines[i].ID)
                     {
                          _queryString = _searchString;
-                        _filteredItems = _items.Where(x => x.ItemID == i.ToString()).ToList();
+                        FilteredItems = Items.Where(x => x.ItemType == ItemType.BusRoute && x.Id == itemId).ToList();
                         _showFavorite = false;
                         SearchItems(this, EventArgs.Empty);
                         _showFavorite = true;
@@ -160,7 +150,7 @@ namespace Renbevio.Presentation.ViewModels
 
             if(IsQueryRunning) { return; }
 
-            this.Items = new List<TransportIemViewModel>();
+            this.Items = new ObservableCollection<TransportIemViewModel>();
 
             IsQueryRunning = true;
             var cancellation = NewCancellation();
@@ -250,6 +240,15 @@ namespace Renbevio.Presentation.ViewModels
             cts = null;
         }
         /// <summary>
+        /// Brings the favourites from the device again, then searches again: the screen does it
+        /// each time it appears.
+        /// </summary>
+        public async Task ReloadFavorites()
+        {
+            await Reactions.UIQueries.Await(SearchFavorites);
+            SearchItems(this, EventArgs.Empty);
+        }
+        /// <summary>
         /// Favourite changes rebuild the list only while favourites are on display, and the rebuild
         /// is forced into favourites-only mode.
         /// </summary>
@@ -257,7 +256,7 @@ namespace Renbevio.Presentation.ViewModels
         {
             if (_favoritedisplayed)
             {
-                this.Items = new List<TransportIemViewModel>();
+                this.Items = new ObservableCollection<TransportIemViewModel>();
                 _showFavorite = true;
                 SearchItems(this, EventArgs.Empty); 
             }

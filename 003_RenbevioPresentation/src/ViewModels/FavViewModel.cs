@@ -1,21 +1,18 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 
 using System.Threading.Tasks;
 using System.Reactive.Linq;
 using System.Reactive.Disposables;
 using Renbevio.Common;
 using Renbevio.Business;
-using Renbevio.Presentation.Actions;
 
 using Renbevio.Presentation.Framework;
 
 using Renbevio.Client.User;
 using Renbevio.Client;
-using Renbevio.Common.Reactive;
-using Renbevio.Common.Reactive.Controllers;
-using Renbevio.Common.Reactive.Messages;
 
 namespace Renbevio.Presentation.ViewModels
 {
@@ -31,10 +28,6 @@ namespace Renbevio.Presentation.ViewModels
 
         bool _favoritedisplayed = false;
 
-        List<TransportIemViewModel> _filteredItems;
-
-        public List<TransportIemViewModel> FilteredItems { set => _filteredItems = value; }
-
         string _searchString;
 
         public string SearchString { set => _searchString = value; }
@@ -47,17 +40,12 @@ namespace Renbevio.Presentation.ViewModels
 
         public bool DisplayFavorites { set => _showFavorite = value; }
 
-        List<TransportIemViewModel> _items;
-
-        public List<TransportIemViewModel> Items { set => _items = value; }
-
         public override void OnViewStarted(bool firstTime)
         {
 
             Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState);
 
-            // Location events call SearchItems directly, so the event sender becomes the search
-            // string.
+            // Location events call SearchItems directly; a text sender becomes the search string.
             AddLifetimeSubscription(Reactions.AroundLocations.Async.SubscribeAsync(SearchItems));
 
             AddLifetimeSubscription(Reactions.AroundLines.Async.SubscribeAsync(OnAroundItems));
@@ -69,7 +57,7 @@ namespace Renbevio.Presentation.ViewModels
             {
                 if (_favoritedisplayed)
                 {
-                    this.Items = new List<TransportIemViewModel>();
+                    this.Items = new ObservableCollection<TransportIemViewModel>();
                     SearchItems(_searchString, EventArgs.Empty);
                 }
             }));
@@ -90,15 +78,15 @@ namespace Renbevio.Presentation.ViewModels
 
         async void SearchItems(object sender, EventArgs e)
         {
-            // The sender must be a string or null; any other sender type makes this cast throw.
-            _searchString = (string)sender;
+            // A text sender is the new search string; any other sender keeps the current one.
+            _searchString = sender as string ?? _searchString;
             // Because this resets _showFavorite, the OnAroundItems branches only run when the flag
             // has been set again between searches.
             _showFavorite = false;
 
             if (IsQueryRunning) { return; }
 
-            this.Items = new List<TransportIemViewModel>();
+            this.Items = new ObservableCollection<TransportIemViewModel>();
 
             IsQueryRunning = true;
             var cancellation = NewCancellation();
@@ -154,7 +142,7 @@ namespace Renbevio.Presentation.ViewModels
             {
                 foreach (Location lc in transporters.AddLocations)
                 {
-                    AddItem(new GeneralItemViewModel(lc, Favorites.Instance.IsFavorite(lc.ID)));
+                    AddItem(new GeneralItemViewModel(lc, Favorites.Instance.IsFavorite(Location.TableID + "," + lc.ID)));
                 }
             }
 
@@ -164,7 +152,9 @@ namespace Renbevio.Presentation.ViewModels
 
         void OnAroundItems(object sender, FilterEventArgs e)
         {
-            var newStop = (Stop)(this.Cache.Get(Stop.TableID, e.ItemID));
+            // The filter is the id of the stop or of the line.
+            int.TryParse(e.Filter, out int itemId);
+            var newStop = (Stop)(this.Cache.Get(Stop.TableID, itemId));
             if (newStop != null && _showFavorite)
             {
                 AroundStopsResult stopsResult = (AroundStopsResult)Cache.Run(new AroundStopsQuery(_searchString));
@@ -176,10 +166,10 @@ namespace Renbevio.Presentation.ViewModels
                     SectionComposite stopOnLine = stopsResult.Elements[i];
                     stops[i] = (Stop)Cache.Get(Stop.TableID, stopOnLine.Section);
 
-                    if (e.ItemID == stops[i].ID)
+                    if (itemId == stops[i].ID)
                     {
                         _queryString = _searchString;
-                        _filteredItems = _items.Where(x => x.ItemID == i.ToString()).ToList();
+                        FilteredItems = Items.Where(x => x.ItemType == ItemType.BusStop && x.Id == itemId).ToList();
                         // The second call does nothing while the first is still running, because
                         // of the IsQueryRunning check.
                         SearchItems(_searchString, EventArgs.Empty);
@@ -190,7 +180,7 @@ namespace Renbevio.Presentation.ViewModels
                 }
             }
 
-            var newLine = (Line)(this.Cache.Get(Line.TableID, e.ItemID));
+            var newLine = (Line)(this.Cache.Get(Line.TableID, itemId));
             if (newLine != null && _showFavorite)
             {
                 AroundLinesResult linesResult = (AroundLinesResult)Cache.Run(new AroundLinesQuery(_searchString));
@@ -201,10 +191,10 @@ namespace Renbevio.Presentation.ViewModels
                 {
                     lines[i] = (Line)Cache.Get(Line.TableID, linesResult.Lines[i]);
 
-                    if (e.ItemID == lines[i].ID)
+                    if (itemId == lines[i].ID)
                     {
                         _queryString = _searchString;
-                        _filteredItems = _items.Where(x => x.ItemID == i.ToString()).ToList();
+                        FilteredItems = Items.Where(x => x.ItemType == ItemType.BusRoute && x.Id == itemId).ToList();
                         SearchItems(_searchString, EventArgs.Empty);
                         SearchItems(_searchString, EventArgs.Empty);
 

@@ -10,31 +10,29 @@ namespace Renbevio.Presentation.ViewModels
     public partial class GeneralItemViewModel : TransportIemViewModel
     {
         /// <summary>
-        /// Keeps a clone so later changes to the source object do not alter this row. Only location
-        /// and QR-code types fill in the display fields.
+        /// Keeps a clone so later changes to the source object do not alter this row. Only the
+        /// places of shared bikes, cars and boats fill in the display fields.
         /// </summary>
         void SetItem(General_Arround_Object item)
         {
             _item =(General_Arround_Object) item.Clone();
             _black = true;
 
-            if (item.ObjectType == Item_Types.LOCATION ||
-                item.ObjectType == Item_Types.ZONE_QRCODE ||
-                item.ObjectType == Item_Types.STOP_QRCODE)
+            if (item.Item_Type == Item_Types.Bike ||
+                item.Item_Type == Item_Types.Car ||
+                item.Item_Type == Item_Types.Boat)
             {
                 _midlightgray = false;
-                // A missing price marks the item as non-production.
-                _production = item.Price !=null ? true : false;
+                // A missing info (the terms of the place) marks the item as non-production.
+                _production = item.Info !=null ? true : false;
                 _name = item.Name;
-                _infos = item.Type_Name + " à "+ item.Town;
-                _details =item.Address;
-                _price = item.Price ;
-                _imageURL = item.ImageURL;
-                // An image URL takes priority over the file; an empty URL falls back to the file.
-                // A URL that is not absolute throws in the Uri constructor.
-                if (item.ImageURL != null && item.ImageURL != "") { _imageSrc = ImageSource.FromUri(new Uri(item.ImageURL)); }
-                else { _imageSrc = ImageSource.FromFile(item.ImageFile); }
-                _image = item.ImageFile;
+                _infos = item.Item_Type + " à "+ item.Distance_From_Me + " m";
+                _details =item.Description;
+                _price = item.Info ;
+                // The server gives no image address for an item, so its image is the file named
+                // after its kind.
+                _imageSrc = item.Item_Type.ToString();
+                _image = item.Item_Type.ToString();
             }
         }
 

@@ -13,9 +13,6 @@ using Renbevio.Common;
 using Renbevio.Business;
 using Renbevio.Client;
 using Renbevio.Client.User;
-using Renbevio.Common.Reactive;
-using Renbevio.Common.Reactive.Controllers;
-using Renbevio.Common.Reactive.Messages;
 using System.Reactive.Threading.Tasks;
 
 namespace Renbevio.Presentation.ViewModels
@@ -48,7 +45,6 @@ namespace Renbevio.Presentation.ViewModels
                 _lfQuery = query;
 
                 this.Items.Clear();
-                this.Patterns.Clear();
 
                 IsQueryRunning = true;
                 var cancellation = NewCancellation();
@@ -60,7 +56,7 @@ namespace Renbevio.Presentation.ViewModels
                     var result2 = Task.Run(async () => await Cache.RunAsync(new AroundTransportersQuery(_lfQuery, QueryRequests.DEFAULT_DISTANCE)), cancellation.Token);
 
                     // Both queries must succeed; if either one fails or is cancelled, the
-                    // continuation leaves the list empty and IsQueryRunning set.
+                    // continuation leaves the list empty and clears IsQueryRunning.
                     var results = Task.WhenAll(result, result2);
                     
                     results.ContinueWith(task =>
@@ -70,6 +66,7 @@ namespace Renbevio.Presentation.ViewModels
                             // Error occurred.
 
                             Debug.WriteLine("ERROR ON results");
+                            IsQueryRunning = false;
                             return;
                         }
 
@@ -118,7 +115,7 @@ namespace Renbevio.Presentation.ViewModels
                         {
                             Debug.WriteLine("TASK CANCELLED");
                         }
-                    }, TaskScheduler.FromCurrentSynchronizationContext()); // synchronize in UI Thread 
+                    }, System.Threading.SynchronizationContext.Current == null ? TaskScheduler.Default : TaskScheduler.FromCurrentSynchronizationContext()); // synchronize in UI Thread, when it has a context
 
                     // This runs before the continuation finishes.
                     cts = null;
@@ -128,9 +125,8 @@ namespace Renbevio.Presentation.ViewModels
                 {
                     if (IsQueryRunning)
                     {
-                        // Each clone is made from the previous filtered clone, so filters narrow
-                        // step by step, and a wider query cannot bring back items that were
-                        // already dropped.
+                        // Each clone filters all the rows the first query found, so a wider query
+                        // brings back the items a narrower one dropped.
                         _savedLocations = (LocationsResult)_savedLocations.Clone(query);
                         _savedTransporters = (TransportersResult)_savedTransporters.Clone(query);
 

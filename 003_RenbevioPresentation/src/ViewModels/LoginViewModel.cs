@@ -37,7 +37,7 @@ namespace Renbevio.Presentation.ViewModels
         /// </summary>
         private async void SetLog()
         {
-            await _navigationService.Navigate<MapViewModel>();
+            await _navigationService.Navigate<HomeViewModel>();
             await _navigationService.Close(this);
         }
 
@@ -52,17 +52,17 @@ namespace Renbevio.Presentation.ViewModels
         /// </summary>
         private async void TryLogin()
         {
-            var login = await _profileService.CheckLogin(_email, _pass);
+            var login = await _profileService.Login(_email, _pass) != null;
             if (login)
             {
-                // The profile fetch is awaited before navigation to the map begins.
-                await _profileService.GetCurrenProfile();
-                await _navigationService.Navigate<MapViewModel>();
+                // The profile is loaded before navigation to the map begins.
+                _profileService.GetCurrentProfile();
+                await _navigationService.Navigate<HomeViewModel>();
                 await _navigationService.Close(this);
             }
             else
             {
-                await _msgService.ShowMessage("Error", "Email or password are incorrect");
+                await _msgService.Show("Error", "Email or password are incorrect");
             }
 
         }

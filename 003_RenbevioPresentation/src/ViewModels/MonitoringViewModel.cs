@@ -6,9 +6,7 @@ using System.Reactive.Disposables;
 using Renbevio.Common;
 using Renbevio.Business;
 using Renbevio.Business.Monitoring;
-using Renbevio.Presentation.Reactions;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Scribing;
 
 using Renbevio.Client;
 using Renbevio.Client.User;
@@ -17,65 +15,62 @@ namespace Renbevio.Presentation.ViewModels
 {
     public partial class MonitoringViewModel : PageViewModel
     {
+        readonly MonitoringGateway _gateway = new MonitoringGateway();
+        readonly Renbevio.Common.Infrastructure.IEnvironmentService _environment;
+        int _maxTries = 3;
+        string _serverOK, _login, _setUserPos, _flattenRoutes, _reports;
+
+        public MonitoringViewModel(Renbevio.Common.Infrastructure.IEnvironmentService environment)
+        {
+            _environment = environment;
+        }
+
         public void TestServer()
         {
             RunServerTests();
         }
 
         /// <summary>
-        /// Each call overwrites ServerOK, so after the test run only the last request's results
-        /// remain.
+        /// One check's outcome as the screen shows it: state, time it ran and how long it took;
+        /// lines are joined with HTML line breaks, so the view must render HTML.
         /// </summary>
-        void ProcessResult(MonitoringResult res)
+        string ProcessResult(MonitoringResult res)
         {
-            string result = "";
-
-            foreach(MonitoringRequestResult r in res.Results)
+            string result = (res.Success ? "OK" : "FAILED " + res.ErrorMsg) + "<br/>";
+            result += res.MonitoringTime.ToString("HH:mm:ss") + " (" + (int)res.Duration.TotalMilliseconds + " ms)<br/>";
+            if (res.MaxFailureReached)
             {
-                result += r.Result;
-                // Results are joined with HTML line breaks, so the view must render HTML.
-                result += "<br/>";
+                result += res.FailCount + " failures in a row<br/>";
             }
-
-            ServerOK = result;
+            return result;
         }
 
-        public int MaxTries { set => _maxTries = value; }
-
-        public string ServerOK { set => _serverOK = value; }
-        public string Login { set => _login = value; }
-        public string SetUserPos { set => _setUserPos = value; }
-        public string FlattenRoutes { set => _flattenRoutes = value; }
-        public string Reports { set => _reports= value; }
+        public int MaxTries { get => _maxTries; set => SetProperty(ref _maxTries, value); }
+        public string ServerOK { get => _serverOK; set => SetProperty(ref _serverOK, value); }
+        public string Login { get => _login; set => SetProperty(ref _login, value); }
+        public string SetUserPos { get => _setUserPos; set => SetProperty(ref _setUserPos, value); }
+        public string FlattenRoutes { get => _flattenRoutes; set => SetProperty(ref _flattenRoutes, value); }
+        public string Reports { get => _reports; set => SetProperty(ref _reports, value); }
 
         /// <summary>
-        /// Requests are sent one after another; an exception from one stops the rest and skips
-        /// UpdateIndicators. Each result is cast to MonitoringResult, which throws if the server
-        /// returns another type.
+        /// Checks are run one after another, each result in its own property.
         /// </summary>
         async void RunServerTests()
         {
             ClearIndicators();
+            _gateway.SetMaxTries(_maxTries);
+            var imei = _environment.GetIMEI();
+            var version = _environment.GetVersion();
 
-            MonitoringRequest request = new MonitoringRequest("Login", "","IV");
+            ServerOK = ProcessResult(await _gateway.MonitoringServicesAvailableAsync(imei, version));
+            Login = ProcessResult(await _gateway.MonitoringLoginAsync(imei, version));
+            FlattenRoutes = ProcessResult(await _gateway.MonitoringGetAsync());
+            Reports = ProcessResult(await _gateway.MonitoringPostAsync());
+        }
 
-            MonitoringRequest flatten = new MonitoringRequest("Get Flatten Datas", "powercar", "IV");
-
-            MonitoringRequest reports = new MonitoringRequest("Report Count", "", "IV");
-
-            MonitoringResult result = (MonitoringResult) (await Server.SendAsync(request));
-            ProcessResult(result);
-
-            MonitoringResult result_flatten = (MonitoringResult)(await Server.SendAsync(flatten));
-            ProcessResult(result_flatten);
-
-            MonitoringResult result_reports = (MonitoringResult)(await Server.SendAsync(reports));
-            ProcessResult(result_reports);
-
-            // Only the login result's start value is logged.
-            EvmeRel.Runtime.Debug.Channel.WriteLine("SERVER TEST", result.Start, "before end");
-
-            UpdateIndicators();
+        void ClearIndicators()
+        {
+            ServerOK = Login = SetUserPos = FlattenRoutes = Reports = null;
         }
     }
 }

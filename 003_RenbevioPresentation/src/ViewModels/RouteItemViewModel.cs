@@ -1,19 +1,16 @@
 using Renbevio.Presentation.Framework;
-using Renbevio.Business.Mvvm;
+using Renbevio.Business.Services;
 using Renbevio.Client.User;
-using Renbevio.Client.User.Enums;
-using Renbevio.Client.User.Utilities;
 using Renbevio.Common;
-using Renbevio.Common.Device;
 using Renbevio.Constants;
 using MvvmCross;
 using MvvmCross.Commands;
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Input;
-using tripreader;
 
 namespace Renbevio.Presentation.ViewModels
 {
@@ -34,38 +31,50 @@ namespace Renbevio.Presentation.ViewModels
 
         void InitRoute(Public_Transport_Near_By_Route r)
         {
+            _route = r;
+            Id = r.Internal_Route_ID;
+            AgencyId = r.Agency_ID;
+            ItemType = ItemType.BusRoute;
+            TableID = Line.TableID;
+            Title = r.Line + " " + r.Descriptition + " " + r.Headsign;
+            IsFavorite = Favorites.Instance.IsFavorite(Line.TableID + "," + r.Internal_Route_ID);
+            Num = r.Line;
+            Name = r.Descriptition;
+            Destination = r.Headsign;
+            Direction = r.Direction_Id;
+            LineColor = string.IsNullOrEmpty(r.Route_Color) ? Color.Empty : ColorTranslator.FromHtml("#" + r.Route_Color);
+            RouteType = r.Route_Type;
             this.ToDetails = new MvxCommand(() =>
             {
-                // Only the three ids are copied, so the route page receives a trimmed route
-                // object.
+                // Only the route's id, line and stops around are copied, so the route page
+                // receives a trimmed route object.
                 var new_r = new Public_Transport_Near_By_Route();
-                new_r.doc_id = r.doc_id;
-                new_r.stops_uuid = r.stops_uuid;
-                new_r.subroute_id = r.subroute_id;
+                new_r.Internal_Route_ID = r.Internal_Route_ID;
+                new_r.Line = r.Line;
+                new_r.Stops_Arround = r.Stops_Arround;
                 //關掉定位
                 App.Current.CloseAllRX();
                 App.Current.ActivateBusRoute(new_r);
                 //Initialize the list of stops
                 InitServices();
-                //set map view
-                Renbevio.Client.Google.GData.Location.Service.Latitude = r.mid_latlon.Latitude;
-                Renbevio.Client.Google.GData.Location.Service.Longitude = r.mid_latlon.Longitude;
-                var h = Mvx.IoCProvider.Resolve<RoutesViewModel>();
-                h.CurrentItem = this;
+                //set map view: the middle of the route's stops around
+                Mvx.IoCProvider.Resolve<IMapService>().CenterToObject(new XYComponent { X = r.Stops_Arround.Average(s => s.Position.Lon), Y = r.Stops_Arround.Average(s => s.Position.Lat) });
+                // The route's details are its timetable at its stop around.
+                Mvx.IoCProvider.Resolve<IRoutesService>().RequestSchedule(r.Stop_ID, r.Headsign, r.Route_Id, true);
             });
-            // One update per bus on the route, carrying its plate, current stop, position and
-            // direction.
-            this.Updates = r.bus_arrival.bus.Select(x => new UpdateViewModel
+            // One update per stop of the route around, carrying the next bus there: its trip, the
+            // line, the stop, its position, the headsign, the minutes left and the direction.
+            this.Updates = r.Stops_Arround.Where(x => x.Stop_Timig != null && x.Stop_Timig.Count > 0 && x.Stop_Timig[0].Timing.Count > 0).Select(x => new UpdateViewModel
             {
-                BusNo = x.id,
-                PlateNo = x.car_number,
-                StopNo = x.stops_uuid,
-                StopName = x.stop_n,
-                DestType = x.dest,
-                Latitude = x.latlon.Latitude,
-                Longitude = x.latlon.Longitude,
-                CurrentStatus = x.status,
-                Directions = x.direction,
+                BusNo = x.Stop_Timig[0].Timing[0].Trip_ID,
+                PlateNo = r.Line,
+                StopNo = x.Stop_ID,
+                StopName = x.Name,
+                DestType = x.Stop_Timig[0].Headsign,
+                Latitude = x.Position.Lat,
+                Longitude = x.Position.Lon,
+                CurrentStatus = x.Stop_Timig[0].Timing[0].Real_Time_Next_Arrival_Countdown,
+                Directions = x.Shape_ID,
             }).ToList();
             // Clears the selected stop so that no stop from a previous route stays selected.
             App.Default.CurrentStopId = default(string);
@@ -83,13 +92,13 @@ namespace Renbevio.Presentation.ViewModels
                 {
                     try
                     {
-                        // Heading is folded into eight compass sectors by modulo 8, e.g. heading
-                        // 10 gives index 2.
+                        // Heading is the compass sector of the stop, in eighths clockwise from
+                        // north.
                         var str = App.Default.IsEn ? Renbevio.Constants.Directions.Headings_En[(int)s.Heading % 8]
                             : Renbevio.Constants.Directions.Headings_Tw[(int)s.Heading % 8];
                         s.HeadingDb = str;
                         // Saved stops are always shown, whatever their distance.
-                        if (s.IsFavored == StopSaveTypes.Save)
+                        if (s.IsFavorite)
                         {
                             DisplayStops.Add(s);
                         }
@@ -104,17 +113,17 @@ namespace Renbevio.Presentation.ViewModels
                                     max = min;
                                     return;
                                 }
-                                max = s.Distance;
-                                min = s.Distance;
+                                max = s.NumDistance;
+                                min = s.NumDistance;
                             }
                             else
                             {
                                 // A stop farther than the current maximum ends the whole pass, not
                                 // just that stop, and the final change event is then not sent.
-                                if (s.Distance > max)
+                                if (s.NumDistance > max)
                                     return;
-                                if (s.Distance < min)
-                                    min = s.Distance;
+                                if (s.NumDistance < min)
+                                    min = s.NumDistance;
                             }
                             DisplayStops.Add(s);
                         }
@@ -125,7 +134,7 @@ namespace Renbevio.Presentation.ViewModels
                     finally
                     {
                         // Runs for every stop, even when processing it throws.
-                        Publish(new BoolEventArgs(""));
+                        Publish(new BoolEventArgs(true));
                     }
                 }
                 Publish(new TransportsChangedEventArgs());
@@ -135,19 +144,48 @@ namespace Renbevio.Presentation.ViewModels
         void UnloadItems()
         {
             // Keeps only saved stops; a null stop list gives an empty list.
-            DisplayStops = LstStops?.Where(s => s.IsFavored == StopSaveTypes.Save).ToList() ?? new List<BusStopViewModel>();
+            DisplayStops = LstStops?.Where(s => s.IsFavorite).ToList() ?? new List<BusStopViewModel>();
             Publish(new TransportsChangedEventArgs());
         }
 
         #region properties
 
+        Public_Transport_Near_By_Route _route;
+
+        /// <summary>
+        /// One row per stop of the route around, with its next three times and the sector in which
+        /// it lies from the map centre.
+        /// </summary>
         void InitServices()
         {
+            var center = Mvx.IoCProvider.Resolve<IMapService>().GetMapCenterPos();
+            LstStops = _route.Stops_Arround.Select(s => new BusStopViewModel
+            {
+                Name = s.Name,
+                Num = s.Stop_Code,
+                Hour1 = HourObject.Of(s, 0),
+                Hour2 = HourObject.Of(s, 1),
+                Hour3 = HourObject.Of(s, 2),
+                Distance = s.Distance_From_Me + " m",
+                NumDistance = s.Distance_From_Me,
+                IsVisible = true,
+                LstAlerts = s.Annoucments,
+                IsFavorite = s.IS_Favorite,
+                Heading = Sector(center, s.Position),
+            }).ToList();
+        }
+
+        static int Sector(General_Position center, General_Position pos)
+        {
+            var degrees = Math.Atan2((pos.Lon - center.Lon) * Math.Cos(center.Lat * Math.PI / 180), pos.Lat - center.Lat) * 180 / Math.PI;
+            return (int)Math.Round((degrees + 360) / 45) % 8;
         }
 
         #endregion
 
         #region bindings
+
+        public List<UpdateViewModel> Updates { get; set; }
 
         public string Destination { get => Get<string>(); set => Set(value); }
 

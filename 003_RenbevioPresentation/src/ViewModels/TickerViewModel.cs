@@ -1,7 +1,6 @@
 using System.Reactive.Linq;
 using AsyncAwaitBestPractices;
 using Renbevio.Client;
-using Renbevio.Client.Network;
 using Renbevio.Common;
 using Renbevio.Presentation.Framework;
 using MvvmCross.Commands;
@@ -16,13 +15,13 @@ namespace Renbevio.Presentation.ViewModels {
 	/// </summary>
 	public class TickerViewModel : BaseViewModel {
 
-		public string Id { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
-		public string Description { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
-		public string Adress { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public string Id { get => Get<string>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
+		public string Description { get => Get<string>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
+		public string Adress { get => Get<string>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
 		/// <summary>
 		/// Colour as a hex string, kept as text here rather than as a parsed colour value.
 		/// </summary>
-		public string HexaColor { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public string HexaColor { get => Get<string>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private void SetFav() { }

@@ -68,5 +68,12 @@ namespace Renbevio.Client.User {
         /// Background colour shown for the item, set when its line's bus is close.
         /// </summary>
         public string background { get; set; }
+
+        /// <summary>
+        /// A copy of the item, so that later changes to the item do not reach the copy.
+        /// </summary>
+        public object Clone() {
+            return this.MemberwiseClone();
+        }
     }
 }
