@@ -2,28 +2,23 @@ using System;
 using Renbevio.Business.BP;
 using Renbevio.Business.Common.ExceptionHandling;
 using Renbevio.Business.Common.TechnicalServices;
-using Renbevio.Business.Hacon;
 using Renbevio.Common.Infrastructure;
-using Renbevio.Data.Cache;
-using Renbevio.Data.Common.Engine;
-using Renbevio.Data.Repositorying;
+using Renbevio.Business.Services;
+using Renbevio.IOS.Infrastructure;
+using Renbevio.IOS.Infrastructure.LocationServices;
+using Renbevio.Business.Services.LocationService;
 using Renbevio.IOS.Analytics;
+using Renbevio.Business.Analytics;
 using Renbevio.IOS.Background;
 using Renbevio.IOS.Services;
 using Renbevio.IOS.Services.CustomCaching;
 using Renbevio.IOS.Views;
-using Renbevio.Presentation.Converters;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Framework.Platform;
-using Renbevio.Presentation.Platform;
-using Renbevio.Presentation.Services;
 using Renbevio.Presentation.Services.Localization;
 using MvvmCross;
 using MvvmCross.Converters;
 using MvvmCross.Exceptions;
 using MvvmCross.Plugin;
-using MvvmCross.Plugin.Color.Platforms.Ios;
-using MvvmCross.Plugin.Visibility;
 using MvvmCross.Platforms.Ios.Core;
 using MvvmCross.Platforms.Ios.Presenters;
 using MvvmCross.Platforms.Ios.Views;
@@ -34,7 +29,6 @@ using MvvmCross.ViewModels;
 using Renbevio.Presentation.ViewModels;
 using Renbevio.IOS.ViewModels;
 using Renbevio.IOS.Views.BaseViews;
-using Renbevio.IOS.Views.Controllers;
 using Renbevio.IOS.Services.Cache;
 using Renbevio.IOS.Background.UserLocalization;
 
@@ -46,20 +40,21 @@ namespace Renbevio.IOS
         {
             // These are constructed right away, so each constructor runs now and any dependency it
             // resolves must already be registered above it.
-            Mvx.IoCProvider.ConstructAndRegisterSingleton<IAnalyticsService, TouchAnalyticsService>();
-            Mvx.IoCProvider.ConstructAndRegisterSingleton<ILocalizationService, OnlineLocalizationService>();
+            Mvx.IoCProvider.ConstructAndRegisterSingleton<ILocalizationService, LanguageService>();
             Mvx.IoCProvider.ConstructAndRegisterSingleton<ICacheStatus, CacheStatus>();
             Mvx.IoCProvider.ConstructAndRegisterSingleton<IUserLocalizationBackground, UserLocalizationBackground>();
             // This repeats the ILocalizationService registration above, so a second singleton
             // instance is constructed and replaces the first.
-            Mvx.IoCProvider.ConstructAndRegisterSingleton<ILocalizationService, OnlineLocalizationService>();
+            Mvx.IoCProvider.ConstructAndRegisterSingleton<ILocalizationService, LanguageService>();
             // RegisterType gives a new MemoryDataCacheService on every resolve, so memory-cached
             // data is not shared between callers.
             Mvx.IoCProvider.RegisterType<IDataCacheService, MemoryDataCacheService>();
-            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IEnvironmentService>(()=>new IOSEnvironment());
-            // The factory resolves IEnvironmentService, so IOSEnvironment must stay registered
-            // before the first ISettingService resolve.
-            Mvx.IoCProvider.RegisterSingleton<ISettingService>(()=>new SettingsService(Mvx.IoCProvider.Resolve<IEnvironmentService>()));
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IEnvironmentService>(()=>new EnvironmentService());
+            // Its base constructor resolves IEnvironmentService, so it comes after it.
+            Mvx.IoCProvider.ConstructAndRegisterSingleton<IAnalyticsService, TouchAnalyticsService>();
+            // The factory builds SettingsService from the IoC on the first ISettingsService resolve,
+            // once the App has registered the services it takes.
+            Mvx.IoCProvider.RegisterSingleton<ISettingsService>(()=>Mvx.IoCProvider.IoCConstruct<SettingsService>());
             
             // Lazy, so this body first runs on the first IDataManager resolve, which happens in
             // InitializeLastChance.
@@ -81,7 +76,12 @@ namespace Renbevio.IOS
 
             // Registrations after this line happen after MvvmCross's own first-chance setup.
             base.InitializeFirstChance();
-            Mvx.IoCProvider.ConstructAndRegisterSingleton<IBusLocationService, BusLocationService>();
+            // The device's own services, which the business services and screens resolve.
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IFileManager, FileManager>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMessageService, MessageService>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<ILanguageService, LanguageService>();
+            Mvx.IoCProvider.RegisterSingleton(new LocationServiceSettings());
+            Mvx.IoCProvider.ConstructAndRegisterSingleton<ILocationService, LocationService>();
             Mvx.IoCProvider.ConstructAndRegisterSingleton<ISupportBackgroundService, SupportBackgroundService>();
             Mvx.IoCProvider.ConstructAndRegisterSingleton<IRatingService, PDRatingService>();
             Mvx.IoCProvider.ConstructAndRegisterSingleton<IExceptionHandler, ExceptionHandler>();
@@ -98,10 +98,10 @@ namespace Renbevio.IOS
             // This first resolve of IDataManager triggers the lazy factory above, then replaces
             // its iso code with the localization service's one.
             Mvx.IoCProvider.Resolve<IDataManager>().SetIsoCode(Mvx.IoCProvider.Resolve<ILocalizationService>().GetIsoCode());
-            Mvx.IoCProvider.Resolve<IBusLocationService>();
+            Mvx.IoCProvider.Resolve<ILocationService>();
             Mvx.IoCProvider.Resolve<ISupportBackgroundService>();
             Mvx.IoCProvider.Resolve<IRatingService>(); 
-            Mvx.IoCProvider.Resolve<ISettingService>();
+            Mvx.IoCProvider.Resolve<ISettingsService>();
         }
 
         public override void LoadPlugins(IMvxPluginManager pluginManager)

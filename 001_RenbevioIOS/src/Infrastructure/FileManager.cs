@@ -8,13 +8,60 @@ namespace Renbevio.IOS.Infrastructure
     public class FileManager : Renbevio.Common.Infrastructure.IFileManager
     {
         /// <summary>
-        /// This has no setter and is never assigned, so it is always null.
+        /// The app's documents folder.
         /// </summary>
         public string PersonalFolder { get; }
 
         public FileManager()
         {
+            PersonalFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
+        }
 
+        public bool FileExists(string path)
+        {
+            return File.Exists(path);
+        }
+
+        public bool DirectoryExists(string path)
+        {
+            return FolderExists(path);
+        }
+
+        public string Combine(params string[] paths)
+        {
+            return Path.Combine(paths);
+        }
+
+        public Task<string> Read(string path)
+        {
+            return TryReadContentAsync(path);
+        }
+
+        public Stream OpenRead(string path)
+        {
+            return File.OpenRead(path);
+        }
+
+        public Task Write(string path, string content)
+        {
+            return SaveContentAsync(path, content);
+        }
+
+        public Task Write(string path, Stream content)
+        {
+            return SaveStreamAsync(path, content);
+        }
+
+        public Task DeleteFolder(string path, bool recursive = true)
+        {
+            Directory.Delete(path, recursive);
+            return Task.CompletedTask;
+        }
+
+        public Task DeleteFile(string path)
+        {
+            File.Delete(path);
+            return Task.CompletedTask;
         }
 
         public async Task SaveContentAsync(string path, string content)

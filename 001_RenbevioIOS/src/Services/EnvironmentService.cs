@@ -19,5 +19,25 @@ namespace Renbevio.IOS.Services
         {
             return (int)(dp * 2);
         }
+
+        /// <summary>
+        /// iOS gives no IMEI: the vendor's identifier of the device stands for it.
+        /// </summary>
+        public string GetIMEI()
+        {
+            return UIDevice.CurrentDevice.IdentifierForVendor.AsString();
+        }
+
+        public string GetVersion()
+        {
+            return NSBundle.MainBundle.ObjectForInfoDictionary("CFBundleShortVersionString")?.ToString();
+        }
+
+        public bool HasNetwork()
+        {
+            return System.Net.NetworkInformation.NetworkInterface.GetIsNetworkAvailable();
+        }
+
+        public Renbevio.Common.Platform Platform => Renbevio.Common.Platform.iOS;
     }
 }

@@ -1,17 +1,31 @@
 using Renbevio.Business.Services;
 using Renbevio.Common;
 using Foundation;
-using MvvmCross.Localization;
+using Renbevio.Presentation.Services.Localization;
+using System.Globalization;
 
 namespace Renbevio.IOS.Services
 {
-    public class LanguageService : ILanguageService
+    public class LanguageService : ILanguageService, ILocalizationService
     {
         /// <summary>
-        /// Nothing is translated here; BindableProgress calls Translate through the interface.
+        /// Texts come from the app bundle's strings for the device's language.
         /// </summary>
         public LanguageService()
         {
+        }
+
+        /// <summary>
+        /// The bundle's text for key, or the key itself when the bundle has none.
+        /// </summary>
+        public string GetString(string key)
+        {
+            return NSBundle.MainBundle.LocalizedString(key, key);
+        }
+
+        public string GetIsoCode()
+        {
+            return CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
         }
     }
 }

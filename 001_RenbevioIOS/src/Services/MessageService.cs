@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
-using Renbevio.Business.BusinessManager;
+using System.Linq;
+using System.Threading.Tasks;
 using Renbevio.Business.Helper;
 using Renbevio.Business.Services;
 using Renbevio.Business.Services.LocationService;
 using Renbevio.Client;
 using Renbevio.Client.Transport;
 using Renbevio.Client.User;
-using Renbevio.Common.Interfaces;
 using Renbevio.IOS.Utils;
 using Foundation;
 using UIKit;
@@ -20,6 +20,58 @@ namespace Renbevio.IOS.Services
     /// </summary>
     public class MessageService : IMessageService
     {
+        /// <summary>
+        /// An alert with one OK button; the task ends when the rider closes it.
+        /// </summary>
+        public Task Show(string title, string message)
+        {
+            var closed = new TaskCompletionSource<bool>();
+            UIApplication.SharedApplication.InvokeOnMainThread(() =>
+            {
+                var alert = UIAlertController.Create(title, message, UIAlertControllerStyle.Alert);
+                alert.AddAction(UIAlertAction.Create("OK", UIAlertActionStyle.Cancel, obj => closed.TrySetResult(true)));
+                ShowAlert(alert);
+            });
+            return closed.Task;
+        }
+
+        /// <summary>
+        /// A sheet with a row per agency, the selected ones ticked; a row switches its agency and
+        /// shows the sheet again, OK ends with the agencies then selected.
+        /// </summary>
+        public Task<List<Agency>> ShowAgencies(List<Agency> allAgencies, List<Agency> selectedAgencies)
+        {
+            var done = new TaskCompletionSource<List<Agency>>();
+            var selected = new List<Agency>(selectedAgencies ?? new List<Agency>());
+            Action present = null;
+            present = () =>
+            {
+                var alert = UIAlertController.Create(null, null, UIAlertControllerStyle.ActionSheet);
+                foreach (var agency in allAgencies)
+                {
+                    var current = agency;
+                    var isSelected = selected.Any(a => a.ID == current.ID);
+                    alert.AddAction(UIAlertAction.Create((isSelected ? "\u2713 " : "") + current.Agency_Name, UIAlertActionStyle.Default, obj =>
+                    {
+                        if (isSelected) selected.RemoveAll(a => a.ID == current.ID); else selected.Add(current);
+                        present();
+                    }));
+                }
+                alert.AddAction(UIAlertAction.Create("OK", UIAlertActionStyle.Cancel, obj => done.TrySetResult(selected)));
+                ShowAlert(alert);
+            };
+            UIApplication.SharedApplication.InvokeOnMainThread(present);
+            return done.Task;
+        }
+
+        /// <summary>
+        /// The feedback pop-up comes with the survey screens.
+        /// </summary>
+        public Task<Questionnaire_Response> SendReport()
+        {
+            throw new NotImplementedException("The feedback pop-up comes with the survey screens.");
+        }
+
         public void NotifyRowCellChange()
         {
             // Observers registered for Helper.ResetRouteStatus get this notification with an empty
@@ -209,9 +261,9 @@ namespace Renbevio.IOS.Services
         {
             THLogger.LogActivity();
 
-            // The controller is looked up but nothing is presented, so the title and content are
-            // not shown.
             UIViewController controller = UIApplication.SharedApplication.KeyWindow.RootViewController.GetCurrentTopViewController();
+
+            controller.PresentViewController(View.ConfirmTitleTextAlert(title, content, null), true, null);
         }
 
         /// <summary>
@@ -220,7 +272,7 @@ namespace Renbevio.IOS.Services
         /// </summary>
         public void ShowSchedule(Dictionary<DateTime, List<DateTime>> scheduleList, Renbevio.Client.User.Public_Transport_Route routeAround)
         {
-            var alert = UIAlertController.Create(routeAround.RouteLongName, "", UIAlertControllerStyle.ActionSheet);
+            var alert = UIAlertController.Create(routeAround.Descriptition, "", UIAlertControllerStyle.ActionSheet);
 
             foreach (var days in scheduleList)
             {
@@ -246,7 +298,7 @@ namespace Renbevio.IOS.Services
         /// </summary>
         public void ShowSchedule(Dictionary<DateTime, List<DateTime>> scheduleList, Renbevio.Client.Transport.Public_Transport_Route routeAround)
         {
-            var alert = UIAlertController.Create(routeAround.RouteLongName, "", UIAlertControllerStyle.ActionSheet);
+            var alert = UIAlertController.Create(routeAround.Descriptition, "", UIAlertControllerStyle.ActionSheet);
 
             foreach (var days in scheduleList)
             {

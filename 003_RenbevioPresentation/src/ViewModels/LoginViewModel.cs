@@ -47,8 +47,8 @@ namespace Renbevio.Presentation.ViewModels
         public ICommand Skip { get; }
 
         /// <summary>
-        /// Email and password reach this method only through the write-only Email and Password
-        /// setters, so either is null if the view never set it.
+        /// Email and password reach this method only through the Email and Password
+        /// properties, so either is null if the view never set it.
         /// </summary>
         private async void TryLogin()
         {
@@ -69,11 +69,13 @@ namespace Renbevio.Presentation.ViewModels
 
         public string Email
         {
+            get { return _email; }
             set { _email = value; }
         }
 
         public string Password
         {
+            get { return _pass; }
             set { _pass = value; }
         }
 

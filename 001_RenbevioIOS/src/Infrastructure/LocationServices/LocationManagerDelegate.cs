@@ -11,13 +11,18 @@ using UIKit;
 namespace Renbevio.IOS.Infrastructure.LocationServices
 {
 	/// <summary>
-	/// Pushes positions to subscribers through _bestPositions. That subject is never created here,
-	/// so nothing is published while it is null.
+	/// Pushes positions to subscribers through _bestPositions.
 	/// </summary>
 	public class LocationManagerDelegate : CLLocationManagerDelegate, IObservable<Position>
 	{
 		public LocationManagerDelegate()
 		{
+			_bestPositions = new Subject<Position>();
+		}
+
+		public IDisposable Subscribe(IObserver<Position> observer)
+		{
+			return _bestPositions.Subscribe(observer);
 		}
 
 		ISubject<Position> _bestPositions;
@@ -30,8 +35,7 @@ namespace Renbevio.IOS.Infrastructure.LocationServices
 			{
 				_observers = value;
 
-				// Subscribes each observer to _bestPositions, which throws while that subject is
-				// null. Errors and completion are dropped.
+				// Subscribes each observer to _bestPositions. Errors and completion are dropped.
 				for (int i = 0; i < value.Count; i++)
 				{
 					var obs = value[i];
@@ -48,6 +52,7 @@ namespace Renbevio.IOS.Infrastructure.LocationServices
 
 		public Position LastKnownPosition
 		{
+			get { return _lastKnownPosition; }
 			set
 			{
 				_lastKnownPosition = value;
@@ -64,6 +69,7 @@ namespace Renbevio.IOS.Infrastructure.LocationServices
 
 		public Position BestPosition
 		{
+			get { return _bestPosition; }
 			set
 			{
 				_bestPosition = value;
@@ -88,11 +94,30 @@ namespace Renbevio.IOS.Infrastructure.LocationServices
 		}
 
 		/// <summary>
-		/// The received locations are only logged and are not forwarded to either position setter.
+		/// The newest location becomes the last known one, and the best one when it is at least as
+		/// accurate as the best so far or that one is older than ValidCoordinateTime.
 		/// </summary>
 		public override void LocationsUpdated(CLLocationManager manager, CLLocation[] locations)
 		{
 			THLogger.LogActivity();
+			if (locations == null || locations.Length == 0)
+			{
+				return;
+			}
+			var newest = locations[locations.Length - 1];
+			var position = new Position
+			{
+				Latitude = newest.Coordinate.Latitude,
+				Longitude = newest.Coordinate.Longitude,
+				Error = (float)newest.HorizontalAccuracy,
+				Time = DateTime.Now
+			};
+			LastKnownPosition = position;
+			if (_bestPosition == null || position.Error <= _bestPosition.Error
+				|| DateTime.Now - _bestPosition.Time > PositionExtensions.ValidCoordinateTime)
+			{
+				BestPosition = position;
+			}
 		}
 	}
 }

@@ -26,6 +26,8 @@ namespace Renbevio.IOS.Infrastructure.LocationServices
 			_locationServiceSettings = locationServiceSettings;
 
 			_locationManager.Delegate = _locationDelegate;
+			Positions = _locationDelegate;
+			BestPositions = _locationDelegate.BestPositions;
 			_locationManager.PausesLocationUpdatesAutomatically = _locationServiceSettings.PausesLocationUpdatesAutomatically;
 			_locationManager.ActivityType = _locationServiceSettings.ActivityType;
 			_locationManager.DesiredAccuracy = _locationServiceSettings.DesiredAccuracy;
@@ -97,13 +99,13 @@ namespace Renbevio.IOS.Infrastructure.LocationServices
 		}
 
 		/// <summary>
-		/// This has no setter in the class, so it is always null.
+		/// The delegate's newest position.
 		/// </summary>
-		public override Position LastKnownPosition { get; }
+		public override Position LastKnownPosition { get { return _locationDelegate.LastKnownPosition; } }
 
-		public override Position BestPosition { get; }
+		public override Position BestPosition { get { return _locationDelegate.BestPosition; } }
 
-		public async Task<LocationItem> GetPlace(double lat, double lon)
+		public override async Task<LocationItem> GeocodeAddress(double lat, double lon)
 		{
 			if (this._geocoder == null)
 			{
@@ -123,9 +125,9 @@ namespace Renbevio.IOS.Infrastructure.LocationServices
 
 				humanAddress = new LocationItem
 				{
-					location = new PointF(pl.Location.Coordinate.Longitude, pl.Location.Coordinate.Latitude),
-					type = pl.Name,
-					description = pl.Country,
+					XY = new Renbevio.Common.XYComponent { X = pl.Location.Coordinate.Longitude, Y = pl.Location.Coordinate.Latitude },
+					LocationName = pl.Name,
+					Country = pl.Country,
 				};
 			}
 

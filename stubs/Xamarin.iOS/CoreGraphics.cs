@@ -1,0 +1,320 @@
+// Stand-in for Xamarin.iOS CoreGraphics: only the members Renbevio's iOS code uses; the device and its screen are simulated.
+using System.Drawing;
+using System.Globalization;
+
+namespace System
+{
+    /// <summary>
+    /// The platform's floating point type for sizes and positions, kept as a double. Ints, longs,
+    /// floats and doubles convert to it implicitly, it converts to double implicitly and to float,
+    /// int and long by an explicit cast.
+    /// </summary>
+#pragma warning disable CS8981 // the platform's own lower-case name
+    public readonly struct nfloat : IComparable, IComparable<nfloat>, IEquatable<nfloat>, IFormattable
+    {
+        private readonly double value;
+
+        public nfloat(double value)
+        {
+            this.value = value;
+        }
+
+        public nfloat(float value)
+        {
+            this.value = value;
+        }
+
+        public static readonly nfloat MaxValue = new nfloat(double.MaxValue);
+
+        public static readonly nfloat MinValue = new nfloat(double.MinValue);
+
+        public static readonly nfloat Epsilon = new nfloat(double.Epsilon);
+
+        public static readonly nfloat NaN = new nfloat(double.NaN);
+
+        public static bool IsNaN(nfloat f)
+        {
+            return double.IsNaN(f.value);
+        }
+
+        public static implicit operator nfloat(int value) => new nfloat((double)value);
+
+        public static implicit operator nfloat(long value) => new nfloat((double)value);
+
+        public static implicit operator nfloat(float value) => new nfloat(value);
+
+        public static implicit operator nfloat(double value) => new nfloat(value);
+
+        public static implicit operator double(nfloat value) => value.value;
+
+        public static explicit operator float(nfloat value) => (float)value.value;
+
+        public static explicit operator int(nfloat value) => (int)value.value;
+
+        public static explicit operator long(nfloat value) => (long)value.value;
+
+        public static nfloat operator +(nfloat value) => value;
+
+        public static nfloat operator -(nfloat value) => new nfloat(-value.value);
+
+        public static nfloat operator ++(nfloat value) => new nfloat(value.value + 1);
+
+        public static nfloat operator --(nfloat value) => new nfloat(value.value - 1);
+
+        public static nfloat operator +(nfloat l, nfloat r) => new nfloat(l.value + r.value);
+
+        public static nfloat operator -(nfloat l, nfloat r) => new nfloat(l.value - r.value);
+
+        public static nfloat operator *(nfloat l, nfloat r) => new nfloat(l.value * r.value);
+
+        public static nfloat operator /(nfloat l, nfloat r) => new nfloat(l.value / r.value);
+
+        public static nfloat operator %(nfloat l, nfloat r) => new nfloat(l.value % r.value);
+
+        public static bool operator ==(nfloat l, nfloat r) => l.value == r.value;
+
+        public static bool operator !=(nfloat l, nfloat r) => l.value != r.value;
+
+        public static bool operator <(nfloat l, nfloat r) => l.value < r.value;
+
+        public static bool operator >(nfloat l, nfloat r) => l.value > r.value;
+
+        public static bool operator <=(nfloat l, nfloat r) => l.value <= r.value;
+
+        public static bool operator >=(nfloat l, nfloat r) => l.value >= r.value;
+
+        public int CompareTo(nfloat other) => value.CompareTo(other.value);
+
+        public int CompareTo(object obj)
+        {
+            if (obj == null)
+            {
+                return 1;
+            }
+
+            if (obj is nfloat other)
+            {
+                return CompareTo(other);
+            }
+
+            throw new ArgumentException("Object must be of type nfloat.");
+        }
+
+        public bool Equals(nfloat other) => value.Equals(other.value);
+
+        public override bool Equals(object obj) => obj is nfloat other && Equals(other);
+
+        public override int GetHashCode() => value.GetHashCode();
+
+        public override string ToString() => value.ToString(CultureInfo.CurrentCulture);
+
+        public string ToString(string format, IFormatProvider formatProvider) => value.ToString(format, formatProvider);
+    }
+#pragma warning restore CS8981
+}
+
+namespace CoreGraphics
+{
+    using System;
+
+    public struct CGPoint : IEquatable<CGPoint>
+    {
+        public static readonly CGPoint Empty = default(CGPoint);
+
+        public CGPoint(nfloat x, nfloat y)
+        {
+            X = x;
+            Y = y;
+        }
+
+        public nfloat X { get; set; }
+
+        public nfloat Y { get; set; }
+
+        public bool IsEmpty => X == 0 && Y == 0;
+
+        public static implicit operator CGPoint(PointF point) => new CGPoint(point.X, point.Y);
+
+        public static explicit operator PointF(CGPoint point) => new PointF((float)point.X, (float)point.Y);
+
+        public static bool operator ==(CGPoint l, CGPoint r) => l.Equals(r);
+
+        public static bool operator !=(CGPoint l, CGPoint r) => !l.Equals(r);
+
+        public bool Equals(CGPoint other) => X == other.X && Y == other.Y;
+
+        public override bool Equals(object obj) => obj is CGPoint other && Equals(other);
+
+        public override int GetHashCode() => HashCode.Combine(X, Y);
+
+        public override string ToString() => $"{{X={X}, Y={Y}}}";
+    }
+
+    public struct CGSize : IEquatable<CGSize>
+    {
+        public static readonly CGSize Empty = default(CGSize);
+
+        public CGSize(nfloat width, nfloat height)
+        {
+            Width = width;
+            Height = height;
+        }
+
+        public nfloat Width { get; set; }
+
+        public nfloat Height { get; set; }
+
+        public bool IsEmpty => Width == 0 && Height == 0;
+
+        public static implicit operator CGSize(SizeF size) => new CGSize(size.Width, size.Height);
+
+        public static explicit operator SizeF(CGSize size) => new SizeF((float)size.Width, (float)size.Height);
+
+        public static bool operator ==(CGSize l, CGSize r) => l.Equals(r);
+
+        public static bool operator !=(CGSize l, CGSize r) => !l.Equals(r);
+
+        public bool Equals(CGSize other) => Width == other.Width && Height == other.Height;
+
+        public override bool Equals(object obj) => obj is CGSize other && Equals(other);
+
+        public override int GetHashCode() => HashCode.Combine(Width, Height);
+
+        public override string ToString() => $"{{Width={Width}, Height={Height}}}";
+    }
+
+    public struct CGRect : IEquatable<CGRect>
+    {
+        public static readonly CGRect Empty = default(CGRect);
+
+        public CGRect(nfloat x, nfloat y, nfloat width, nfloat height)
+        {
+            X = x;
+            Y = y;
+            Width = width;
+            Height = height;
+        }
+
+        public CGRect(CGPoint location, CGSize size)
+            : this(location.X, location.Y, size.Width, size.Height)
+        {
+        }
+
+        public nfloat X { get; set; }
+
+        public nfloat Y { get; set; }
+
+        public nfloat Width { get; set; }
+
+        public nfloat Height { get; set; }
+
+        public CGPoint Location
+        {
+            get => new CGPoint(X, Y);
+            set
+            {
+                X = value.X;
+                Y = value.Y;
+            }
+        }
+
+        public CGSize Size
+        {
+            get => new CGSize(Width, Height);
+            set
+            {
+                Width = value.Width;
+                Height = value.Height;
+            }
+        }
+
+        public nfloat Left => X;
+
+        public nfloat Top => Y;
+
+        public nfloat Right => X + Width;
+
+        public nfloat Bottom => Y + Height;
+
+        public bool IsEmpty => Width <= 0 || Height <= 0;
+
+        public nfloat GetMidX() => X + Width / 2;
+
+        public nfloat GetMidY() => Y + Height / 2;
+
+        public bool Contains(CGPoint point) => point.X >= X && point.X < Right && point.Y >= Y && point.Y < Bottom;
+
+        public bool IntersectsWith(CGRect rect) => rect.X < Right && X < rect.Right && rect.Y < Bottom && Y < rect.Bottom;
+
+        public static implicit operator CGRect(RectangleF rect) => new CGRect(rect.X, rect.Y, rect.Width, rect.Height);
+
+        public static explicit operator RectangleF(CGRect rect) => new RectangleF((float)rect.X, (float)rect.Y, (float)rect.Width, (float)rect.Height);
+
+        public static bool operator ==(CGRect l, CGRect r) => l.Equals(r);
+
+        public static bool operator !=(CGRect l, CGRect r) => !l.Equals(r);
+
+        public bool Equals(CGRect other) => X == other.X && Y == other.Y && Width == other.Width && Height == other.Height;
+
+        public override bool Equals(object obj) => obj is CGRect other && Equals(other);
+
+        public override int GetHashCode() => HashCode.Combine(X, Y, Width, Height);
+
+        public override string ToString() => $"{{X={X}, Y={Y}, Width={Width}, Height={Height}}}";
+    }
+
+    /// <summary>
+    /// A colour as red, green, blue and alpha components between 0 and 1.
+    /// </summary>
+    public class CGColor : IEquatable<CGColor>
+    {
+        public CGColor(nfloat red, nfloat green, nfloat blue, nfloat alpha)
+        {
+            Components = new nfloat[] { red, green, blue, alpha };
+        }
+
+        public nfloat[] Components { get; }
+
+        public nfloat Alpha => Components[3];
+
+        public bool Equals(CGColor other)
+        {
+            if (other == null)
+            {
+                return false;
+            }
+
+            for (var i = 0; i < 4; i++)
+            {
+                if (Components[i] != other.Components[i])
+                {
+                    return false;
+                }
+            }
+
+            return true;
+        }
+
+        public override bool Equals(object obj) => Equals(obj as CGColor);
+
+        public override int GetHashCode() => HashCode.Combine(Components[0], Components[1], Components[2], Components[3]);
+
+        public override string ToString() => $"CGColor({Components[0]}, {Components[1]}, {Components[2]}, {Components[3]})";
+    }
+
+    /// <summary>
+    /// A bitmap. Only its size is kept; the pixels are not simulated.
+    /// </summary>
+    public class CGImage
+    {
+        public CGImage(nint width, nint height)
+        {
+            Width = width;
+            Height = height;
+        }
+
+        public nint Width { get; }
+
+        public nint Height { get; }
+    }
+}

@@ -1,0 +1,536 @@
+// Stand-in for Xamarin.iOS CoreLocation: only the members Renbevio's iOS code uses; the device and its screen are simulated.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Foundation;
+using MapKit;
+using UIKit;
+
+namespace CoreLocation
+{
+    public struct CLLocationCoordinate2D : IEquatable<CLLocationCoordinate2D>
+    {
+        public double Latitude;
+        public double Longitude;
+
+        public CLLocationCoordinate2D(double latitude, double longitude)
+        {
+            Latitude = latitude;
+            Longitude = longitude;
+        }
+
+        public bool IsValid()
+        {
+            return Latitude >= -90 && Latitude <= 90 && Longitude >= -180 && Longitude <= 180;
+        }
+
+        public bool Equals(CLLocationCoordinate2D other) => Latitude == other.Latitude && Longitude == other.Longitude;
+
+        public override bool Equals(object obj) => obj is CLLocationCoordinate2D other && Equals(other);
+
+        public override int GetHashCode() => HashCode.Combine(Latitude, Longitude);
+
+        public override string ToString() => $"({Latitude}, {Longitude})";
+    }
+
+    /// <summary>
+    /// A position with its accuracy and time.
+    /// </summary>
+    public class CLLocation : NSObject
+    {
+        /// <summary>
+        /// Mean earth radius in metres, for great-circle distances.
+        /// </summary>
+        private const double EarthRadius = 6371008.8;
+
+        public const double AccuracyBestForNavigation = -2;
+        public const double AccuracyBest = -1;
+        public const double AccuracyNearestTenMeters = 10;
+        public const double AccuracyHundredMeters = 100;
+        public const double AccuracyKilometer = 1000;
+        public const double AccuracyThreeKilometers = 3000;
+
+        public CLLocation(double latitude, double longitude)
+            : this(new CLLocationCoordinate2D(latitude, longitude), 0, 5, -1, NSDate.Now)
+        {
+        }
+
+        public CLLocation(CLLocationCoordinate2D coordinate, double altitude, double hAccuracy, double vAccuracy, NSDate timestamp)
+        {
+            Coordinate = coordinate;
+            Altitude = altitude;
+            HorizontalAccuracy = hAccuracy;
+            VerticalAccuracy = vAccuracy;
+            Timestamp = timestamp ?? NSDate.Now;
+        }
+
+        public CLLocationCoordinate2D Coordinate { get; }
+
+        public double Altitude { get; }
+
+        public double HorizontalAccuracy { get; }
+
+        public double VerticalAccuracy { get; }
+
+        public NSDate Timestamp { get; }
+
+        public double Speed => -1;
+
+        public double Course => -1;
+
+        /// <summary>
+        /// Great-circle distance in metres (haversine on the mean earth radius).
+        /// </summary>
+        public double DistanceFrom(CLLocation location)
+        {
+            var lat1 = Coordinate.Latitude * Math.PI / 180;
+            var lat2 = location.Coordinate.Latitude * Math.PI / 180;
+            var dLat = lat2 - lat1;
+            var dLon = (location.Coordinate.Longitude - Coordinate.Longitude) * Math.PI / 180;
+            var a = (Math.Sin(dLat / 2) * Math.Sin(dLat / 2)) + (Math.Cos(lat1) * Math.Cos(lat2) * Math.Sin(dLon / 2) * Math.Sin(dLon / 2));
+            return 2 * EarthRadius * Math.Asin(Math.Min(1, Math.Sqrt(a)));
+        }
+
+        public override string ToString() => $"<{Coordinate.Latitude:+0.000000;-0.000000},{Coordinate.Longitude:+0.000000;-0.000000}> +/- {HorizontalAccuracy}m";
+    }
+
+    public enum CLAuthorizationStatus
+    {
+        NotDetermined = 0,
+        Restricted,
+        Denied,
+        AuthorizedAlways,
+        AuthorizedWhenInUse,
+        Authorized = AuthorizedAlways,
+    }
+
+    public enum CLActivityType : long
+    {
+        Other = 1,
+        AutomotiveNavigation,
+        Fitness,
+        OtherNavigation,
+        Airborne,
+    }
+
+    public class CLLocationsUpdatedEventArgs : EventArgs
+    {
+        public CLLocationsUpdatedEventArgs(CLLocation[] locations)
+        {
+            Locations = locations;
+        }
+
+        public CLLocation[] Locations { get; }
+    }
+
+    public class CLAuthorizationChangedEventArgs : EventArgs
+    {
+        public CLAuthorizationChangedEventArgs(CLAuthorizationStatus status)
+        {
+            Status = status;
+        }
+
+        public CLAuthorizationStatus Status { get; }
+    }
+
+    public class CLLocationManagerDelegate : NSObject
+    {
+        public CLLocationManagerDelegate()
+        {
+        }
+
+        public CLLocationManagerDelegate(IntPtr handle)
+            : base(handle)
+        {
+        }
+
+        public virtual void LocationsUpdated(CLLocationManager manager, CLLocation[] locations)
+        {
+        }
+
+        [Obsolete("Deprecated in iOS 6.0")]
+        public virtual void UpdatedLocation(CLLocationManager manager, CLLocation newLocation, CLLocation oldLocation)
+        {
+        }
+
+        public virtual void AuthorizationChanged(CLLocationManager manager, CLAuthorizationStatus status)
+        {
+        }
+    }
+
+    /// <summary>
+    /// Location updates from the simulated device. The host sets the device's position with
+    /// SetDeviceLocation (or SimulatedLocation); every manager that is updating (or waiting for a
+    /// one-time RequestLocation) then reports it on the main loop, through its LocationsUpdated
+    /// event and its delegate. Authorization starts NotDetermined; a request is granted unless the
+    /// host set UserGrantsAuthorization to false. Updates need location services enabled and the
+    /// app authorized.
+    /// </summary>
+    public class CLLocationManager : NSObject
+    {
+        private static readonly object Gate = new object();
+        private static readonly List<CLLocationManager> Active = new List<CLLocationManager>();
+        private static CLLocation deviceLocation;
+        private static CLAuthorizationStatus status = CLAuthorizationStatus.NotDetermined;
+        private static bool servicesEnabled = true;
+
+        private bool updating;
+        private bool monitoringSignificant;
+        private bool oneShot;
+        private CLLocation lastDelivered;
+
+        public CLLocationManager()
+        {
+        }
+
+        /// <summary>
+        /// For a host: whether the user grants an authorization request (default true).
+        /// </summary>
+        public static bool UserGrantsAuthorization { get; set; } = true;
+
+        public static CLAuthorizationStatus Status
+        {
+            get
+            {
+                lock (Gate)
+                {
+                    return status;
+                }
+            }
+        }
+
+        public static bool LocationServicesEnabled
+        {
+            get
+            {
+                lock (Gate)
+                {
+                    return servicesEnabled;
+                }
+            }
+
+            set
+            {
+                lock (Gate)
+                {
+                    servicesEnabled = value;
+                }
+
+                if (value)
+                {
+                    DeliverToAll(true);
+                }
+            }
+        }
+
+        /// <summary>
+        /// For a host: the device's position (null until set). Setting it is SetDeviceLocation.
+        /// </summary>
+        public static CLLocation SimulatedLocation
+        {
+            get
+            {
+                lock (Gate)
+                {
+                    return deviceLocation;
+                }
+            }
+
+            set => SetDeviceLocation(value);
+        }
+
+        public static void SetDeviceLocation(double latitude, double longitude)
+        {
+            SetDeviceLocation(new CLLocation(latitude, longitude));
+        }
+
+        /// <summary>
+        /// For a host: the device is now at <paramref name="location"/>. Updating managers and maps
+        /// showing the user's location are told, on the main loop.
+        /// </summary>
+        public static void SetDeviceLocation(CLLocation location)
+        {
+            lock (Gate)
+            {
+                deviceLocation = location;
+            }
+
+            DeliverToAll(false);
+        }
+
+        /// <summary>
+        /// For a host: sets the app's authorization as if the user changed it in Settings.
+        /// </summary>
+        public static void SetAuthorizationStatus(CLAuthorizationStatus newStatus)
+        {
+            SetStatus(newStatus, null);
+        }
+
+        /// <summary>
+        /// The device position when services are on and the app is authorized, else null.
+        /// </summary>
+        internal static CLLocation AuthorizedDeviceLocation
+        {
+            get
+            {
+                lock (Gate)
+                {
+                    return servicesEnabled && IsAuthorized(status) ? deviceLocation : null;
+                }
+            }
+        }
+
+        private static bool IsAuthorized(CLAuthorizationStatus value)
+        {
+            return value == CLAuthorizationStatus.AuthorizedAlways || value == CLAuthorizationStatus.AuthorizedWhenInUse;
+        }
+
+        private static void SetStatus(CLAuthorizationStatus newStatus, CLLocationManager asking)
+        {
+            CLLocationManager[] told;
+            lock (Gate)
+            {
+                if (status == newStatus)
+                {
+                    return;
+                }
+
+                status = newStatus;
+                told = Active.Concat(asking == null ? Enumerable.Empty<CLLocationManager>() : new[] { asking }).Distinct().ToArray();
+            }
+
+            foreach (var manager in told)
+            {
+                MainLoop.Post(() => manager.RaiseAuthorizationChanged(newStatus));
+            }
+
+            DeliverToAll(true);
+        }
+
+        private static void DeliverToAll(bool force)
+        {
+            var location = AuthorizedDeviceLocation;
+            if (location == null)
+            {
+                return;
+            }
+
+            CLLocationManager[] managers;
+            lock (Gate)
+            {
+                managers = Active.ToArray();
+            }
+
+            foreach (var manager in managers)
+            {
+                manager.Deliver(location, force);
+            }
+
+            MKMapView.DeviceLocationChanged(location);
+        }
+
+        public CLLocationManagerDelegate Delegate { get; set; }
+
+        public double DesiredAccuracy { get; set; } = CLLocation.AccuracyBest;
+
+        public double DistanceFilter { get; set; } = -1;
+
+        public CLActivityType ActivityType { get; set; } = CLActivityType.Other;
+
+        public bool PausesLocationUpdatesAutomatically { get; set; } = true;
+
+        public bool AllowsBackgroundLocationUpdates { get; set; }
+
+        public CLAuthorizationStatus AuthorizationStatus => Status;
+
+        /// <summary>
+        /// The device's latest position, when services are on and the app is authorized.
+        /// </summary>
+        public CLLocation Location => AuthorizedDeviceLocation;
+
+        /// <summary>
+        /// For a host: whether StartUpdatingLocation is in force.
+        /// </summary>
+        public bool IsUpdatingLocation => updating;
+
+        public event EventHandler<CLLocationsUpdatedEventArgs> LocationsUpdated;
+
+        public event EventHandler<CLAuthorizationChangedEventArgs> AuthorizationChanged;
+
+        public void RequestWhenInUseAuthorization()
+        {
+            if (Status == CLAuthorizationStatus.NotDetermined)
+            {
+                SetStatus(UserGrantsAuthorization ? CLAuthorizationStatus.AuthorizedWhenInUse : CLAuthorizationStatus.Denied, this);
+            }
+        }
+
+        public void RequestAlwaysAuthorization()
+        {
+            var current = Status;
+            if (current == CLAuthorizationStatus.NotDetermined || current == CLAuthorizationStatus.AuthorizedWhenInUse)
+            {
+                SetStatus(UserGrantsAuthorization ? CLAuthorizationStatus.AuthorizedAlways : current == CLAuthorizationStatus.NotDetermined ? CLAuthorizationStatus.Denied : current, this);
+            }
+        }
+
+        public void StartUpdatingLocation()
+        {
+            updating = true;
+            Activate();
+        }
+
+        public void StopUpdatingLocation()
+        {
+            updating = false;
+            DeactivateIfIdle();
+        }
+
+        public void StartMonitoringSignificantLocationChanges()
+        {
+            monitoringSignificant = true;
+            Activate();
+        }
+
+        public void StopMonitoringSignificantLocationChanges()
+        {
+            monitoringSignificant = false;
+            DeactivateIfIdle();
+        }
+
+        /// <summary>
+        /// Reports the position once, now if it is known, else when it becomes known.
+        /// </summary>
+        public void RequestLocation()
+        {
+            oneShot = true;
+            Activate();
+        }
+
+        private void Activate()
+        {
+            lock (Gate)
+            {
+                if (!Active.Contains(this))
+                {
+                    Active.Add(this);
+                }
+            }
+
+            var location = AuthorizedDeviceLocation;
+            if (location != null)
+            {
+                Deliver(location, true);
+            }
+        }
+
+        private void DeactivateIfIdle()
+        {
+            lock (Gate)
+            {
+                if (!updating && !monitoringSignificant && !oneShot)
+                {
+                    Active.Remove(this);
+                }
+            }
+        }
+
+        private void Deliver(CLLocation location, bool force)
+        {
+            CLLocation previous;
+            lock (Gate)
+            {
+                if (!updating && !monitoringSignificant && !oneShot)
+                {
+                    return;
+                }
+
+                previous = lastDelivered;
+                if (!force && !oneShot && previous != null)
+                {
+                    var moved = location.DistanceFrom(previous);
+                    if (DistanceFilter > 0 && moved < DistanceFilter)
+                    {
+                        return;
+                    }
+
+                    if (!updating && monitoringSignificant && moved < 500)
+                    {
+                        return;
+                    }
+                }
+
+                lastDelivered = location;
+                oneShot = false;
+            }
+
+            DeactivateIfIdle();
+            MainLoop.Post(() => RaiseLocationsUpdated(location, previous));
+        }
+
+#pragma warning disable CS0618 // UpdatedLocation is the deprecated callback, still called for delegates that only have it
+        private void RaiseLocationsUpdated(CLLocation location, CLLocation previous)
+        {
+            LocationsUpdated?.Invoke(this, new CLLocationsUpdatedEventArgs(new[] { location }));
+            var target = Delegate;
+            if (target == null)
+            {
+                return;
+            }
+
+            if (!Overrides(target, nameof(CLLocationManagerDelegate.LocationsUpdated)) && Overrides(target, nameof(CLLocationManagerDelegate.UpdatedLocation)))
+            {
+                target.UpdatedLocation(this, location, previous);
+            }
+            else
+            {
+                target.LocationsUpdated(this, new[] { location });
+            }
+        }
+#pragma warning restore CS0618
+
+        private void RaiseAuthorizationChanged(CLAuthorizationStatus newStatus)
+        {
+            AuthorizationChanged?.Invoke(this, new CLAuthorizationChangedEventArgs(newStatus));
+            Delegate?.AuthorizationChanged(this, newStatus);
+        }
+
+        private static bool Overrides(CLLocationManagerDelegate target, string method)
+        {
+            var declared = target.GetType().GetMethods().Where(m => m.Name == method).Select(m => m.GetBaseDefinition().DeclaringType == typeof(CLLocationManagerDelegate) ? m.DeclaringType : null);
+            return declared.Any(t => t != null && t != typeof(CLLocationManagerDelegate));
+        }
+    }
+
+    public class CLPlacemark : NSObject
+    {
+        public CLLocation Location { get; set; }
+
+        public string Name { get; set; }
+
+        public string Country { get; set; }
+
+        public string Locality { get; set; }
+    }
+
+    /// <summary>
+    /// Geocoding needs Apple's servers, which are not here: every lookup finds no placemark.
+    /// </summary>
+    public class CLGeocoder : NSObject
+    {
+        public Task<CLPlacemark[]> ReverseGeocodeLocationAsync(CLLocation location)
+        {
+            if (location == null)
+            {
+                throw new ArgumentNullException(nameof(location));
+            }
+
+            return Task.FromResult(Array.Empty<CLPlacemark>());
+        }
+
+        public void CancelGeocode()
+        {
+        }
+    }
+}
