@@ -5,18 +5,14 @@ using CoreGraphics;
 using Foundation;
 using UIKit;
 using Renbevio.Business.Analytics;
-using Renbevio.Business.ProcessSteps;
 using Renbevio.IOS.Analytics;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Framework.Platform;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.ViewModels;
 using System.Runtime.CompilerServices;
-using Renbevio.Presentation.Framework.Platform.Constants;
 using MvvmCross.Logging;
 using MvvmCross.Platforms.Ios.Views;
 using Renbevio.Presentation.ViewModels;
-using static Renbevio.Presentation.Framework.Platform.Stack<Renbevio.Presentation.Framework.Stack.TicketNode>;
 using MvvmCross.IoC;
 using MvvmCross.Navigation;
 

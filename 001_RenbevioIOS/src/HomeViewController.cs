@@ -10,30 +10,24 @@ using MvvmCross.Plugin.WebBrowser;
 using MvvmCross.Platforms.Ios;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using MvvmCross.Platforms.Ios.Presenters;
-using MvvmCross.Platforms.Ios.Presenters.Attributes;
 using MvvmCross.Platforms.Ios.Views;
 using UIKit;
 using CoreGraphics;
 using CoreLocation;
 using MapKit;
-using Renbevio.IOS.Actions;
 using Renbevio.Presentation.Services;
-using Renbevio.Presentation.Utils;
 using Renbevio.Presentation.ViewModels;
 using Renbevio.Presentation.Framework;
 using Renbevio.IOS.Views;
 using Renbevio.IOS.Views.Custom;
 using Renbevio.Presentation.Shared.Models;
-using Renbevio.Presentation.Resources;
 using ObjCRuntime;
 using Foundation;
 using Newtonsoft.Json;
 using AVFoundation;
 using AudioToolbox;
 using WebKit;
-using Renbevio.IOS.Views.DropMenu;
 using System.Timers;
-using Firebase.Analytics;
 
 namespace Renbevio.IOS
 {

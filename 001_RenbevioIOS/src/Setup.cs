@@ -80,6 +80,9 @@ namespace Renbevio.IOS
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IFileManager, FileManager>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMessageService, MessageService>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<ILanguageService, LanguageService>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMapService, MapService>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IImageManager, ImageManager>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IProgressService, ProgressService>();
             Mvx.IoCProvider.RegisterSingleton(new LocationServiceSettings());
             Mvx.IoCProvider.ConstructAndRegisterSingleton<ILocationService, LocationService>();
             Mvx.IoCProvider.ConstructAndRegisterSingleton<ISupportBackgroundService, SupportBackgroundService>();

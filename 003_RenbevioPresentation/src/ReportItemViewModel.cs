@@ -2,6 +2,7 @@ using System;
 using Renbevio.Client.Transport;
 using Renbevio.Client;
 using System.Collections.Generic;
+using Renbevio.Constants;
 
 namespace Renbevio.Presentation
 {
@@ -16,17 +17,17 @@ namespace Renbevio.Presentation
                 if (Constants.CheckOurGlobalId(value))
                 {
                     FUrl = string.Format(FCompanyConfig.UserReportUrl, value);
-                    FType = User_Feedback_Item.Feedback_Type.User_Trip_Feedback;
+                    FType = FeedbackType.User_Trip_Feedback;
                 }
                 else
                 {
                     FUrl = string.Format(FCompanyConfig.OperatorReportUrl, value);
-                    FType = User_Feedback_Item.Feedback_Type.Operator_Trip_Feedback;
+                    FType = FeedbackType.Operator_Trip_Feedback;
                 }
             }
         }
 
-        public User_Feedback_Item.Feedback_Type FType { set; protected get; }
+        public FeedbackType FType { set; protected get; }
 
         public float Rating { set { FulfillItems(value); } }
 
@@ -39,25 +40,25 @@ namespace Renbevio.Presentation
                 // Null or empty text leaves the current items and selections unchanged.
                 if (string.IsNullOrEmpty(value)) return;
 
-                // Only the first backend item is used; an empty Item collection throws here.
-                var item = FContent.Item[0];
+                // The text is the question's answer.
+                var item = FContent;
 
                 // Whitespace-only text gives zero selections, any other text exactly one.
                 item.Max_Selections = string.IsNullOrEmpty(value.Trim()) ? 0 : 1;
-                item.Required_Answer = 0;
+                item.Is_Mandatory = false;
                 SelectionItems = new List<SelectionItemViewModel>() 
                 { 
-                    new SelectionItemViewModel(item,FType) { OrderId = 1, TextData = value, IsSelected = true } 
+                    new SelectionItemViewModel(new User_Feedback_Item.Selection_Item(),FType) { OrderId = 1, TextData = value, IsSelected = true } 
                 };
                 SetAccessibilityFeedbackMessage();
             }
         }
 
-        public List<SelectionItemViewModel> SelectionItems { set; private get; }
+        public List<SelectionItemViewModel> SelectionItems { set; get; }
 
         private void FulfillItems(object value)
         {
-            var item = FContent.Item[0];
+            var item = FContent;
             // Assignment inside the condition: IsSelected always takes the top item's result, and
             // sub-items are walked only when it did not accept the value.
             if (IsSelected = item.Fulfill(value)) return;
@@ -79,47 +80,48 @@ namespace Renbevio.Presentation
 
         public partial class SelectionItemViewModel : MvvmCross.ViewModels.MvxViewModel
         {
-            public SelectionItemViewModel(User_Feedback_Item.Selection_Item item, User_Feedback_Item.Feedback_Type fType)
+            public SelectionItemViewModel(User_Feedback_Item.Selection_Item item, FeedbackType fType)
             {
                 BackendItem = item;
                 FType = fType;
             }
 
-            public User_Feedback_Item.Feedback_Type FType { set; private get; }
+            public FeedbackType FType { set; private get; }
 
             public string TextData
             {
+                get => BackendItem.Text_Data;
                 set
                 {
                     FText = value.Trim();
                     // Operator feedback also stays selected when the text is cleared on an item
                     // already selected; user feedback then deselects.
-                    if (FType == User_Feedback_Item.Feedback_Type.Operator_Trip_Feedback)
+                    if (FType == FeedbackType.Operator_Trip_Feedback)
                     {
-                        // Text equal to the first stored entry counts as unchanged, so it does not
-                        // select; Text_Data must have at least one entry.
-                        if ((!string.IsNullOrEmpty(FText) && (FText != BackendItem.Text_Data[0]))
-                            || (BackendItem.Selected && string.IsNullOrEmpty(FText)))
+                        // Text equal to the stored one counts as unchanged, so it does not
+                        // select.
+                        if ((!string.IsNullOrEmpty(FText) && (FText != BackendItem.Text_Data))
+                            || (IsSelected && string.IsNullOrEmpty(FText)))
                             IsSelected = true;
                         else
                             IsSelected = false;
                     }
                     else
-                        if (!string.IsNullOrEmpty(FText) && (FText != BackendItem.Text_Data[0]))
+                        if (!string.IsNullOrEmpty(FText) && (FText != BackendItem.Text_Data))
                             IsSelected = true;
                         else
                             IsSelected = false;
 
 
                     // Runs after the comparison above, which needs the previous text; it replaces
-                    // the array with the trimmed text only.
-                    BackendItem.Text_Data = new string[] { FText };
+                    // it with the trimmed text.
+                    BackendItem.Text_Data = FText;
                 }
             }
 
-            public int OrderId { set { BackendItem.Order_Id = value; } }
+            public int OrderId { set { BackendItem.Order_ID = value; } }
 
-            public bool IsSelected { set { BackendItem.Selected = value; } }
+            public bool IsSelected { get => FSelected; set { SetProperty(ref FSelected, value); } }
         }
     }
 }

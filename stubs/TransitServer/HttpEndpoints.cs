@@ -49,6 +49,9 @@ namespace TransitServer
                 data.Database, data.DatabaseVersion, data.Agencies, data.Stops, data.Lines
             })), "application/octet-stream"));
             app.MapGet(DatabasePath + ".version", (TransitData data) => Results.Text(data.DatabaseVersion));
+            app.MapGet("/games/", (TransitData data) => Results.Content(
+                "<html><head><title>Renbevio game</title></head><body><h1>Find the line</h1><p>Which line stops at "
+                + data.Stops[new Random().Next(data.Stops.Count)].Name + "?</p></body></html>", "text/html"));
         }
 
         #region Trip planner

@@ -1,7 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using Foundation;
+using MvvmCross;
+using MvvmCross.Navigation;
+using Renbevio.Presentation;
+using Renbevio.Presentation.Events;
+using Renbevio.Presentation.ViewModels;
 using Renbevio.IOS.Views;
 using UIKit;
 using Xunit;
@@ -16,20 +22,32 @@ namespace Renbevio.Tests
     {
         static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
 
+        readonly TransitServerFixture _server;
+
         public AppTests(TransitServerFixture server)
         {
-            // The device's personal folder, where the app keeps its database, is fresh for each start.
+            _server = server;
+        }
+
+        /// <summary>
+        /// Starts the program, with a fresh personal folder on the device for its database.
+        /// </summary>
+        static void Start(string appType = null)
+        {
             Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
+            Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, appType);
             UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
         }
 
         public void Dispose()
         {
             MainLoop.Stop(Wait);
+            Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, null);
         }
 
         static LoginViewController LogIn(string email, string password)
         {
+            Start();
             var login = UIWindow.WaitForShown<LoginViewController>(Wait);
             MainLoop.Invoke(() =>
             {
@@ -50,6 +68,44 @@ namespace Renbevio.Tests
             Assert.Equal("Email or password are incorrect", alert.Message);
             Assert.Same(login, MainLoop.Invoke(() => UIApplication.SharedApplication.KeyWindow.RootViewController.ChildViewControllers.Last()));
             Assert.Empty(MainLoop.UnhandledExceptions);
+        }
+
+        [Fact]
+        public void MonitoringScreenShowsEachCheckOfTheServer()
+        {
+            Start(App.AppType.Monitoring.ToString());
+            var monitoring = UIWindow.WaitForShown<MonitoringViewController>(Wait);
+
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(monitoring, "btnTest").Tap());
+
+            var reports = Outlets.Get<UILabel>(monitoring, "lblReports");
+            for (int i = 0; i < 100 && MainLoop.Invoke(() => reports.Text) == null; i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            foreach (var label in new[] { "lblServerOK", "lblLogin", "lblFlattenRoutes", "lblReports" })
+            {
+                Assert.StartsWith("OK<br/>", MainLoop.Invoke(() => Outlets.Get<UILabel>(monitoring, label).Text));
+            }
+        }
+
+        [Fact]
+        public void GamePageLoadsItsAddressFromTheServerAndReloadPublishesItsEvent()
+        {
+            Start();
+            UIWindow.WaitForShown<LoginViewController>(Wait);
+            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<GamingViewModel>());
+            var game = UIWindow.WaitForShown<HomeGameViewController>(Wait);
+            WebGameEvent published = null;
+            game.ViewModel.Events<WebGameEvent>().Subscribe(e => published = e);
+
+            var request = MainLoop.Invoke(() => Outlets.Get<UIWebView>(game, "gameWebView").LoadedRequests.Single());
+            MainLoop.Invoke(() => game.reLoadWebObject());
+            var page = new HttpClient().GetStringAsync(request.Url.AbsoluteString).Result;
+
+            Assert.Equal(_server.Address + "/games/", request.Url.AbsoluteString);
+            Assert.Contains("Which line stops at", page);
+            Assert.Same(Outlets.Get<UIWebView>(game, "gameWebView"), published.WebView);
         }
     }
 }

@@ -5,7 +5,6 @@ namespace Renbevio.IOS.Controls
 	   using System.Collections.ObjectModel;
 	   using System.Windows.Input;
 
-	   using Renbevio.Business.Interfaces;
 	   using Foundation;
 	   using MvvmCross.Platforms.Ios.Binding.Views;
 	   using UIKit;
@@ -47,7 +46,7 @@ namespace Renbevio.IOS.Controls
 			 {
 			 }
 
-			 protected override Type GetKeyForItem(CellRegistration item) => item.ItemType;
+			 protected override Type GetKeyForItem(CellRegistration item) => item.ViewModelType;
 		  }
 
 		  private object _nullSourceItem;
@@ -253,6 +252,14 @@ namespace Renbevio.IOS.Controls
 		  public bool IsConnected
 		  {
 			 set => _isConnected = value;
+		  }
+
+		  /// <summary>
+		  /// Shows the load-more view under the rows while more can be loaded.
+		  /// </summary>
+		  private void UpdateLoadMoreView()
+		  {
+			 TableView.TableFooterView = _loadMoreCommand != null ? _loadMoreView : null;
 		  }
 	   }
 }

@@ -8,7 +8,7 @@ namespace Renbevio.IOS.Controls
         public CellDefinition(string cellIdentifier, Action<TCell> configureAction, int estimatedHeight = 44) : base(cellIdentifier, estimatedHeight)
         {
             // The cast throws InvalidCastException if a cell of another type is passed in.
-            ConfigureCell = cell => configureAction((TCell)cell);
+            ConfigureAction = cell => configureAction((TCell)cell);
         }
     }
 }

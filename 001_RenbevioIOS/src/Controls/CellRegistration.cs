@@ -18,6 +18,18 @@ namespace Renbevio.IOS.Controls
         }
 
         /// <summary>
+        /// A cell of class cellType for items of itemType, made from the nib when there is one and
+        /// otherwise from the class, registered under the identifier (the class name by default).
+        /// </summary>
+        public CellRegistration(Type itemType, string reuseIdentifier, float? rowHeight, UINib nib, Type cellType, Action<UITableViewCell> configureAction)
+            : this(itemType, nib != null
+                ? new CellDefinition(nib, reuseIdentifier, rowHeight, configureAction)
+                : new CellDefinition<UITableViewCell>(reuseIdentifier ?? cellType.Name, cell => configureAction?.Invoke(cell), (int)(rowHeight ?? 44)))
+        {
+            _cellType = cellType;
+        }
+
+        /// <summary>
         /// Both arguments are required; a null one throws ArgumentNullException.
         /// </summary>
         public CellRegistration(Type viewModelType, CellDefinition cellDefinition)
@@ -35,6 +47,21 @@ namespace Renbevio.IOS.Controls
         public Type ViewModelType
         {
             get { return _viewModelType; }
+        }
+
+        public UINib Nib
+        {
+            get { return _defaultCellDefinition.Nib; }
+        }
+
+        public NSString ReuseIdentifier
+        {
+            get { return _defaultCellDefinition.ReuseIdentifier; }
+        }
+
+        public Type CellType
+        {
+            get { return _cellType; }
         }
 
         /// <summary>
@@ -63,6 +90,7 @@ namespace Renbevio.IOS.Controls
         private readonly Type _viewModelType;
         private readonly CellDefinition _defaultCellDefinition;
         private readonly IList<Tuple<CellDefinition, Func<object, bool>>> _additionalCellDefinitions;
+        private readonly Type _cellType;
     }
 
     /// <summary>
@@ -98,6 +126,15 @@ namespace Renbevio.IOS.Controls
             _reuseIdentifier = (NSString)(reuseIdentifier ?? nib.Instantiate(null, default(NSDictionary)).First<NSObject>().Class.Name);
             _rowHeight = rowHeight;
             _configureAction = configureAction;
+        }
+
+        /// <summary>
+        /// A cell made from its class, registered under the identifier; it has no nib.
+        /// </summary>
+        public CellDefinition(string reuseIdentifier, int estimatedHeight)
+        {
+            _reuseIdentifier = (NSString)reuseIdentifier;
+            _rowHeight = estimatedHeight;
         }
 
         public UINib Nib

@@ -1,7 +1,6 @@
 using Foundation;
 using UIKit;
 using Renbevio.Presentation.ViewModels;
-using MvvmCross.Plugin.Color.Platforms.Ios;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using MvvmCross.Binding.BindingContext;
 using Renbevio.Common.Constants;

@@ -1,4 +1,4 @@
-using Renbevio.Business.BusinessManager;
+using MvvmCross;
 using Renbevio.Business.Services;
 using Renbevio.IOS.Services.Manager;
 using UIKit;
@@ -16,7 +16,7 @@ namespace Renbevio.IOS.Services
         /// </summary>
         public BindableProgress(UIView parent)
         {
-            _languageService = MvvMAppManager.Instance.Resolve<ILanguageService>();
+            _languageService = Mvx.IoCProvider.Resolve<ILanguageService>();
             _parent = parent;
         }
 
@@ -30,7 +30,7 @@ namespace Renbevio.IOS.Services
                 {
                     UIApplication.SharedApplication.BeginInvokeOnMainThread(() =>
                     {
-                        ActivityIndicatorManager.EstablishActivityIndicator(_parent, value, this._languageService.Translate("t_888_Text")); // Waiting for server response
+                        ActivityIndicatorManager.EstablishActivityIndicator(_parent, value, this._languageService.GetString("t_888_Text")); // Waiting for server response
                     });
                 }
                 else

@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
+using MvvmCross;
+using MvvmCross.Logging;
+using Renbevio.Business.BP;
 using Renbevio.Business.Helper;
 using Renbevio.Business.Services;
+using Renbevio.Client.Configuration;
 using Renbevio.Common.Google;
 using UIKit;
 
@@ -17,7 +22,41 @@ namespace Renbevio.IOS.Services
 
         public ImageManager()
         {
+            _logosUrl = new Dictionary<int, string>();
+            _logosPath = new Dictionary<int, string>();
+        }
 
+        /// <summary>
+        /// The saved logo of the agency, downloaded first when it is not saved yet; null when it
+        /// cannot be had.
+        /// </summary>
+        public string GetImagePathForLogo(int agencyId)
+        {
+            var url = GetImageUrlForLogo(agencyId);
+            if (!_logosPath.ContainsKey(agencyId) && url != null)
+            {
+                GetLogo(url, agencyId);
+            }
+            return _logosPath.ContainsKey(agencyId) ? _logosPath[agencyId] : null;
+        }
+
+        /// <summary>
+        /// The agency's Logo_Icon_URL on the server the app talks to, or null for an agency with
+        /// none.
+        /// </summary>
+        public string GetImageUrlForLogo(int agencyId)
+        {
+            if (!_logosUrl.ContainsKey(agencyId))
+            {
+                var agency = Mvx.IoCProvider.Resolve<IProviderService>().GetAgenciesAround().FirstOrDefault(a => a.ID == agencyId);
+                if (agency == null || string.IsNullOrEmpty(agency.Logo_Icon_URL))
+                {
+                    return null;
+                }
+                var server = new Uri(ProviderConfiguration.GetFullURL("Renbevio.Client.Standard.Configuration.AgencyList.json", "kotol"));
+                _logosUrl[agencyId] = new Uri(server, agency.Logo_Icon_URL).ToString();
+            }
+            return _logosUrl[agencyId];
         }
 
         /// <summary>
@@ -60,22 +99,27 @@ namespace Renbevio.IOS.Services
             {
 
                 // The download is synchronous and blocks the calling thread. Any error is logged
-                // and swallowed, so a missing logo leaves no trace for the caller.
+                // and swallowed, so a missing logo only shows as no saved path.
                 using (System.Net.WebClient wc = new System.Net.WebClient())
 				{
                     var data = wc.DownloadData(url);
-    				using (var fs = Renbevio.IOS.Constants.LocalPath.Create())
+                    var path = Path.Combine(Renbevio.IOS.Constants.LocalPath, agencyId + ".png");
+    				using (var fs = File.Create(path))
     				{					
 
                         fs.Write(data, 0, data.Length);
 
                     }
+                    _logosPath[agencyId] = path;
 				}                              
 
             }
 			catch(Exception e)
             {
-                THLogger.LogException(e);
+                if (Mvx.IoCProvider.TryResolve<IMvxLog>(out var log))
+                {
+                    log.Log(MvxLogLevel.Error, () => "Logo download failed: " + url, e);
+                }
             }
 
         }

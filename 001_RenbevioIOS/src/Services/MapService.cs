@@ -1,5 +1,5 @@
 using Renbevio.Business.Services;
-using Renbevio.Client.Transport.PointsTransport;
+using Renbevio.Business.Services.LocationService;
 using Renbevio.Client.User;
 using Renbevio.Common;
 using Renbevio.Common.Helper;
@@ -44,6 +44,7 @@ namespace Renbevio.IOS.Services
         private MKPolyline _overlayedPolyline;
         private List<RenbevioMKPointAnnotation> _movingBusesMarkers;
         private List<String> _shapeIds;
+        private Task _movingBusesTask;
 
         public MapService()
         {
@@ -67,7 +68,7 @@ namespace Renbevio.IOS.Services
             {
                 // Stops with the same upper-cased name are merged into one, so one marker is drawn
                 // per name.
-                var lb = lstPos.GroupBy(u => u.Location_Name.ToUpper()).Select(grp => grp.First()).ToList();
+                var lb = lstPos.GroupBy(u => u.Name.ToUpper()).Select(grp => grp.First()).ToList();
 
                 if (_busMarkers == null) _busMarkers = new List<RenbevioMKPointAnnotation>();
 
@@ -79,15 +80,13 @@ namespace Renbevio.IOS.Services
                     Boolean b = false;
                     foreach (Near_By_Route_Stop pos in lb)
                     {
-                        if (markerBus.Id.ToUpper().Equals(pos.Location_Name.ToUpper()))
+                        if (markerBus.Id.ToUpper().Equals(pos.Name.ToUpper()))
                             b = true;
                     }
                     if (b == false)
                         lNotFound.Add(markerBus.Id);
                 }
 
-                //Clean Search Results
-                this._messageService.Send(new Renbevio.Common.Messages.RenbevioMessage { Type = "BusStop_DATA_LIST_CHANGED" });
                 foreach (RenbevioMKPointAnnotation marker in _busMarkers)
                 {
                     if (marker == null) continue;
@@ -98,7 +97,7 @@ namespace Renbevio.IOS.Services
                     }
 
                     if (marker.Id == null || marker.Id == "") continue;
-                    if (marker != null && lb.Find(x => x.Location_Name.ToUpper().Equals(marker.Id.ToUpper())) == null)
+                    if (marker != null && lb.Find(x => x.Name.ToUpper().Equals(marker.Id.ToUpper())) == null)
                     {
                         _mapView.RemoveAnnotation(marker);
                     }
@@ -112,13 +111,13 @@ namespace Renbevio.IOS.Services
                 {
                     // A marker already drawn for this name is kept as is, so an unchanged stop is
                     // not added twice.
-                    if (_busMarkers != null && _busMarkers.Find(x => x != null && x.Id!=null && x.Id.ToUpper().Equals(p.Location_Name.ToUpper())) != null) continue;
+                    if (_busMarkers != null && _busMarkers.Find(x => x != null && x.Id!=null && x.Id.ToUpper().Equals(p.Name.ToUpper())) != null) continue;
 
                     var markerBus = new RenbevioMKPointAnnotation
                     {
-                        Coordinate = new CLLocationCoordinate2D(p.Location.Y, p.Location.X),
-                        Title = string.Format(BUS_TITLE_FORMAT, p.Location_Name, p.Direction_Name),
-                        Id = p.Location_Name
+                        Coordinate = new CLLocationCoordinate2D(p.Position.Lat, p.Position.Lon),
+                        Title = string.Format(BUS_TITLE_FORMAT, p.Name, p.Shape_ID),
+                        Id = p.Name
                     };
 
                     _mapView.AddAnnotation(markerBus);
@@ -242,6 +241,8 @@ namespace Renbevio.IOS.Services
             
             mapdelegate = (BuspassMapDelegate)_mapView.Delegate;
             mapdelegate.MapMoved += OnMapMoved;
+            // The map's centre stands as its position until the map first moves.
+            mapdelegate.MapPosition = new General_Position { Lat = _mapView.CenterCoordinate.Latitude, Lon = _mapView.CenterCoordinate.Longitude };
 
             // A reading with a zero or NaN coordinate hides the user dot; a valid one is stored as
             // the delegate's position and recenters the map.
@@ -259,8 +260,8 @@ namespace Renbevio.IOS.Services
                                       _mapView.UserLocation.Location.Coordinate.Longitude);
                     mapdelegate.MapPosition = new General_Position
                     {
-                        Y = _mapView.UserLocation.Location.Coordinate.Latitude,
-                        X = _mapView.UserLocation.Location.Coordinate.Longitude
+                        Lat = _mapView.UserLocation.Location.Coordinate.Latitude,
+                        Lon = _mapView.UserLocation.Location.Coordinate.Longitude
                     };
                     CenterMap(true);
                 }
@@ -270,6 +271,27 @@ namespace Renbevio.IOS.Services
         public void CleanCollectedPositions()
         {
             _collectedPositions = new List<User_Reported_Position>();
+        }
+
+        public List<User_Reported_Position> GetCollectedPos()
+        {
+            return _collectedPositions;
+        }
+
+        /// <summary>
+        /// The position SetMapToCurrentLocation last stored, or null before it found a fix.
+        /// </summary>
+        public User_Reported_Position GetUserPos()
+        {
+            return _currentPosition;
+        }
+
+        /// <summary>
+        /// The position the map delegate last stored, or null before SetMapView.
+        /// </summary>
+        public General_Position GetMapCenterPos()
+        {
+            return mapdelegate?.MapPosition;
         }
 
         public void SetFilter(string filter)
@@ -286,8 +308,7 @@ namespace Renbevio.IOS.Services
                 }
                 else
                 {
-                    if (marker.Type != filter && filter.ToUpper() != "TODOS")
-                        _mapView.RemoveAnnotation(marker);
+                    _mapView.AddAnnotation(marker);
                 }
             }
 
@@ -315,23 +336,23 @@ namespace Renbevio.IOS.Services
                     // Shape markers no longer in the incoming list are taken off the map.
                     if (userMarker.Type == "SHAPE" || userMarker.Type == "SHAPE_P" || userMarker.Type == "SHAPE_PS")
                     {
-                        if(!lstGeneral.Any(shape => shape.ID == userMarker.Id))
+                        if(!lstGeneral.Any(shape => shape.Item_ID.ToString() == userMarker.Id))
                             _mapView.RemoveAnnotation(userMarker);
                     }
                 });
                 foreach (General_Arround_Object p in lstGeneral)
                 {
-                    // Objects whose first type is "vus_bus" are skipped, as are objects with no
-                    // types.
-                    if ((p.Types.Length > 0) && (!p.Types[0].Equals("vus_bus")))
+                    // Objects whose type is "vus_bus" are skipped.
+                    if (!p.Item_Type.ToString().Equals("vus_bus"))
                     {
-                        if (p.Shape != "")
+                        if (!string.IsNullOrEmpty(p.Route?.Direction))
                         {
-                            // A shape is drawn only when its text, quotes removed, does not start
-                            // with "["; that quote-stripped text is used as the overlay key.
-                            if (!p.Shape.Replace("\"", "").StartsWith("["))
+                            // The shape is the direction of the object's line. It is drawn only
+                            // when its text, quotes removed, does not start with "["; that
+                            // quote-stripped text is used as the overlay key.
+                            if (!p.Route.Direction.Replace("\"", "").StartsWith("["))
                             {
-                                OverlayMaker(p.Shape.Replace("\"", ""), false);
+                                OverlayMaker(p.Route.Direction.Replace("\"", ""), false);
                             }
                         }
                         else
@@ -339,10 +360,10 @@ namespace Renbevio.IOS.Services
                             var marker = new RenbevioMKPointAnnotation
                             {
                                 Coordinate =
-                                    new CLLocationCoordinate2D(p.Position.Y, p.Position.X),
-                                Title = String.Join(",", p.Types),
-                                Id = p.ID,
-                                Type = (p.Types.Length > 0 ? p.Types[0] : "other"),
+                                    new CLLocationCoordinate2D(p.Position.Lat, p.Position.Lon),
+                                Title = p.Item_Type.ToString(),
+                                Id = p.Item_ID.ToString(),
+                                Type = p.Item_Type.ToString(),
                                 
                             };
 
@@ -361,11 +382,11 @@ namespace Renbevio.IOS.Services
         /// </summary>
         private void ExistGeneralArround(General_Arround_Object p, RenbevioMKPointAnnotation marker)
         {
-            var m = _generalMarkers.Find(x => x != null && x.Id!=null && x.Id.Equals(p.ID));
+            var m = _generalMarkers.Find(x => x != null && x.Id!=null && x.Id.Equals(p.Item_ID.ToString()));
             if (m != null)
             {
-                if (p.Position.Y != m.Coordinate.Latitude ||
-                    p.Position.X != m.Coordinate.Longitude)
+                if (p.Position.Lat != m.Coordinate.Latitude ||
+                    p.Position.Lon != m.Coordinate.Longitude)
                 {
                     _mapView.RemoveAnnotation(m);
                     _generalMarkers.Remove(m);
@@ -457,8 +478,39 @@ namespace Renbevio.IOS.Services
         }
 
         /// <summary>
-        /// Fifteen tasks share the running index and each handles items until the list runs out. An
-        /// empty or null list removes all bus markers.
+        /// Keeps the path under shapeId, in place of a path kept there before, with a marker for
+        /// each stop, and shows it as the overlaid route line. Nothing is drawn before SetMapView.
+        /// </summary>
+        public async Task<bool> SetPath(List<Position> pos, List<Route_Stop> stopPos = null, IList<Legs> Legs = null, int? color = null, string shapeId = "")
+        {
+            if (_mapView == null) return false;
+            _polyline?.Remove(shapeId);
+            CleanStopMarkersForObject(shapeId);
+            await CreatePolyline(shapeId, color ?? new Settings().SearchColorDefault, pos, stopPos, Legs);
+            if (_overlayedPolyline != null)
+                _mapView.RemoveOverlay(_overlayedPolyline);
+            _overlayedPolyline = _polyline[shapeId];
+            _mapView.AddOverlay(_overlayedPolyline, MKOverlayLevel.AboveLabels);
+            return true;
+        }
+
+        public Task<bool> OverlayPath(List<Position> pos, int color)
+        {
+            return SetPath(pos, null, null, color);
+        }
+
+        /// <summary>
+        /// Whether the line kept under id is on the map.
+        /// </summary>
+        public bool IsRouteDrawn(string id)
+        {
+            MKPolyline line;
+            return _mapView != null && _polyline != null && _polyline.TryGetValue(id, out line) && _mapView.Overlays.Contains(line);
+        }
+
+        /// <summary>
+        /// One task handles the items in turn, and RefreshMovingBuses waits for it. An empty or null
+        /// list removes all bus markers.
         /// </summary>
         public void SetMovingBusesValues(List<Renbevio.Client.Transport.General_Arround_Object> lstBuses)
         {
@@ -467,13 +519,10 @@ namespace Renbevio.IOS.Services
             index = 0;
             if (_movingBusesPos != null && _movingBusesPos.Count > 0)
             {
-                for (int r = 0; r < 15; r++)
+                _movingBusesTask = System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
-                    System.Threading.Tasks.Task.Factory.StartNew(() =>
-                    {
-                        InvokeMovingValue();
-                    });
-                }
+                    InvokeMovingValue();
+                });
             }
             else
             {
@@ -485,8 +534,7 @@ namespace Renbevio.IOS.Services
         private void InvokeMovingValue()
         {
             bool moreLeft = false;
-            // Each pass reads the shared index and then moves it forward, so each item is meant to
-            // be handled by one task.
+            // Each pass takes the item at the index and then moves the index forward.
             if (index >= this._movingBusesPos.Count) { return; }
             do
             {
@@ -498,14 +546,14 @@ namespace Renbevio.IOS.Services
                 if (_movingBusesMarkers == null)
                     _movingBusesMarkers = new List<RenbevioMKPointAnnotation>();
 
-                var m = _movingBusesMarkers.Find(x => x != null && x.Id ==p.ID);
+                var m = _movingBusesMarkers.Find(x => x != null && x.Id ==p.Item_ID.ToString());
                 if (m == null)
                 {
                     var marker = new RenbevioMKPointAnnotation()
                     {
-                        Coordinate = new CLLocationCoordinate2D(p.Position.Y, p.Position.X),
-                        Title = p.Types.FirstOrDefault(),
-                        Id = p.ID
+                        Coordinate = new CLLocationCoordinate2D(p.Position.Lat, p.Position.Lon),
+                        Title = p.Item_Type.ToString(),
+                        Id = p.Item_ID.ToString()
                     };
                     _mapView.AddAnnotation(marker);
                     _movingBusesMarkers.Add(marker);
@@ -514,16 +562,16 @@ namespace Renbevio.IOS.Services
                 {
                     // A bus is redrawn only when it has moved 0.001 degrees or more in latitude or
                     // longitude, roughly 100 m north to south.
-                    if (Math.Abs(m.Coordinate.Latitude - p.Position.Y) >= 0.001 ||
-                        Math.Abs(m.Coordinate.Longitude - p.Position.X) >= 0.001)
+                    if (Math.Abs(m.Coordinate.Latitude - p.Position.Lat) >= 0.001 ||
+                        Math.Abs(m.Coordinate.Longitude - p.Position.Lon) >= 0.001)
                     {
                         _mapView.RemoveAnnotation(m);
                         _movingBusesMarkers.Remove(m);
                         var marker = new RenbevioMKPointAnnotation()
                         {
-                            Coordinate = new CLLocationCoordinate2D(p.Position.Y, p.Position.X),
-                            Title = p.Types.FirstOrDefault(),
-                            Id = p.ID
+                            Coordinate = new CLLocationCoordinate2D(p.Position.Lat, p.Position.Lon),
+                            Title = p.Item_Type.ToString(),
+                            Id = p.Item_ID.ToString()
                         };
                         // A moved bus at a zero coordinate is removed but not drawn again.
                         if (marker.Coordinate.Longitude != 0 && marker.Coordinate.Latitude != 0)
@@ -540,8 +588,43 @@ namespace Renbevio.IOS.Services
         }
 
         /// <summary>
-        /// Runs on the main thread. A zero latitude or longitude is treated as no fix, and neither
-        /// the map nor the stored position is updated.
+        /// Waits until the moving buses last given are on the map.
+        /// </summary>
+        public async Task<bool> RefreshMovingBuses()
+        {
+            if (_movingBusesTask != null)
+                await _movingBusesTask;
+            return true;
+        }
+
+        /// <summary>
+        /// SetBusValues draws the stop markers as it receives the stops, so nothing is left to draw.
+        /// </summary>
+        public Task<bool> RefreshStopIcons()
+        {
+            return Task.FromResult(_mapView != null);
+        }
+
+        /// <summary>
+        /// SetGeneralValues draws the general markers as it receives the objects, so nothing is
+        /// left to draw.
+        /// </summary>
+        public Task<bool> RefreshGeneralIcons()
+        {
+            return Task.FromResult(_mapView != null);
+        }
+
+        /// <summary>
+        /// The ids of the markers of the stops SetBusValues received.
+        /// </summary>
+        public List<string> GetStopMarkerIds()
+        {
+            return _busMarkers.Select(x => x.Id).ToList();
+        }
+
+        /// <summary>
+        /// Runs on the main thread. No location, or a zero latitude or longitude, is treated as no
+        /// fix, and neither the map nor the stored position is updated.
         /// </summary>
         public void SetMapToCurrentLocation()
         {
@@ -549,7 +632,8 @@ namespace Renbevio.IOS.Services
             {
                 _mapView.ShowsUserLocation = true;
 
-                if (Convert.ToDouble(_locationManager.Location.Coordinate.Latitude) != 0.0f &&
+                if (_locationManager.Location != null &&
+                    Convert.ToDouble(_locationManager.Location.Coordinate.Latitude) != 0.0f &&
                     Convert.ToDouble(_locationManager.Location.Coordinate.Longitude) != 0.0f)
                 {
                     _mapView.SetCenterCoordinate(
@@ -561,21 +645,17 @@ namespace Renbevio.IOS.Services
                     {
                         this._currentPosition = new User_Reported_Position
                            {
-                               User_Name = "Anonymous",
-                               Position = new XYComponent
-                               {
-                                   X = Convert.ToSingle(_locationManager.Location.Coordinate.Longitude),
-                                   Y = Convert.ToSingle(_locationManager.Location.Coordinate.Latitude)
-                               },
-                               Timestamp = DateTime.Now
+                               Lon = Convert.ToSingle(_locationManager.Location.Coordinate.Longitude),
+                               Lat = Convert.ToSingle(_locationManager.Location.Coordinate.Latitude),
+                               Reported_on = DateTime.Now
                            };
                     }
                     else
                     {
-                        this._currentPosition.Timestamp = DateTime.Now;
-                        this._currentPosition.Position.X =
+                        this._currentPosition.Reported_on = DateTime.Now;
+                        this._currentPosition.Lon =
                             Convert.ToSingle(_locationManager.Location.Coordinate.Longitude);
-                        this._currentPosition.Position.Y =
+                        this._currentPosition.Lat =
                             Convert.ToSingle(_locationManager.Location.Coordinate.Latitude);
 
                     }
@@ -607,7 +687,7 @@ namespace Renbevio.IOS.Services
         bool CheckIfStopExist(string shapeId, Route_Stop stop)
         {
 
-            if ((from p in this._stopMarkers where p!=null && p.Item1 != null && p.Item2 != null select p).Any(p => p.Item1.Equals(shapeId) && p.Item2.Id.Trim().ToUpper().Equals(stop.Stop_Name.Trim().ToUpper())))
+            if ((from p in this._stopMarkers where p!=null && p.Item1 != null && p.Item2 != null select p).Any(p => p.Item1.Equals(shapeId) && p.Item2.Id.Trim().ToUpper().Equals(stop.Name.Trim().ToUpper())))
             {
                 return true;
             }
@@ -619,11 +699,11 @@ namespace Renbevio.IOS.Services
         /// Returns false only when a new polyline was built. An empty id, an existing entry, a null
         /// dictionary or no positions returns true.
         /// </summary>
-        private async Task<bool> CheckPolylineExist(string shapeId, int color, List<LocationService.Position> pos, List<Route_Stop> stopPos, IList<Legs> Legs)
+        private async Task<bool> CheckPolylineExist(string shapeId, int color, List<Position> pos, List<Route_Stop> stopPos, IList<Legs> Legs)
         {
             if (shapeId != "" && _polyline != null && (!(_polyline.ContainsKey(shapeId))))
             {
-                if (pos.Count > 0)
+                if (pos != null && pos.Count > 0)
                 {
                     //Clean Stops Markers for this Object
                     CleanStopMarkersForObject(shapeId);
@@ -634,7 +714,7 @@ namespace Renbevio.IOS.Services
             return true;
         }
 
-        private async Task<bool> CreatePolyline(string shapeId, int colorCode, List<LocationService.Position> pos, List<Route_Stop> stopPos, IList<Legs> Legs)
+        private async Task<bool> CreatePolyline(string shapeId, int colorCode, List<Position> pos, List<Route_Stop> stopPos, IList<Legs> Legs)
         {
             MKPolyline Polyline = null;
             Polyline = ((MKPolyline)AsOverlay(pos));
@@ -663,9 +743,9 @@ namespace Renbevio.IOS.Services
                 if (stop == null) continue;
                 var markerBus = new RenbevioMKPointAnnotation
                 {
-                    Coordinate = new CLLocationCoordinate2D() { Latitude = stop.Location.Y, Longitude = stop.Location.X },
-                    Title = String.Join(",", stop.Stop_Name),
-                    Id = stop.Stop_Name,
+                    Coordinate = new CLLocationCoordinate2D() { Latitude = stop.Position.Lat, Longitude = stop.Position.Lon },
+                    Title = String.Join(",", stop.Name),
+                    Id = stop.Name,
                 };
                 
                 if (this._stopMarkers == null)
@@ -677,6 +757,14 @@ namespace Renbevio.IOS.Services
                  }
             }
             return true;
+        }
+
+        /// <summary>
+        /// The positions as a line on the map.
+        /// </summary>
+        private static IMKOverlay AsOverlay(List<Position> pos)
+        {
+            return MKPolyline.FromCoordinates(pos.Select(p => new CLLocationCoordinate2D(p.Latitude, p.Longitude)).ToArray());
         }
         
         private void OnMapMoved(object sender, EventArgs e)
@@ -710,22 +798,6 @@ namespace Renbevio.IOS.Services
                 _service = service;
             }
 
-            public override void CalloutAccessoryControlTapped(MKMapView mapView, MKAnnotationView view, UIControl control)
-            {
-                var userMarker = view.Annotation as RenbevioMKPointAnnotation;
-                //Bus stops or custom search results are clicked
-                if (userMarker.Type == "BusStop" || userMarker.Type == "SearchResult" || userMarker.Type == "Event" || userMarker.Type == "Restaurant")
-                {
-                    DetailViewController viewController = new DetailViewController(userMarker.Id, userMarker.Type);
-
-                     UIApplication.SharedApplication.Delegate.GetWindow().RootViewController.PresentViewController(viewController, false, () =>
-                      {
-                          UIApplication.SharedApplication.Delegate.GetWindow().RootViewController = viewController;
-                      });
-                    mapView.DeselectAnnotation(view.Annotation, true);
-                }
-            }
-
             /// <summary>
             /// Blocks the main thread until the polyline check finishes.
             /// </summary>
@@ -749,8 +821,8 @@ namespace Renbevio.IOS.Services
             {
                 MapPosition = new General_Position
                 {
-                    Y = mapView.CenterCoordinate.Latitude,
-                    X = mapView.CenterCoordinate.Longitude
+                    Lat = mapView.CenterCoordinate.Latitude,
+                    Lon = mapView.CenterCoordinate.Longitude
                 };
 
                 if (this.MapMoved != null)

@@ -1,3 +1,5 @@
+using System;
+using System.Reactive.Disposables;
 using Renbevio.Business.Services;
 using Renbevio.Common.Infrastructure;
 using UIKit;
@@ -51,6 +53,21 @@ namespace Renbevio.IOS.Services
             {
                 UIApplication.SharedApplication.InvokeOnMainThread(() => _bindableProgress.Visible = show);
             }
+        }
+
+        /// <summary>
+        /// Shows the progress view until the handle is disposed.
+        /// </summary>
+        public IDisposable Show()
+        {
+            Show(true);
+            return Disposable.Create(() => Show(false));
+        }
+
+        public IDisposable ShowNonModal()
+        {
+            ShowNonModal(true);
+            return Disposable.Create(() => ShowNonModal(false));
         }
     }
 }

@@ -1,9 +1,5 @@
-using Renbevio.Business.App;
 using Renbevio.Business.BP;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Framework.Platform;
-using Renbevio.Presentation.Shared.Models;
-using Renbevio.Presentation.Shared.Services;
 using Renbevio.Presentation.ViewModels;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;

@@ -8,9 +8,7 @@ using MvvmCross.Platforms.Ios.Views;
 using ObjCRuntime;
 using Renbevio.Common;
 using Renbevio.Presentation.ViewModels;
-using Renbevio.Presentation.Shared.Models;
 using Renbevio.Presentation.Services;
-using Renbevio.IOS.Actions;
 using Renbevio.IOS.Utils;
 
 using System.Timers;
@@ -20,10 +18,8 @@ using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Reactive.Threading.Tasks;
 using Renbevio.Presentation.Framework;
-using TripPlanner.TMAP;
 using TripPlanner;
 using WebKit;
-using Renbevio.IOS.Views.DropMenu;
 
 namespace Renbevio.IOS.Views
 {

@@ -4,16 +4,13 @@ using Foundation;
 using MvvmCross.Platforms.Ios.Views;
 using UIKit;
 using MvvmCross.Platforms.Ios.Binding.Views;
-using Renbevio.Presentation.Models;
 using Renbevio.IOS.Controls;
 using Renbevio.IOS.Resources.Translations;
 using Renbevio.Presentation.Events;
 using System.Windows.Input;
-using Renbevio.Presentation.Enums;
 using MvvmCross.ViewModels;
 using Renbevio.IOS.Controls.BasicControls;
 using Renbevio.Common.Constants;
-using Renbevio.Common.Helpers;
 
 namespace Renbevio.IOS.Views
 {

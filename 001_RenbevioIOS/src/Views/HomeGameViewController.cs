@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using Renbevio.Common.Constants;
-using Renbevio.IOS.Resources.Translations;
 using Renbevio.Presentation.Events;
 using Renbevio.Presentation.ViewModels;
 using Foundation;

@@ -1,13 +1,10 @@
 using Foundation;
 using UIKit;
 
-using Renbevio.Business.Dto;
 
 using FFImageLoading;
 using FFImageLoading.Cross;
-using FFImageLoading.Work;
 
-using MvvmCross.Platforms.Ios.Presenters.Attributes;
 
 using Renbevio.Presentation.ViewModels;
 

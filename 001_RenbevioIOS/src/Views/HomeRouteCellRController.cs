@@ -3,7 +3,6 @@ using FFImageLoading.Cross;
 using Foundation;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using UIKit;
-using Renbevio.Presentation.Shared.Models;
 
 namespace Renbevio.IOS.Views
 {

@@ -1,8 +1,5 @@
 using System.Reactive;
 using Renbevio.Presentation.Services;
-using Renbevio.IOS.Actions;
-using Renbevio.Presentation.Utils;
-using Renbevio.Presentation.Shared.Models;
 using Renbevio.Presentation.ViewModels;
 using Renbevio.IOS.Views;
 using Renbevio.Presentation.Framework;
@@ -14,7 +11,6 @@ using MvvmCross.Platforms.Ios.Views;
 using MvvmCross;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using MvvmCross.IoC;
-using Renbevio.Presentation.Resources;
 using Renbevio.IOS.Controls;
 
 namespace Renbevio.IOS.Views

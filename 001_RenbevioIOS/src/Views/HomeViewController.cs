@@ -6,20 +6,12 @@ using UIKit;
 using MvvmCross.Platforms.Ios;
 using MvvmCross.Platforms.Ios.Views;
 using CoreLocation;
-using Renbevio.Presentation.Shared.ViewModels;
 using MvvmCross.ViewModels;
 using MvvmCross.Platforms.Ios.Binding.Views;
-using Renbevio.Presentation.Shared.Converters;
-using Renbevio.Presentation.Shared.Models;
 using MapKit;
-using PDRating;
-using Renbevio.Presentation.Shared.Services;
-using Renbevio.Business.Common.Services.Rating;
-using Renbevio.IOS.Services.Rating;
 using MvvmCross;
 using MvvmCross.Converters;
 using CoreFoundation;
-using Renbevio.Presentation.Framework.Platform;
 using Renbevio.Common.Infrastructure;
 
 namespace Renbevio.IOS.Views

@@ -1,12 +1,9 @@
-using Renbevio.Business.Models;
 using Renbevio.IOS.Controls;
 using Renbevio.Presentation.ViewModels;
 using Foundation;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Commands;
-using MvvmCross.Platforms.Ios.Binding.Binders;
 using MvvmCross.Platforms.Ios.Binding.Views;
-using MvvmCross.Platforms.Ios.Presenters.Attributes;
 using MvvmCross.Platforms.Ios.Views;
 using System.Windows.Input;
 using UIKit;

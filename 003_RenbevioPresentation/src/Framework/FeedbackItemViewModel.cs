@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using System.Net.Http;
 using System.Reactive.Disposables;
-using Renbevio.Client.Network;
 using Renbevio.Client.Transport;
 using Renbevio.Common;
-using Renbevio.Presentation.AppServices;
 using Renbevio.Presentation.ViewModels;
 
 namespace Renbevio.Presentation.Framework {
@@ -14,17 +12,17 @@ namespace Renbevio.Presentation.Framework {
 	/// </summary>
 	public abstract class FeedbackItemViewModel : BaseViewModel {
 
-		public string ImageUrl { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
-		public int Id { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
-		public string Name { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
-		public string Description { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
-		public List<ReportItemViewModel> Items { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public string ImageUrl { get => Get<string>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
+		public int Id { get => Get<int>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
+		public string Name { get => Get<string>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
+		public string Description { get => Get<string>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
+		public List<ReportItemViewModel> Items { get => Get<List<ReportItemViewModel>>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
 		/// <summary>
 		/// Whether the category's report items are expanded.
 		/// </summary>
-		public bool ShowDetails { [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set { } }
+		public bool ShowDetails { get => Get<bool>(); [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)] set => Set(value); }
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void ChangeDetails() { }
+		private void ChangeDetails() { ShowDetails = !ShowDetails; }
 	}
 }

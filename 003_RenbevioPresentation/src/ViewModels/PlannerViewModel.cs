@@ -1,11 +1,12 @@
 using Renbevio.Presentation.Framework;
-using Renbevio.Business.Mvvm;
 using Renbevio.Business.Custom;
+using Renbevio.Business.Services;
+using Renbevio.Business.Services.LocationService;
 using Renbevio.Common;
+using Renbevio.Common.Google;
 using Renbevio.Constants;
-using Renbevio.Client.Google.GData.Location.Attributes;
 using Renbevio.Client.User;
-using Renbevio.Client.User.Enums;
+using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections;
@@ -15,106 +16,147 @@ using System.Drawing;
 using System.Linq;
 using System.Net.Http;
 using System.Reactive.Linq;
-using TripPlanner.Core.Managed.BusinessObjects;
-using TripPlanner.Core.Managed.BusinessObjects.Directions;
-using TripPlanner.Core.Managed.Maps.Services;
-using TripPlanner.Core.Managed.Services;
-using TripPlanner.Core.Managed.Utilities;
+using TripPlanner;
 using System.Threading.Tasks;
-using Attribute = Renbevio.Client.Google.GData.Location.Attributes.Attribute;
 
 namespace Renbevio.Presentation.ViewModels
 {
     public class PlannerViewModel : BaseViewModel
     {
+        readonly IPlannerService _plannerService;
+        readonly IPlacesService _placesService;
+
+        public PlannerViewModel(IPlannerService plannerService, IPlacesService placesService)
+        {
+            _plannerService = plannerService;
+            _placesService = placesService;
+            Items = new ObservableCollection<ItineraryViewModel>();
+            SelectStartCommand = new MvxAsyncCommand<int>(row => ChoosePlace(row, true));
+            SelectDestCommand = new MvxAsyncCommand<int>(row => ChoosePlace(row, false));
+            RevertCommand = new MvxCommand(Revert);
+            EvaluateCommand = new MvxAsyncCommand(InitRoute);
+            InitTripDate();
+        }
+
         public ObservableCollection<ItineraryViewModel> Items { get => Get<ObservableCollection<ItineraryViewModel>>(); set => Set(value); }
 
-        public void InitRoute()
+        /// <summary>
+        /// The places the rider chose among the suggestions, by their row.
+        /// </summary>
+        public IMvxAsyncCommand<int> SelectStartCommand { get; }
+
+        public IMvxAsyncCommand<int> SelectDestCommand { get; }
+
+        /// <summary>
+        /// Swaps the start and the destination.
+        /// </summary>
+        public IMvxCommand RevertCommand { get; }
+
+        /// <summary>
+        /// Finds the itineraries between the chosen places.
+        /// </summary>
+        public IMvxAsyncCommand EvaluateCommand { get; }
+
+        public async Task InitRoute()
         {
+            // Nothing is asked before both places are chosen; a newer search drops an older one's
+            // reply.
+            if (Start == null || Destination == null) return;
+            var cancellation = NewCancellation();
+            IsLoading = true;
             try
             {
-                Itinerary[] itineraries = null;
-                var mgr = new ProcessManager(Settings.GoogleServiceAPIKey);
-                var start = new RootObject(new Attribute("範例路1號", 22.657, 120.319));
-                var dest = new RootObject(new Attribute("高雄市城市科技大學", 22.730, 120.326));
-                // Runs synchronously and fills itineraries through the out parameter before the
-                // list is built.
-                mgr.GetItineraries(start, dest, TripDate, out itineraries);
-                ObserveInput();
-                // Takes exactly the first three itineraries, so fewer than three results throws
-                // and lands in the catch below, leaving Items unset.
-                this.Items = new ObservableCollection<ItineraryViewModel>
-                {
-                    new ItineraryViewModel(this, itineraries[0]),
-                    new ItineraryViewModel(this, itineraries[1]),
-                    new ItineraryViewModel(this, itineraries[2]),
-                };
-                // Every leg of every option gets the same fixed colours here, overriding any
-                // per-leg colour from the itinerary.
+                var response = await _plannerService.GetItinerary(PositionOf(Start), PositionOf(Destination), TripDate);
+                if (cancellation.IsCancellationRequested) return;
+                // A reply without a plan (no way found) lists no itinerary; every one found is
+                // listed.
+                var itineraries = response?.plan?.itineraries ?? new List<Itineraries>();
+                this.Items = new ObservableCollection<ItineraryViewModel>(itineraries.Select(i => new ItineraryViewModel(i)));
                 foreach(var item in this.Items)
                 {
-                    foreach(var leg in item.Legs)
-                    {
-                        leg.Color = Color.Red;
-                        leg.LineColor = Color.AliceBlue;
-                    }
+                    // The trip runs from and to the places as the rider chose them.
+                    item.Itinerary.legs.First().from.name = Start.Name;
+                    item.Itinerary.legs.Last().to.name = Destination.Name;
                     // Rounds seconds up to whole minutes, e.g. 125 s gives 2 + 1 = 3 and 120 s
                     // gives exactly 2.
-                    item.Duration = item.DurationNum / 60 + (item.DurationNum % 60 > 0 ? 1 : 0);
+                    item.Duration = TimeSpan.FromMinutes(item.Itinerary.duration / 60 + (item.Itinerary.duration % 60 > 0 ? 1 : 0));
                 }
+                if (Items.Count == 0)
+                    await ShowAlert("No trip found between these places at this time.");
             }
             catch(Exception ex)
             {
-
+                if (cancellation.IsCancellationRequested) return;
+                this.Items = new ObservableCollection<ItineraryViewModel>();
+                await ShowAlert("The trip planner cannot be reached.");
+            }
+            finally
+            {
+                if (!cancellation.IsCancellationRequested) IsLoading = false;
             }
         }
 
-        void ObserveInput()
+        static Position PositionOf(PlaceDetails place)
         {
+            return new Position { Latitude = place.Geometry.Location.Lat, Longitude = place.Geometry.Location.Lng };
         }
 
-        async void SearchTrips()
+        /// <summary>
+        /// The places whose name starts with the typed text; a reply for a text the rider has
+        /// typed on from is dropped.
+        /// </summary>
+        async void LoadPlaces(string query, bool origin)
         {
-            // Searches a window from TripDate to three days after it; the stop list built for each
-            // result is local and discarded.
-            await WebServices.Current.PostTripService(QueryStart, QueryDest, TripDate, TripDate.AddDays(3), null, (r) =>
+            Prediction[] places;
+            try
             {
-                foreach (var x in r.Data.results)
-                {
-                    var places = x.places.Select(p => p.stop).Select(p => new BusStopViewModel
-                    {
-                        No = p.stop_id,
-                        Title = p.name,
-                        Address = p.addr,
-                        Distance = p.distance,
-                        Latitude = p.location.latitude,
-                        Longitude = p.location.longitude,
-                    }).ToList();
-                }
-            });
+                places = string.IsNullOrWhiteSpace(query) ? new Prediction[0] : await _placesService.Autocomplete(query, null, null);
+            }
+            catch(Exception ex)
+            {
+                places = new Prediction[0];
+            }
+            if (origin && query == QueryStart)
+                PlacesStart = new ObservableCollection<Prediction>(places);
+            if (!origin && query == QueryDest)
+                PlacesDest = new ObservableCollection<Prediction>(places);
         }
 
-        void LoadCachedPlaces()
+        /// <summary>
+        /// The chosen suggestion's place becomes the start or the destination, and its name the
+        /// text, without a new lookup.
+        /// </summary>
+        async Task ChoosePlace(int row, bool origin)
         {
-            IList originContent = Cache.Current.OriginContent;
-            // Cache contents are cast element by element, so any entry that is not an Attribute
-            // throws when the collection is enumerated.
-            PlacesStart = new ObservableCollection<Attribute>(originContent.Cast<Attribute>());
-            var destContent = Cache.Current.DestContent;
-            PlacesDest = new ObservableCollection<Attribute>(destContent.Cast<Attribute>());
+            var place = await _placesService.GetDetails(((Prediction)(origin ? PlacesStart : PlacesDest)[row]).PlaceId);
+            if (origin)
+            {
+                Start = place;
+                Set(place.Name, nameof(QueryStart));
+            }
+            else
+            {
+                Destination = place;
+                Set(place.Name, nameof(QueryDest));
+            }
+        }
+
+        void Revert()
+        {
+            var start = Start;
+            Start = Destination;
+            Destination = start;
+            var query = QueryStart;
+            Set(QueryDest, nameof(QueryStart));
+            Set(query, nameof(QueryDest));
+            // The listed itineraries are found again the other way.
+            if (Items.Count > 0)
+                InitRoute();
         }
 
         void InitTripDate()
         {
-            new Action(async () =>
-            {
-                {
-                    // Blocks the calling thread for 100 ms before setting the date, because the
-                    // lambda is invoked synchronously.
-                    System.Threading.Tasks.Task.Delay(100).Wait();
-                    TripDate = DateTime.Now;
-                }
-            }).Invoke();
+            TripDate = DateTime.Now;
         }
 
         #region bindings
@@ -128,9 +170,11 @@ namespace Renbevio.Presentation.ViewModels
             {
                 // Place lookup runs only when the text actually changes, not on every assignment.
                 if (Set(value))
-                    App.Current.ActivateQueryPlaces(QueryType.Origin, value);
+                    LoadPlaces(value, true);
             }
         }
+
+        public PlaceDetails Start { get => Get<PlaceDetails>(); set => Set(value); }
 
         public IList PlacesStart { get => Get<IList>(); set => Set(value); }
 
@@ -140,9 +184,11 @@ namespace Renbevio.Presentation.ViewModels
             set
             {
                 if (Set(value))
-                    App.Current.ActivateQueryPlaces(QueryType.Destination, value);
+                    LoadPlaces(value, false);
             }
         }
+
+        public PlaceDetails Destination { get => Get<PlaceDetails>(); set => Set(value); }
 
         public IList PlacesDest { get => Get<IList>(); set => Set(value); }
 
@@ -153,8 +199,8 @@ namespace Renbevio.Presentation.ViewModels
                 if (Set(value))
                 {
                     // Itineraries are refreshed on a date change only once a current list exists.
-                    if(App.Current.CurrentList != null)
-                        App.Current.ActivateItineraries();
+                    if(Items != null && Items.Count > 0)
+                        InitRoute();
                 }
             }
         }

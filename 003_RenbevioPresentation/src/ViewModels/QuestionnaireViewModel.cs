@@ -1,4 +1,3 @@
-using Renbevio.Client.Transport.Questionnaire;
 using Renbevio.Constants;
 using Renbevio.Presentation.Framework;
 
@@ -6,6 +5,8 @@ namespace Renbevio.Presentation.ViewModels
 {
     public class QuestionnaireViewModel : FeedbackItemViewModel
     {
+        public FeedbackType Type { get => Get<FeedbackType>(); set => Set(value); }
+
         /// <summary>
         /// Maps the service questionnaire type onto the app's feedback type; an unlisted value
         /// leaves Type as it was.

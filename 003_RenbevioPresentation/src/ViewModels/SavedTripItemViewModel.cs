@@ -2,8 +2,10 @@ using System;
 using System.Windows.Input;
 using Renbevio.Business.Services;
 using Renbevio.Presentation.Framework;
-using ISR_Transit_TripReader;
 using Renbevio.Common;
+using Renbevio.Sqlite;
+using Newtonsoft.Json;
+using TripPlanner;
 
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
@@ -18,19 +20,19 @@ namespace Renbevio.Presentation.ViewModels
     {
         private readonly IPlannerService _plannerService;
         private SavedTrip _savedTrip;
-        private itinerary _itinerary;
+        private Itineraries _itinerary;
 
         public event EventHandler TripDeleted;
 
-        public SavedTripItemViewModel(SavedTrip trip)
+        public SavedTripItemViewModel(SavedTrip trip, IPlannerService plannerService)
         {
             _savedTrip = trip;
+            _plannerService = plannerService;
             // Any failure while extracting the plan is rethrown as a plain Exception without the
             // original as inner exception, so building the row fails.
             try
             {
-                Itinerary = new TripPlan("https://planner.example/js/satrip.rdx", "default", "original")
-                    .ExtractRoutePlanStructure<Itinerary2>(trip.Key).Itinerary;
+                Itinerary = JsonConvert.DeserializeObject<Itineraries>(trip.Key);
             }
             catch
             {
@@ -44,7 +46,7 @@ namespace Renbevio.Presentation.ViewModels
             set => _savedTrip = value;
         }
 
-        public itinerary Itinerary
+        public Itineraries Itinerary
         {
             set => _itinerary = value;
         }
@@ -52,17 +54,22 @@ namespace Renbevio.Presentation.ViewModels
         public string DateSaved => _savedTrip.DateSaved;
         public string HourSaved => _savedTrip.HourSaved;
         /// <summary>
-        /// From and To read the first segment's origin and the last segment's destination. An
-        /// itinerary with no segments throws here.
+        /// From and To read the first leg's origin and the last leg's destination. An itinerary
+        /// with no legs throws here.
         /// </summary>
-        public string From => _itinerary.segment[0].@from.name;
-        public string To => _itinerary.segment[_itinerary.segment.Length - 1].to.name;
+        public string From => _itinerary.legs[0].@from.name;
+        public string To => _itinerary.legs[_itinerary.legs.Count - 1].to.name;
+
+        /// <summary>
+        /// Opens the saved trip.
+        /// </summary>
+        public ICommand ToDetails { get; set; }
 
         public ICommand DeleteTrip =>
             new MvxCommand(async () =>
             {
                 // TripDeleted is raised only after the delete call completes without throwing.
-                await _plannerService.DeleteSavedTrip(_savedTrip._id);
+                await _plannerService.DeleteTrip(_savedTrip);
                 OnTripDeleted(EventArgs.Empty);
             });
 

@@ -1,10 +1,14 @@
+using Renbevio.Business.BP;
 using Renbevio.Client.Transport;
 using Renbevio.Common;
+using MvvmCross.Commands;
 using MvvmCross.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Input;
 
 namespace Renbevio.Presentation.ViewModels
 {
@@ -12,6 +16,8 @@ namespace Renbevio.Presentation.ViewModels
     {
         public partial class StopScheduleViewModel : MvxViewModel
         {
+            public ObservableCollection<StopHoursModel> LstStopHours { get; } = new ObservableCollection<StopHoursModel>();
+
             /// <summary>
             /// Setter only: assigning rebuilds LstStopHours from scratch, one StopHoursModel per
             /// hour key in the dictionary's enumeration order. A null value leaves the list empty
@@ -36,14 +42,15 @@ namespace Renbevio.Presentation.ViewModels
 
 
             /// <summary>
-            /// Copies only Name and Number from the pattern stop; the schedule list stays empty
-            /// until ScheduleList or Stop is assigned later.
+            /// Copies Name and Number from the pattern stop and keeps the stop; the schedule list
+            /// stays empty until ScheduleList or Stop is assigned later.
             /// </summary>
             public StopScheduleViewModel(Route_Pattern_Details.Route_Pattern_Stop stop)
             {
                 RaisePropertyChanged(() => LstStopHours);
                 Name = stop.Name;
-                Number = stop.Number;
+                Number = stop.Stop_Code;
+                _stop = stop;
             }
 
             public string Number
@@ -66,25 +73,25 @@ namespace Renbevio.Presentation.ViewModels
             }
 
 
-            public Route_Stop Stop
+            public Route_Pattern_Details.Route_Pattern_Stop Stop
             {
                 get { return _stop; }
                 set
                 {
                     _stop = value;
-                    // Throws if Stop is assigned null, because LstStops is read before any check.
-                    // An empty stop list raises Number instead of the list.
-                    if (!_stop.LstStops.Any())
+                    // Throws if Stop is assigned null, because its times are read before any
+                    // check. A stop without times raises Number instead of listing its hours.
+                    if (_stop.Schedule_Time == null || !_stop.Schedule_Time.Any())
                         RaisePropertyChanged(() => Number);
                     else
-                        RaisePropertyChanged(() => _stop.LstStops);
+                        ScheduleList = _stop.Collect_Hours_By_Day();
                 }
             }
 
         }
         public partial class PatternItemViewModel : MvxViewModel
         {
-            public PatternItemModel Model
+            public Route_Pattern_Details Model
             {
                 get { return _model; }
                 set
@@ -98,7 +105,7 @@ namespace Renbevio.Presentation.ViewModels
             /// The change for Model is raised before the field is set and again by the setter, so
             /// listeners see it twice during construction.
             /// </summary>
-            public PatternItemViewModel(PatternItemModel model)
+            public PatternItemViewModel(Route_Pattern_Details model)
             {
                 RaisePropertyChanged(() => Model);
                 Model = model;
@@ -156,17 +163,30 @@ namespace Renbevio.Presentation.ViewModels
             }
         }
 
+        public ScheduleDetailViewModel(ITransportService transportService)
+        {
+            _transportService = transportService;
+            SelectPatternCommand = new MvxCommand<PatternItemViewModel>(SelectPattern);
+            ShowStopCommand = new MvxCommand<StopScheduleViewModel>(LoadStopSchedule);
+        }
+
         /// <summary>
-        /// The setter raises LstStops rather than Stops, so views bound to Stops are notified only
-        /// by the explicit RaisePropertyChanged calls elsewhere.
+        /// Shows the stops of the pattern chosen.
         /// </summary>
+        public ICommand SelectPatternCommand { get; private set; }
+
+        /// <summary>
+        /// Shows the hours of the stop chosen.
+        /// </summary>
+        public ICommand ShowStopCommand { get; private set; }
+
         public ObservableCollection<StopScheduleViewModel> Stops
         {
             get { return _LstStops; }
             set
             {
                 _LstStops = value;
-                RaisePropertyChanged(() => LstStops);
+                RaisePropertyChanged(() => Stops);
             }
         }
 
@@ -176,7 +196,7 @@ namespace Renbevio.Presentation.ViewModels
             set
             {
                 _LstPatterns = value;
-                RaisePropertyChanged(() => LstPatterns);
+                RaisePropertyChanged(() => Patterns);
             }
         }
 
@@ -201,75 +221,80 @@ namespace Renbevio.Presentation.ViewModels
             }
         }
         /// <summary>
-        /// async void: exceptions after the first await are not returned to the caller. Both popups
-        /// are pushed before the connection check, and a failed check returns without popping
-        /// either.
+        /// The line's patterns running on the day (today when none is given), with their times of
+        /// that day; the first one is selected. IsQueryRunning is on while they come.
         /// </summary>
-        public async void Init(int routeId, int agencyId)
+        public async Task Init(int routeId, int agencyId, DateTime? day = null)
         {
-            OnRefreshPopupStackPush(eRefreshPopupStack.Load);
-            OnRefreshPopupStackPush(eRefreshPopupStack.Alert);
-
-
-            Exception oe = ApiClient.CheckConnexion();
-            if (oe != null)
-                return;
+            IsQueryRunning = true;
 
             _agencyId = agencyId;
             _routeId = routeId;
 
-            RaisePropertyChanged(() => Patterns);
-            RaisePropertyChanged(() => Stops);
+            Patterns = new ObservableCollection<PatternItemViewModel>();
+            Stops = new ObservableCollection<StopScheduleViewModel>();
 
-            // Item2 being null is the only failure handled here; it shows a "No data" alert and
+            // A failed query is the only failure handled here; it shows a "No data" alert and
             // leaves Route and the pattern list untouched.
-            var res = await ApiClient.RouteScheduleAsync(_agencyId, _routeId);
-            if (res.Item2 == null)
+            var route = new Public_Transport_Route { Agency_ID = _agencyId, Internal_Route_ID = _routeId };
+            List<Route_Pattern_Details> res = null;
+            await Renbevio.Presentation.Reactions.UIQueries.Await(async () =>
             {
-                Exception e = new Exception("No data");
-                var msgError = new MsgError(e, eMessageLvl.Feedback, "Searching schedules error");
-                OnRefreshPopupStackPush(eRefreshPopupStack.Show, new AlertPopup(msgError));
+                try
+                {
+                    res = await _transportService.GetPatterns(route, (day ?? DateTime.Today).Date);
+                }
+                catch (Exception)
+                {
+                    res = null;
+                }
+            });
+            if (res == null)
+            {
+                IsQueryRunning = false;
+                await ShowAlert("Searching schedules error: No data");
                 return;
             }
-            Route = res.Item2.Route;
+            Route = route;
 
-            foreach (var item in res.Item2.Details)
+            foreach (var item in res)
             {
-                var patternItem = new PatternItemModel(item);
                 // Only the first detail, taken while the list is still empty, sets the header
                 // texts through SetPattern.
                 if (_LstPatterns.Count == 0)
                     SetPattern(item);
-                _LstPatterns.Add(new PatternItemViewModel(patternItem));
+                _LstPatterns.Add(new PatternItemViewModel(item));
             }
             RaisePropertyChanged(() => Patterns);
-            OnRefreshPopupStackPop(eRefreshPopupStack.Load);
-            RaisePropertyChanged(() => LstPatterns);
+            IsQueryRunning = false;
+            if (_LstPatterns.Count > 0)
+                SelectPattern(_LstPatterns[0]);
             // Shows the pattern picker only when there are at least two patterns; HasPatterns is
-            // true even for zero patterns as long as the list exists.
-            ShowPatterns = Route.Pattern_Details != null && Route.Pattern_Details.Count() > 1;
-            HasPatterns = Route.Pattern_Details != null;
+            // false on a day the line does not run.
+            ShowPatterns = _LstPatterns.Count > 1;
+            HasPatterns = _LstPatterns.Count > 0;
         }
 
         /// <summary>
-        /// Builds the header from the pattern's first and last stops. When the route's own stop is
-        /// the terminus, that stop is skipped and the labels switch to departure wording.
+        /// Builds the header from the pattern's first and last stops. When the rider's stop
+        /// (App.Default.CurrentStopId) is the terminus, that stop is skipped and the labels switch
+        /// to departure wording.
         /// </summary>
         private void SetPattern(Route_Pattern_Details pat)
         {
-            if (pat.Stops == null)
+            if (pat.Stops == null || pat.Stops.Count == 0)
                 return;
-            // The first stop's name is left blank when it is the route's own stop, so only the
+            var stopId = App.Default?.CurrentStopId;
+            // The first stop's name is left blank when it is the rider's stop, so only the
             // other end shows.
-            FirstStop = (Route.Stop.Number == pat.Stops[0].Number) ? "" : pat.Stops[0].Name;
-            int last = pat.Stops.Length - 1;
-            if (Route.Stop.Number == pat.Stops[last].Number)
+            FirstStop = (stopId == pat.Stops[0].Internal_Stop_ID.ToString()) ? "" : pat.Stops[0].Name;
+            int last = pat.Stops.Count - 1;
+            if (stopId == pat.Stops[last].Internal_Stop_ID.ToString())
             {
-                last--;
                 HourStart = "Départ à ";
-                // Reads the hour of the first schedule key, which throws if the stop's
-                // ScheduleList is empty.
-                HourStop = (Route.Stop.ScheduleList.First().Key.Hour < 12) ? "Standard de " : "Arrivée à ";
+                // Reads the hour of the stop's first time of the day, midnight when it has none.
+                HourStop = (pat.Stops[last].Schedule_Time.FirstOrDefault().Hour < 12) ? "Standard de " : "Arrivée à ";
+                last--;
             }
             else
             {
@@ -279,7 +304,7 @@ namespace Renbevio.Presentation.ViewModels
 
             // With a single stop, last may have dropped to -1 above, so the second line is added
             // only when there are at least two stops.
-            if (pat.Stops.Length > 1)
+            if (pat.Stops.Count > 1)
                 FirstStop += "\n" + pat.Stops[last].Name;
         }
 
@@ -334,17 +359,13 @@ namespace Renbevio.Presentation.ViewModels
 
 
         /// <summary>
-        /// async void event handler: errors after the await are not surfaced. A null result leaves
-        /// the stop unchanged.
+        /// Shows the hours of the stop: the times of the day its pattern brought with it.
         /// </summary>
-        private async void LoadStopSchedule(StopScheduleViewModel item)
+        private void LoadStopSchedule(StopScheduleViewModel item)
         {
-            var res = await ApiClient.RouteStopScheduleAsync(_agencyId, _routeId, item.Stop.Id);
-            if (res.Item2 != null)
-            {
-                item.Stop = res.Item2;
-                RaisePropertyChanged(() => Stops);
-            }
+            // Reassigns the stop to itself so its setter runs and lists its hours.
+            item.Stop = item.Stop;
+            RaisePropertyChanged(() => Stops);
         }
         /// <summary>
         /// Clears every selection before marking the chosen one, so exactly one pattern shows as
@@ -355,43 +376,18 @@ namespace Renbevio.Presentation.ViewModels
             foreach (var pat in _LstPatterns)
                 pat.IsSelected = false;
             item.IsSelected = true;
-            var stops = new List<Public_Transport_Route_Stop>();
-            foreach (var stop in item.Model.Stops)
-            {
-                var stopItem = new Public_Transport_Route_Stop(stop);
-                stopItem.NavigationChanged += LoadStopSchedule;
-                stops.Add(stopItem);
-            }
-            // Keys of ScheduleList are used as indices into stops, so each key must fall in
-            // 0..stops.Count-1, or the indexer throws.
-            var keyList = ScheduleList.Keys;
-            foreach (var key in keyList)
-            {
-                if (item.Model.Times.IsTimeInUse(key))
-                    foreach (var d in ScheduleList[key])
-                    {
-                        // Times are bucketed into fixed hour keys on one fixed date: hours 0-9 go
-                        // to key 0, hours after 12 go to key 12, and hours 10-12 keep their own
-                        // hour. For example, 14:05 goes to the 12:00 bucket. The target key must
-                        // already exist in the stop's list.
-                        if (d.Hour < 10)
-                            stops[key].ScheduleList[new DateTime(2019, 02, 02, 0, 0, 0)].Add(d);
-                        else if (d.Hour > 12)
-                            stops[key].ScheduleList[new DateTime(2019, 02, 02, 12, 0, 0)].Add(d);
-                        else
-                            stops[key].ScheduleList[new DateTime(2019, 02, 02, d.Hour, 0, 0)].Add(d);
-                    }
-            }
+            // Keys of ScheduleList are the indices of the pattern's stops, each with its times of
+            // the day.
+            ScheduleList = item.Model.Stops.Select((stop, key) => new KeyValuePair<int, List<DateTime>>(key, stop.Schedule_Time)).ToDictionary(k => k.Key, k => k.Value);
 
             Stops = new ObservableCollection<StopScheduleViewModel>();
-            foreach (var stop in stops)
+            foreach (var stop in item.Model.Stops)
             {
-                Stops.Add(new StopScheduleViewModel(stop.Stop));
+                Stops.Add(new StopScheduleViewModel(stop));
             }
-            // Reassigns the first stop's list to itself so its setter runs and fires its change
-            // notification.
-            if (stops.Count > 0)
-                stops[0].ScheduleList = stops[0].ScheduleList;
+            // The first stop's hours show at once.
+            if (Stops.Count > 0)
+                LoadStopSchedule(Stops[0]);
         }
     }
 }

@@ -2,9 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Linq;
+using System.Threading.Tasks;
 using Renbevio.Common;
 using Renbevio.Client.Transport;
 using Renbevio.Business;
+using Renbevio.Business.BP;
+using MvvmCross;
 using MvvmCross.ViewModels;
 
 namespace Renbevio.Presentation.ViewModels
@@ -125,20 +129,14 @@ namespace Renbevio.Presentation.ViewModels
             set
             {
                 _Pattern = value;
-                // With no HasHorraires flag, the pattern name is built from Route_Type. For
-                // example, "FromA to B" splits into "A" and "B". Any other shape gets the fixed
-                // no-schedule name, and only the pattern's Stops are listed instead of All_Stops.
-                if (((RouteType & Public_Transport_Route.Ravaliable_Route_Types.HasHorraires) == Public_Transport_Route.Ravaliable_Route_Types.None))
-                {
-                    var que = Route.Route_Type.Replace("From", "").Split(new string[] { " to " }, StringSplitOptions.None);
-                    if (que.Length == 2)
-                        _Pattern.Name = "Indevidus - Les " + que[0] + " destinés pour " + que[1];
-                    else
-                        _Pattern.Name = "AUCUN HORRAIRE DISPONIBLE";
-                    LstStops = new List<Route_Pattern_Details.Route_Pattern_Stop>(_Pattern.Stops);
-                }
-                else
-                    LstStops = new List<Route_Pattern_Details.Route_Pattern_Stop>(_Pattern.All_Stops);
+                // The headsign is the pattern's sign. A pattern without stops (a fresh one) lists
+                // none; each stop listed can be chosen by its name in DicStops.
+                Destination = _Pattern.Sign;
+                LstStops = new List<Route_Pattern_Details.Route_Pattern_Stop>(_Pattern.Stops ?? new List<Route_Pattern_Details.Route_Pattern_Stop>());
+                var dic = new Dictionary<string, Action>();
+                foreach (var stop in LstStops)
+                    dic[stop.Name] = () => { SetCurrentStopId(stop.Internal_Stop_ID); LoadStop(); };
+                DicStops = dic;
                 RaisePropertyChanged(() => Pattern);
             }
         }
@@ -154,76 +152,96 @@ namespace Renbevio.Presentation.ViewModels
         }
 
         /// <summary>
-        /// Without schedules or pattern details, this shows one placeholder hour row for the
+        /// One line's card, on its pattern's first stop, with the timetable of today.
+        /// </summary>
+        public ScheduleItemViewModel(Pattern_Flat_Item item)
+        {
+            Route = item.Route_Info;
+            Id = Route.Internal_Route_ID;
+            AgencyId = Route.Agency_ID;
+            ItemType = ItemType.BusRoute;
+            TableID = Line.TableID;
+            Title = Route.Line + " " + Route.Descriptition;
+            IsFavorite = Favorites.Instance.IsFavorite(Line.TableID + "," + Id);
+            Num = Route.Line;
+            Name = Route.Descriptition;
+            Direction = Route.Direction;
+            LineColor = string.IsNullOrEmpty(Route.Route_Color) ? Color.Empty : ColorTranslator.FromHtml("#" + Route.Route_Color);
+            RouteType = Route.Route_Type;
+            Pattern = item;
+            InitServices();
+            DateSchedule = DateTime.Today;
+        }
+
+        /// <summary>
+        /// Without a pattern running that day, this shows one placeholder hour row for the
         /// current time with no minutes, and an empty pattern.
         /// </summary>
-        private void InitRoute(Public_Transport_Route r)
+        private void InitRoute(List<Route_Pattern_Details> patterns)
         {
-            if (((RouteType & Public_Transport_Route.Ravaliable_Route_Types.HasHorraires) == 0)|| Route.Pattern_Details == null)
+            if (patterns == null || patterns.Count == 0)
             {
                 LstStopHours = new ObservableCollection<StopHoursModel>();
                 LstStopHours.Add(new StopHoursModel(new KeyValuePair<DateTime, List<DateTime>>(DateTime.Now, new List<DateTime>()),false));
+                ScheduleList = new Dictionary<DateTime, List<DateTime>>();
 
-                _Pattern = new Route_Pattern_Details();
-                if (((RouteType & Public_Transport_Route.Ravaliable_Route_Types.HasHorraires) == Public_Transport_Route.Ravaliable_Route_Types.None))
-                {
-                    var que = Route.Route_Type.Replace("From","").Split(new string[] { " to " }, StringSplitOptions.None);
-                    if (que.Length == 2)
-                        _Pattern.Name = "Indevidus - Les " + que[0] + " destinés pour " + que[1];
-                    else
-                        _Pattern.Name = "AUCUN HORRAIRE DISPONIBLE";
-                    LstStops = new List<Route_Pattern_Details.Route_Pattern_Stop>(_Pattern.Stops);
-                }
-                else
-                    LstStops = new List<Route_Pattern_Details.Route_Pattern_Stop>(_Pattern.All_Stops);
-                RaisePropertyChanged(() => Pattern);
+                PatternLoaded = false;
+                Pattern = new Route_Pattern_Details();
+                Destination = "AUCUN HORRAIRE DISPONIBLE";
             }
             else
             {
                 PatternLoaded = true;
-                // Uses the first pattern only; the later loop may replace Route with a matching
-                // cached route that has data.
-                _Pattern = Route.Pattern_Details[0];
-                RaisePropertyChanged(() => Pattern);
-                LoadStops();
-                ScheduleLoaded = true;
-                foreach (var r2 in ApiClient.Routes.Routes)
-                {
-                    // Special case for route 747 with these word combinations: the Type of every
-                    // cached route is rewritten before comparison, so matching depends on the
-                    // current stop.
-                    if (_route.Number == "747" && (_route.Word_combination == "Godefroy" || _route.Word_combination == "Plessis"))
-                    {
-                        if (ApiClient.CurrentStop.Word_combination == "Godefroy")
-                            r2.Type = "sqword_" + Rgx.Replace(ApiClient.CurrentStop.Word_combination + "_" + _route.Number + "_" + _Pattern.Order_Index, "");
-                        else if (ApiClient.CurrentStop.Word_combination == "Plessis")
-                            r2.Type = "sqword_" + Rgx.Replace(ApiClient.CurrentStop.Word_combination + "_" + r2.Number, "");
-                    }
-
-                    CurrentViewDateTime = DateTime.Now;
-                    // Only the first matching route with data is applied, and the loop stops
-                    // there.
-                    if (r2.IsSame(Route) && r2.Type == Route.Route_Type)
-                    {
-                        if (r2.Data != null)
-                        {
-                            Route.Pattern_Details[0].Stops = r2.Pattern_Details[0].Stops;
-                            Route.Pattern_Details[0].All_Stops = r2.Pattern_Details[0].All_Stops;
-                            RaisePropertyChanged(() => Pattern);
-
-                            Route = r2;
-                            LoadStop();
-
-                            break;
-                        }
-                    }
-                }
+                // Keeps the headsign shown when a pattern towards it runs that day; the first
+                // pattern otherwise.
+                Pattern = patterns.FirstOrDefault(p => p.Sign == Destination) ?? patterns[0];
+                LoadStop();
             }
+            ScheduleLoaded = true;
             RaisePropertyChanged(() => Route);
         }
 
         private void InitServices()
         {
+            _transportService = Mvx.IoCProvider.Resolve<ITransportService>();
+        }
+
+        /// <summary>
+        /// Brings the line's patterns running on DateSchedule, with their times of that day, then
+        /// shows them. The screens' queries run one after the other; a failed one shows no
+        /// timetable.
+        /// </summary>
+        public async Task LoadStops()
+        {
+            ScheduleLoaded = false;
+            List<Route_Pattern_Details> patterns = null;
+            var day = DateSchedule.Date;
+            await Reactions.UIQueries.Await(async () =>
+            {
+                try
+                {
+                    patterns = await _transportService.GetPatterns(Route, day);
+                }
+                catch (Exception)
+                {
+                    patterns = null;
+                }
+            });
+            InitRoute(patterns);
+        }
+
+        /// <summary>
+        /// Shows the hours at the current stop, by hour; at the pattern's first stop when the
+        /// pattern does not serve it.
+        /// </summary>
+        private void LoadStop()
+        {
+            var stop = LstStops.FirstOrDefault(s => s.Internal_Stop_ID == CurrentStopId) ?? LstStops.FirstOrDefault();
+            if (stop == null)
+                return;
+            StopName = stop.Name;
+            ScheduleList = stop.Collect_Hours_By_Day();
+            LstStopHours = new ObservableCollection<StopHoursModel>(ScheduleList.Select(h => new StopHoursModel(h, false)));
         }
 
         public bool PatternLoaded
@@ -305,6 +323,9 @@ namespace Renbevio.Presentation.ViewModels
             }
         }
 
+        /// <summary>
+        /// The day whose timetable the card shows; choosing one brings it.
+        /// </summary>
         public DateTime DateSchedule
         {
             get { return _DateSchedule; }
@@ -312,15 +333,7 @@ namespace Renbevio.Presentation.ViewModels
             {
                 _DateSchedule = value;
                 RaisePropertyChanged(() => DateSchedule);
-            }
-        }
-        public bool IsFavorite
-        {
-            get { return _IsFavorite; }
-            set
-            {
-                _IsFavorite = value;
-                RaisePropertyChanged(() => IsFavorite);
+                LoadStops();
             }
         }
 
@@ -343,24 +356,18 @@ namespace Renbevio.Presentation.ViewModels
 
         /// <summary>
         /// Resets the ids to -1 and clears the collections in place, so every list field must be
-        /// non-null before this is called. The favourite flag is set through its field and raises
-        /// no change.
+        /// non-null before this is called (the timetable of a day has been shown).
         /// </summary>
         public void CleanData()
         {
-            _routeId = -1;
-            _agencyId = -1;
-
-            HasBanner = false;
-            _Stops.Clear();
-            _Routes.Clear();
+            Id = -1;
+            AgencyId = -1;
 
             _route = new Public_Transport_Route();
 
             RaisePropertyChanged(() => Route);
 
-            _stop = new Route_Stop();
-            _stops.Clear();
+            CurrentStopId = 0;
 
             _lstStops.Clear();
             _lstStopHours.Clear();
@@ -369,8 +376,7 @@ namespace Renbevio.Presentation.ViewModels
             _ScheduleList.Clear();
             _DicStops.Clear();
 
-            _Routes.Clear();
-            _IsFavorite = false;
+            IsFavorite = false;
         }
         #endregion public methodes
      }

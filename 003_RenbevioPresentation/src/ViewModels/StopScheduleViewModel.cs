@@ -18,18 +18,18 @@ namespace Renbevio.Presentation.ViewModels
         private Dictionary<DateTime, List<DateTime>> _scheduleList;
         private string _number;
         private string _name;
-        private Route_Stop _stop;
+        private Route_Pattern_Details.Route_Pattern_Stop _stop;
         private ICommand _showAllStops;
 
-        public ObservableCollection<StopHoursModel> LstStopHours{set => _lstStopHours = value;}
-        public Dictionary<DateTime, List<DateTime>> ScheduleList{set => _scheduleList = value;}
+        public ObservableCollection<StopHoursModel> LstStopHours{get => _lstStopHours; set => _lstStopHours = value;}
+        public Dictionary<DateTime, List<DateTime>> ScheduleList{get => _scheduleList; set => _scheduleList = value;}
 
         public StopScheduleViewModel(Route_Pattern_Details.Route_Pattern_Stop stop)
         {
-            Number = stop.number;
-            Name = stop.name;
+            Number = stop.Stop_Code;
+            Name = stop.Name;
 
-            Stop = new Route_Stop(stop.number, stop.id, stop.name, stop.direction, stop.pullout);
+            Stop = stop;
             // Rebuilds the rows from the current _scheduleList into a new collection, replacing
             // the reference rather than editing the old collection.
             ShowAllStops = new MvxCommand(() =>
@@ -54,21 +54,25 @@ namespace Renbevio.Presentation.ViewModels
 
         public string Number
         {
+            get => _number;
             set => _number = value;
         }
 
         public string Name
         {
+            get => _name;
             set => _name = value;
         }
 
-        public Route_Stop Stop
+        public Route_Pattern_Details.Route_Pattern_Stop Stop
         {
+            get => _stop;
             set => _stop = value;
         }
 
         public ICommand ShowAllStops
         {
+            get => _showAllStops;
             set => _showAllStops = value;
         }
 
@@ -90,16 +94,19 @@ namespace Renbevio.Presentation.ViewModels
 
             public string Hour
             {
+                get => _hour;
                 set => _hour = value;
             }
 
             public List<string> Hours
             {
+                get => _hours;
                 set => _hours = value;
             }
 
             public string tt
             {
+                get => _tt;
                 set => _tt = value;
             }
         }

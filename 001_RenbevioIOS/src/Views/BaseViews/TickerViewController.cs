@@ -1,6 +1,4 @@
 using Renbevio.Business.Common.TechnicalServices;
-using Renbevio.Business.Hacon;
-using Renbevio.Business.Hacon.Models;
 using Renbevio.IOS.Services;
 using Renbevio.Presentation.Services.Localization;
 using Renbevio.Presentation.ViewModels;

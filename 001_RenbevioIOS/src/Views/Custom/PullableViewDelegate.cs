@@ -6,16 +6,11 @@ using AVFoundation;
 
 using Foundation;
 using UIKit;
-using Renbevio.Presentation.Utils;
 using Renbevio.Presentation.Services;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Shared.Models;
 using Renbevio.Presentation.ViewModels;
-using Renbevio.Presentation.Resources;
 using System.Timers;
-using PDRating;
 using AudioToolbox;
-using Firebase.Analytics;
 using TripPlanner;
 using Renbevio.Common;
 using System.Reactive.Concurrency;
