@@ -2,7 +2,6 @@ using System.Linq.Expressions;
 using System.Reactive;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
-using FFImageLoading.Cross;
 using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.IoC;
@@ -16,6 +15,7 @@ using CoreGraphics;
 using CoreLocation;
 using MapKit;
 using Renbevio.Presentation.Services;
+using Renbevio.Business.Services;
 using Renbevio.Presentation.ViewModels;
 using Renbevio.Presentation.Framework;
 using Renbevio.IOS.Views;
@@ -37,8 +37,10 @@ namespace Renbevio.IOS
 
         public override void ViewDidLoad()
         {
+            base.ViewDidLoad();
             BaseModel.ENV = BaseModel.ENV_TYPE.IOS;
             _appDelegate.Misc.CalculateTickerWidth();
+            InitiateControls();
 
             // The map constraint is recomputed on every orientation change that the settings
             // service reports.
@@ -54,8 +56,15 @@ namespace Renbevio.IOS
             SetupConstraints();
         }
 
+        /// <summary>
+        /// Opening the panel shows the screens under the map: the routes around and the favourites.
+        /// </summary>
         public void PullableViewDidChangeState(SlidingUpView pView, bool opened, float axisVelocity)
         {
+            if (opened)
+            {
+                ViewModel.ShowInitialViewModelsCommand.Execute(null);
+            }
         }
 
         private void SetupConstraints()

@@ -9,7 +9,6 @@ using MvvmCross.Core;
 using MvvmCross.Commands;
 using Renbevio.Presentation;
 using Renbevio.Presentation.Framework;
-using Renbevio.Presentation.Utils;
 
 namespace Renbevio.IOS
 {

@@ -83,6 +83,9 @@ namespace Renbevio.IOS
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMapService, MapService>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IImageManager, ImageManager>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IProgressService, ProgressService>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IPickerService, PickerService>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<ISerializer, Renbevio.IOS.Infrastructure.JsonSerializer>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<Renbevio.Common.ITextToSpeechService, IOSTextToSpeechService>();
             Mvx.IoCProvider.RegisterSingleton(new LocationServiceSettings());
             Mvx.IoCProvider.ConstructAndRegisterSingleton<ILocationService, LocationService>();
             Mvx.IoCProvider.ConstructAndRegisterSingleton<ISupportBackgroundService, SupportBackgroundService>();

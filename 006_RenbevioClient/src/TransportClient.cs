@@ -17,7 +17,9 @@ namespace Renbevio.Client
     /// </summary>
     public class TransportClient : BaseClient
     {
-        internal iGARLATOR_Public_Transport_Consumer _proxy { get; private set; }
+        // Each call keeps its own proxy, so calls that overlap don't close each other's channel.
+        readonly System.Threading.AsyncLocal<iGARLATOR_Public_Transport_Consumer> _callProxy = new System.Threading.AsyncLocal<iGARLATOR_Public_Transport_Consumer>();
+        internal iGARLATOR_Public_Transport_Consumer _proxy { get { return _callProxy.Value; } private set { _callProxy.Value = value; } }
         byte[] _routeInfos;
 
         #region Ctors

@@ -21,7 +21,9 @@ namespace Renbevio.Client
         /// Replaced on every public call by InitializeServiceClient, so concurrent calls on one
         /// instance share and overwrite it.
         /// </summary>
-        internal iGARLATOR_User _proxy { get; private set; }
+        // Each call keeps its own proxy, so calls that overlap don't close each other's channel.
+        readonly System.Threading.AsyncLocal<iGARLATOR_User> _callProxy = new System.Threading.AsyncLocal<iGARLATOR_User>();
+        internal iGARLATOR_User _proxy { get { return _callProxy.Value; } private set { _callProxy.Value = value; } }
 
         /// <summary>
         /// Holds the last id returned by GetSecurityIDAsync; the other methods use the id passed in

@@ -684,6 +684,16 @@ namespace MapKit
             center.Latitude = Math.Max(-90, Math.Min(90, center.Latitude));
             center.Longitude = ((((center.Longitude + 180) % 360) + 360) % 360) - 180;
 
+            lock (gate)
+            {
+                // As on a device, the region the map already shows is no change: no one is told.
+                if (region.Center.Latitude == center.Latitude && region.Center.Longitude == center.Longitude
+                    && region.Span.LatitudeDelta == span.LatitudeDelta && region.Span.LongitudeDelta == span.LongitudeDelta)
+                {
+                    return;
+                }
+            }
+
             Delegate?.RegionWillChange(this, animated);
             RegionWillChange?.Invoke(this, new MKMapViewChangeEventArgs(animated));
             lock (gate)

@@ -107,5 +107,28 @@ namespace Renbevio.Tests
             Assert.Contains("Which line stops at", page);
             Assert.Same(Outlets.Get<UIWebView>(game, "gameWebView"), published.WebView);
         }
+
+        [Fact]
+        public void StopListPopUpRunsThePickedStopsAction()
+        {
+            Start();
+            var login = UIWindow.WaitForShown<LoginViewController>(Wait);
+            string picked = null;
+            var stops = new System.Collections.Generic.Dictionary<string, Action>
+            {
+                { "Market Square", () => picked = "Market Square" },
+                { "City Hall", () => picked = "City Hall" }
+            };
+
+            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<Renbevio.Business.Services.IMessageService>().ShowStops("12", "Hill Park", stops));
+            MainLoop.RunUntilIdle(Wait);
+            var popUp = MainLoop.Invoke(() => login.ChildViewControllers.OfType<StopsPopUpViewController>().Single());
+            var table = Outlets.Get<UITableView>(popUp, "stopTableView");
+            MainLoop.Invoke(() => table.SelectRow(NSIndexPath.FromRowSection(1, 0)));
+
+            Assert.Equal(new[] { "Market Square", "City Hall" }, MainLoop.Invoke(() => table.Cells.Select(c => c.TextLabel.Text).ToArray()));
+            Assert.Equal("12", MainLoop.Invoke(() => Outlets.Get<UILabel>(popUp, "lblTitle").Text));
+            Assert.Equal("City Hall", picked);
+        }
     }
 }

@@ -114,7 +114,7 @@ namespace Renbevio.Tests
             Assert.Equal("Harbour\nHill Park", detail.FirstStop);
             detail.SelectPatternCommand.Execute(detail.Patterns[1]);
             Assert.Equal(new[] { false, true }, detail.Patterns.Select(p => p.IsSelected));
-            Assert.Equal(LineTwelveStops.Reverse(), detail.Stops.Select(s => s.Name));
+            Assert.Equal(Enumerable.Reverse(LineTwelveStops), detail.Stops.Select(s => s.Name));
         }
 
         [Fact]

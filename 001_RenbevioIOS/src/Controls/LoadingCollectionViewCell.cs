@@ -1,6 +1,5 @@
 using Foundation;
 using UIKit;
-using FFImageLoading.Cross;
 
 namespace Renbevio.IOS.Controls
 {

@@ -10,6 +10,7 @@ using Renbevio.Client.Transport;
 using Renbevio.Client.User;
 using Renbevio.IOS.Utils;
 using Foundation;
+using Renbevio.IOS.Views;
 using UIKit;
 
 namespace Renbevio.IOS.Services
@@ -65,11 +66,29 @@ namespace Renbevio.IOS.Services
         }
 
         /// <summary>
-        /// The feedback pop-up comes with the survey screens.
+        /// The feedback pop-up over the topmost controller, its complaint categories listed; the
+        /// task ends with the category chosen and the text written when the rider submits, or with
+        /// null when the rider cancels.
         /// </summary>
         public Task<Questionnaire_Response> SendReport()
         {
-            throw new NotImplementedException("The feedback pop-up comes with the survey screens.");
+            var done = new TaskCompletionSource<Questionnaire_Response>();
+            UIApplication.SharedApplication.InvokeOnMainThread(() =>
+            {
+                var top = UIApplication.SharedApplication.KeyWindow.RootViewController.GetCurrentTopViewController();
+                var popUp = new Views.SurveyPopUpViewController();
+                popUp.View.Frame = top.View.Bounds;
+                Action<Questionnaire_Response> close = response =>
+                {
+                    popUp.removeAnimate();
+                    popUp.RemoveFromParentViewController();
+                    done.TrySetResult(response);
+                };
+                top.AddChildViewController(popUp);
+                popUp.ShowInView(top.View, true, (sender, args) => close(null), (sender, args) => close(popUp.GetResponse()));
+                popUp.ShowInViewForList(top.View, true, "-", "+");
+            });
+            return done.Task;
         }
 
         public void NotifyRowCellChange()
@@ -349,58 +368,33 @@ namespace Renbevio.IOS.Services
         }
 
         /// <summary>
-        /// The sheet title is num and sign joined with no separator, so "12" and "A" give "12A".
-        /// Alert rows only close the sheet.
+        /// The stops pop-up lists the alerts under the title num and sign; rows only show them.
         /// </summary>
         public void ShowStopAlerts(string num ,string sign, List<string> lstAlerts)
         {
             THLogger.LogActivity();
 
-            var alert = UIAlertController.Create(num+sign, "", UIAlertControllerStyle.ActionSheet);
-
-            foreach (var current in lstAlerts)
-            {
-
-             var action1 = UIAlertAction.Create(current, UIAlertActionStyle.Default, null);
-
-             alert.AddAction(action1);
-
-            }
-
-            var action3 = UIAlertAction.Create("OK", UIAlertActionStyle.Cancel, null);
-
-            alert.AddAction(action3);
-
             UIViewController controller = UIApplication.SharedApplication.KeyWindow.RootViewController.GetCurrentTopViewController();
-            
-            controller.PresentViewController(alert, animated: true, completionHandler: null);
+
+            var popUp = new StopsPopUpViewController();
+            controller.AddChildViewController(popUp);
+            popUp.ShowInViewForList(controller.View, true, num, sign, lstAlerts);
 
         }
 
         /// <summary>
-        /// Tapping a stop runs that stop's action. Rows follow the dictionary's enumeration order.
+        /// The stops pop-up lists the stops; tapping one runs that stop's action. Rows follow the
+        /// dictionary's enumeration order.
         /// </summary>
         public void ShowStops(string num, string sign, Dictionary<string, Action> stops)
         {
             THLogger.LogActivity();
 
-            var alert = UIAlertController.Create(num + sign, "", UIAlertControllerStyle.ActionSheet);
-
-            foreach (var current in stops)
-            {
-
-            	var action1 = UIAlertAction.Create(current.Key, UIAlertActionStyle.Default, obj => current.Value());
-
-            	alert.AddAction(action1);
-            }
-
-            var action3 = UIAlertAction.Create("OK", UIAlertActionStyle.Cancel, null);
-
-            alert.AddAction(action3);
-
             UIViewController controller = UIApplication.SharedApplication.KeyWindow.RootViewController.GetCurrentTopViewController();
 
-            controller.PresentViewController(alert, animated: true, completionHandler: null);
+            var popUp = new StopsPopUpViewController();
+            controller.AddChildViewController(popUp);
+            popUp.ShowInView(controller.View, true, num, sign, stops);
             
         }
     }

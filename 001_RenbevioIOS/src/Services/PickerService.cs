@@ -2,6 +2,8 @@ using System;
 using Foundation;
 using UIKit;
 using System.Threading.Tasks;
+using System.Collections.Generic;
+using Renbevio.Common.Infrastructure;
 
 namespace Renbevio.IOS.Services
 {
@@ -30,6 +32,47 @@ namespace Renbevio.IOS.Services
             }, obj => tcs.TrySetResult(default(DateTime?)), false);
 
             return await tcs.Task;
+        }
+
+        /// <summary>
+        /// The date, the time or both, starting at startDate, in local time; null on Cancel. Any
+        /// day can be chosen, also one still to come.
+        /// </summary>
+        public async Task<DateTime?> GetDate(DateTime startDate, DateType dateType)
+        {
+            var tcs = new TaskCompletionSource<DateTime?>();
+            var time = dateType == DateType.Time || dateType == DateType.Time24;
+
+            Input(obj => tcs.TrySetResult(((DateTime)datePicker.Date).ToLocalTime()), obj => tcs.TrySetResult(default(DateTime?)), !time);
+            datePicker.MaximumDate = null;
+            datePicker.SetDate((NSDate)startDate, false);
+
+            return await tcs.Task;
+        }
+
+        /// <summary>
+        /// One of the numbers from minValue to maxValue; null on Cancel.
+        /// </summary>
+        public async Task<int?> GetInt(int startValue, int minValue, int maxValue)
+        {
+            var values = new List<int?>();
+            for (var i = minValue; i <= maxValue; i++)
+                values.Add(i);
+            return await Show(values);
+        }
+
+        /// <summary>
+        /// One of the items, each shown as a choice of an action sheet; default(T) on Cancel.
+        /// </summary>
+        public Task<T> Show<T>(IEnumerable<T> pickFrom)
+        {
+            var tcs = new TaskCompletionSource<T>();
+            var sheet = UIAlertController.Create(null, null, UIAlertControllerStyle.ActionSheet);
+            foreach (var item in pickFrom)
+                sheet.AddAction(UIAlertAction.Create(item?.ToString(), UIAlertActionStyle.Default, obj => tcs.TrySetResult(item)));
+            sheet.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Cancel, obj => tcs.TrySetResult(default(T))));
+            UIApplication.SharedApplication.KeyWindow.RootViewController.PresentViewController(sheet, false, null);
+            return tcs.Task;
         }
 
         private void Input(Action<UIAlertAction> OkClicked, Action<UIAlertAction> CancelClicked, bool isDatePicker)

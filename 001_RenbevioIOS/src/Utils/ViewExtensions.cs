@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UIKit;
 
 namespace Renbevio.IOS.Utils
@@ -26,6 +27,39 @@ namespace Renbevio.IOS.Utils
                     return controller;
                 }
             }
+        }
+    }
+
+    public static class UIViewExtensions
+    {
+        /// <summary>
+        /// The controllers, among those of the key window, whose views this view holds.
+        /// </summary>
+        public static List<UIViewController> SearchTextField(this UIView view)
+        {
+            var found = new List<UIViewController>();
+            var pending = new Stack<UIViewController>();
+            var root = UIApplication.SharedApplication.KeyWindow?.RootViewController;
+            if (root != null)
+            {
+                pending.Push(root);
+            }
+
+            while (pending.Count > 0)
+            {
+                var controller = pending.Pop();
+                if (controller.IsViewLoaded && ReferenceEquals(controller.View.Superview, view))
+                {
+                    found.Add(controller);
+                }
+
+                foreach (var child in controller.ChildViewControllers)
+                {
+                    pending.Push(child);
+                }
+            }
+
+            return found;
         }
     }
 

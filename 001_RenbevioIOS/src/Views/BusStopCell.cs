@@ -1,12 +1,8 @@
 using Foundation;
 using UIKit;
 
-
-using FFImageLoading;
-using FFImageLoading.Cross;
-
-
 using Renbevio.Presentation.ViewModels;
+using MvvmCross.Binding.BindingContext;
 
 namespace Renbevio.IOS.Views
 {
@@ -22,6 +18,22 @@ namespace Renbevio.IOS.Views
         static BusStopCell()
         {
             Nib = UINib.FromName("BusStopCell", NSBundle.MainBundle);
+        }
+
+        /// <summary>
+        /// The stop's number and its next three hours.
+        /// </summary>
+        public override void AwakeFromNib()
+        {
+            this.DelayBind(() =>
+            {
+                var set = this.CreateBindingSet<BusStopCell, BusStopViewModel>();
+                set.Bind(lblNumber).To(vm => vm.Num);
+                set.Bind(lblHour1).To(vm => vm.Hour1.Text);
+                set.Bind(lblHour2).To(vm => vm.Hour2.Text);
+                set.Bind(lblHour3).To(vm => vm.Hour3.Text);
+                set.Apply();
+            });
         }
 
         void SetUpStyle()

@@ -28,7 +28,15 @@ namespace Renbevio.IOS.Views
     {
         public override void ViewDidLoad()
         {
+            base.ViewDidLoad();
 
+            // Each button opens its part of the app: what is around, the trip planner, the rider's
+            // favourite routes, the timetables and the feedback.
+            btnHomeSearch.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(AroundViewModel));
+            btnHomePlan.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(PlannerViewModel));
+            btnHomeRoute.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(FavV2ViewModel));
+            btnHomeSchedule.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(ScheduleViewModel));
+            btnHomeChat.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(ReportViewModel));
         }
 
         /// <summary>

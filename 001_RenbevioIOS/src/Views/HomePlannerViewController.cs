@@ -7,10 +7,10 @@ using MvvmCross.Platforms.Ios.Views;
 using Renbevio.IOS.Resources;
 using UIKit;
 using System.Windows.Input;
-using Renbevio.Business.Dto;
 using CoreGraphics;
 using MvvmCross.Presenters;
 using System.Resources;
+using MvvmCross.Commands;
 
 namespace Renbevio.IOS.Views
 {
@@ -74,9 +74,9 @@ namespace Renbevio.IOS.Views
         {
             base.ViewDidAppear(animated);
 
-            // The cast assumes the first tab is always an EvaluatedViewController. Any other
-            // controller there throws InvalidCastException.
-            EvaluatedViewController viewController = (EvaluatedViewController)TabBarController.ViewControllers[0];
+            // When the first tab is an EvaluatedViewController, its evaluate action finds the
+            // itineraries here; without a tab bar the Go button does it alone.
+            if (TabBarController?.ViewControllers[0] is EvaluatedViewController viewController)
             // This is reassigned on every appearance, so the callback always runs against this
             // controller's current ViewModel.
             viewController.EvaluatedAction = () => ViewModel.EvaluateCommand.Execute();  
@@ -134,33 +134,32 @@ namespace Renbevio.IOS.Views
 
             var set = this.CreateBindingSet<HomePlannerViewController, PlannerViewModel>();
 
-            set.Bind(txtStart).To(vm => vm.StartValue);
+            set.Bind(txtStart).To(vm => vm.QueryStart);
 
-            set.Bind(lblWalk).To(vm => vm.Walk);
+            set.Bind(btnHour.TitleLabel).For(v => v.Text).To(vm => vm.TripDate).WithConversion<DateFormatConverter>("HH:mm");
 
-            set.Bind(lblCost).To(vm => vm.Cost);
+            set.Bind(txtEnd).To(vm => vm.QueryDest);
 
-            set.Bind(lblTrans).To(vm => vm.Transfers);
+            set.Bind(btnDate.TitleLabel).For(v => v.Text).To(vm => vm.TripDate).WithConversion<DateFormatConverter>("dd/MM/yyyy");
 
-            set.Bind(lblWait).To(vm => vm.Wait);
+            set.Bind(itinerarySource).For(v => v.ItemsSource).To(vm => vm.Items).OneWay();
 
-            set.Bind(btnHour).To(vm => vm.PerformanceCaption);
+            set.Bind(startSource).For(v => v.ItemsSource).To(vm => vm.PlacesStart).OneWay();
 
-            set.Bind(lblDura).To(vm => vm.Duration);
-
-            set.Bind(lblArrival).To(vm => vm.Arrival);
-
-            set.Bind(txtEnd).To(vm => vm.DestValue);
-
-            set.Bind(btnDate).To(vm => vm.TimeCaption);
-
-            set.Bind(itinerarySource).For(v => v.ItemsSource).To(vm => vm.Places).OneWay();
-
-            set.Bind(startSource).For(v => v.ItemsSource).To(vm => vm.DepartureStops).OneWay();
-
-            set.Bind(endSource).For(v => v.ItemsSource).To(vm => vm.ArrivalStops).OneWay();
+            set.Bind(endSource).For(v => v.ItemsSource).To(vm => vm.PlacesDest).OneWay();
 
             set.Bind(btnRevert).To(vm => vm.RevertCommand);
+
+            set.Bind(btnGo).To(vm => vm.EvaluateCommand);
+
+            // A suggestion row chooses that place; an itinerary row opens its details.
+            set.Bind(startSource).For(v => v.SelectItem).To(vm => vm.SelectStartCommand);
+
+            set.Bind(endSource).For(v => v.SelectItem).To(vm => vm.SelectDestCommand);
+
+            itinerarySource.SelectItem = new MvxCommand<int>(row => ViewModel.Items[row].ExploreItinerary());
+
+            SetupDateControls();
 
             // Colours are set before the bindings apply and again whenever the trait collection
             // changes.
@@ -188,7 +187,7 @@ namespace Renbevio.IOS.Views
         {
             // The theme must be a FontColor whose FontColorList holds both "OffFont" and "OnFont".
             // A missing key fails the lookup.
-            var control = (FontColor)AppDelegate.RenbeVioAppDelegate.AppConfig.Theme;
+            var control = FontColor.Default;
 
             if (TraitCollection.UserInterfaceStyle == UIUserInterfaceStyle.Dark)
             {
@@ -231,6 +230,10 @@ namespace Renbevio.IOS.Views
             this.lblTrans.Text = Message.TransferNumberCaption;
 
             this.lblWait.Text = Message.WaitCaption;            
+
+            this.lblDura.Text = Message.DurationCaption;
+
+            this.lblArrival.Text = Message.ArrivalCaption;
         }
 
         private void SetupButtonStyle()
@@ -254,6 +257,19 @@ namespace Renbevio.IOS.Views
         }
 
         public ICommand SelectItem { get; set; }
+
+        /// <summary>
+        /// The table shows while it has rows and hides when there is nothing to list.
+        /// </summary>
+        public override System.Collections.IEnumerable ItemsSource
+        {
+            get => base.ItemsSource;
+            set
+            {
+                base.ItemsSource = value;
+                TableView.Hidden = value == null || !value.GetEnumerator().MoveNext();
+            }
+        }
 
         public override void RowSelected(UITableView tableView, NSIndexPath indexPath)
         {

@@ -1,17 +1,14 @@
 using Foundation;
 using UIKit;
 
-
-using FFImageLoading;
-using FFImageLoading.Cross;
-
-
 using Renbevio.Presentation.ViewModels;
+using MvvmCross.Binding.BindingContext;
 
 namespace Renbevio.IOS.Views
 {
     public partial class HomeRouteCellGCell : MvvmCross.Platforms.Ios.Binding.Views.MvxTableViewCell
     {
+        public static readonly NSString Key = new NSString("HomeRouteCellGCell");
         public static readonly UINib Nib;
 
         /// <summary>
@@ -25,7 +22,12 @@ namespace Renbevio.IOS.Views
 
         public override void AwakeFromNib()
         {
-
+            this.DelayBind(() =>
+            {
+                var set = this.CreateBindingSet<HomeRouteCellGCell, TransportIemViewModel>();
+                set.Bind(lblTitle).To(vm => vm.Title);
+                set.Apply();
+            });
         }
 
     }

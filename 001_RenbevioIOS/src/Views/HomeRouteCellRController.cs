@@ -3,6 +3,8 @@ using FFImageLoading.Cross;
 using Foundation;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using UIKit;
+using MvvmCross.Binding.BindingContext;
+using Renbevio.Presentation.ViewModels;
 
 namespace Renbevio.IOS.Views
 {
@@ -26,6 +28,20 @@ namespace Renbevio.IOS.Views
         /// </summary>
         protected HomeRouteCellRController(IntPtr handle) : base(handle)
         {
+            this.DelayBind(() =>
+            {
+                // The route's stops, one BusStopCell each.
+                busTableView.RegisterNibForCellReuse(BusStopCell.Nib, "BusCell");
+                var stops = new BusTableSource(busTableView);
+                busTableView.Source = stops;
+
+                var set = this.CreateBindingSet<HomeRouteCellRController, RouteItemViewModel>();
+                set.Bind(lblNumber).To(vm => vm.Num);
+                set.Bind(lblTitle).To(vm => vm.Name);
+                set.Bind(lblHeadSgin).To(vm => vm.Destination);
+                set.Bind(stops).To(vm => vm.DisplayStops);
+                set.Apply();
+            });
         }
         #region [ Subviews ]
 

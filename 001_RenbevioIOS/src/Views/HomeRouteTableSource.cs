@@ -7,6 +7,7 @@ using UIKit;
 using CoreGraphics;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using Renbevio.Presentation.Services;
+using Renbevio.Presentation.ViewModels;
 
 namespace Renbevio.IOS.Views
 {
@@ -42,8 +43,8 @@ namespace Renbevio.IOS.Views
 
         protected override UITableViewCell GetOrCreateCellFor(UITableView tableView, NSIndexPath indexPath, object item)
         {
-            // Cells must be registered under HomeRouteCellRController.Key, or the dequeue throws.
-            return tableView.DequeueReusableCell(HomeRouteCellRController.Key, indexPath);
+            // A route row and any other row each have their cell.
+            return tableView.DequeueReusableCell(item is RouteItemViewModel ? HomeRouteCellRController.Key : HomeRouteCellGCell.Key, indexPath);
         }
 
         #endregion

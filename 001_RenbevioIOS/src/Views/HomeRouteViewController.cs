@@ -12,16 +12,21 @@ using MvvmCross;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using MvvmCross.IoC;
 using Renbevio.IOS.Controls;
+using MvvmCross.Binding.BindingContext;
+using MvvmCross.Commands;
+using Renbevio.Business.Services;
 
 namespace Renbevio.IOS.Views
 {
     /// <summary>
-    /// Table controller bound to AroundViewModel. Its lifecycle overrides only forward to the base
-    /// class.
+    /// Table controller bound to AroundViewModel: the routes around, filtered as the view model
+    /// filters them.
     /// </summary>
     [Register("HomeRouteViewController")]
     public class HomeRouteViewController : MvxTableViewController<AroundViewModel>
     {
+        private bool _appeared;
+
         #region " Overrides "
 
         /// <summary>
@@ -30,6 +35,18 @@ namespace Renbevio.IOS.Views
         public override void ViewDidLoad()
         {
             base.ViewDidLoad();
+
+            Title = "Around me";
+            var source = new HomeRouteTableSource(TableView)
+            {
+                // A tapped route opens its details.
+                SelectItem = new MvxCommand<RouteItemViewModel>(route => route.ToDetails.Execute(null))
+            };
+            TableView.Source = source;
+
+            var set = this.CreateBindingSet<HomeRouteViewController, AroundViewModel>();
+            set.Bind(source).To(vm => vm.FilteredItems);
+            set.Apply();
         }
 
         /// <summary>
@@ -38,7 +55,13 @@ namespace Renbevio.IOS.Views
         /// <param name="animated">If set to <c>true</c> animated.</param>
         public override void ViewDidAppear(bool animated)
         {
-
+            // Back on screen, the list asks again for the routes around, which it does not hear of
+            // while hidden.
+            if (_appeared)
+            {
+                Mvx.IoCProvider.Resolve<IRoutesService>().RequestAround();
+            }
+            _appeared = true;
 
             // Keep the base call last, after any work added above it in this method.
             base.ViewDidAppear(animated);

@@ -1,27 +1,18 @@
-using Renbevio.Business.Enums;
-using Renbevio.Business.Models;
+using Renbevio.Presentation;
 using Renbevio.IOS.Controls;
 using Renbevio.Presentation.ViewModels;
 using Foundation;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using MvvmCross.Platforms.Ios.Views;
+using System;
 using System.Windows.Input;
 using UIKit;
 
-using TripPlanner.Enums;
-using TripPlanner.Style;
-using Renbevio.Presentation.Constants;
 using CoreAnimation;
 using CoreGraphics;
-using Renbevio.Common.IOS.Extensions;
-using Renbevio.Presentation.Resources;
-using static TripPlanner.Colors;
-using Renbevio.Presentation.Handlers;
-using Renbevio.IOS.Helpers;
-using Renbevio.Common.Services;
-using MvvmCross.Platforms.Ios.Presenters.Attributes;
 using MvvmCross;
+using MvvmCross.WeakSubscription;
 
 namespace Renbevio.IOS.Views
 {
@@ -32,14 +23,21 @@ namespace Renbevio.IOS.Views
         {
             base.ViewDidLoad();
 
-            // Like the schedule screen, the cell nib is registered for header/footer reuse, not
-            // row reuse.
-            tableView.RegisterNibForHeaderFooterViewReuse(HomeSurveyCell.Nib, HomeSurveyCell.Key);
+            // A row per questionnaire, its questions inside.
+            tableView.RegisterNibForCellReuse(HomeSurveyCell.Nib, HomeSurveyCell.Key);
 
             tableView.EstimatedRowHeight = 140;
             tableView.RowHeight = UITableView.AutomaticDimension;
             // The 14-point inset puts a gap above the first survey question.
             tableView.ContentInset = new UIEdgeInsets(14, 0, 0, 0);
+
+            var source = new HomeSurveyTableSource(tableView);
+            tableView.Source = source;
+
+            var set = this.CreateBindingSet<HomeSurveyController, ReportViewModel>();
+            set.Bind(source).To(vm => vm.Questionnaires);
+            set.Bind(btnSubmit).To(vm => vm.Submit);
+            set.Apply();
         }
 
         public override void ViewDidAppear(bool animated)
@@ -68,6 +66,16 @@ namespace Renbevio.IOS.Views
     public class HomeSurveyTableSource : MvxTableViewSource
     {
         public ICommand SelectItem { get; set; }
+
+        public HomeSurveyTableSource(UITableView tableView)
+            : base(tableView)
+        {
+        }
+
+        protected override UITableViewCell GetOrCreateCellFor(UITableView tableView, NSIndexPath indexPath, object item)
+        {
+            return tableView.DequeueReusableCell(HomeSurveyCell.Key, indexPath);
+        }
 
         /// <summary>
         /// Unlike the other sources, CanExecute is not checked here; Execute runs whenever the
@@ -103,10 +111,33 @@ namespace Renbevio.IOS.Views
         [Outlet]
         private UIView viewContent { get; set; }
 
+        [Outlet]
+        private UITableView tableItems { get; set; }
+
+        /// <summary>
+        /// The questionnaire's name, and its questions in tableItems, inside viewContent.
+        /// </summary>
+        public override void AwakeFromNib()
+        {
+            base.AwakeFromNib();
+
+            viewContent.AddSubview(tableItems);
+            var source = new HomeSurveyItemTableSource(tableItems);
+            tableItems.Source = source;
+
+            this.DelayBind(() => {
+                var set = this.CreateBindingSet<HomeSurveyCell, QuestionnaireViewModel>();
+                set.Bind(lblTitle).To(vm => vm.Name);
+                set.Bind(source).To(vm => vm.Items);
+                set.Apply();
+            });
+        }
+
         private void ReleaseDesignerOutlets()
         {
             lblTitle = null;
             viewContent = null;
+            tableItems = null;
         }
 
     }
@@ -114,6 +145,24 @@ namespace Renbevio.IOS.Views
     public class HomeSurveyItemTableSource : MvxTableViewSource
     {
         public ICommand SelectItem { get; set; }
+
+        static readonly string[] CellNames = { "SurveyHeaderCell", "SurveyStarsCell", "SurveyYESNOCell", "SurveyFreeTextCell", "SurveySelectionCell" };
+
+        public HomeSurveyItemTableSource(UITableView tableView)
+            : base(tableView)
+        {
+            foreach (var name in CellNames)
+                tableView.RegisterNibForCellReuse(UINib.FromName(name, NSBundle.MainBundle), name);
+        }
+
+        /// <summary>
+        /// The question's kind picks its cell; the selection kinds share the selection cell.
+        /// </summary>
+        protected override UITableViewCell GetOrCreateCellFor(UITableView tableView, NSIndexPath indexPath, object item)
+        {
+            var type = (int)((ReportItemViewModel)item).FContent.Feedback_Item_Type;
+            return tableView.DequeueReusableCell(CellNames[Math.Min(type, CellNames.Length - 1)], indexPath);
+        }
 
         /// <summary>
         /// Runs SelectItem only when it is set and CanExecute allows the row index, so choices the
@@ -156,6 +205,19 @@ namespace Renbevio.IOS.Views
         public override void AwakeFromNib()
         {
             base.AwakeFromNib();
+
+            this.DelayBind(() => {
+                var set = this.CreateBindingSet<SurveyFreeTextCell, ReportItemViewModel>();
+                set.Bind(lblTitle).To(vm => vm.Name);
+                set.Apply();
+            });
+
+            // The text typed is the question's answer.
+            this.txtContent.WeakSubscribe<UITextField, EventArgs>(nameof(UITextField.EditingChanged), (sender, args) =>
+            {
+                if (this.DataContext is ReportItemViewModel info)
+                    info.FreeText = this.txtContent.Text;
+            });
         }
 
         /// <summary>

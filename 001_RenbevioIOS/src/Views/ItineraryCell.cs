@@ -2,17 +2,15 @@ using System;
 using Foundation;
 using UIKit;
 
-using Renbevio.Business.Dto;
 
 using FFImageLoading;
 using FFImageLoading.Cross;
-using FFImageLoading.Work;
 
-using MvvmCross.Platforms.Ios.Presenters.Attributes;
 
 using Renbevio.Presentation.ViewModels;
 using System.Windows.Input;
 using MvvmCross.Platforms.Ios.Binding.Views;
+using MvvmCross.Binding.BindingContext;
 
 namespace Renbevio.IOS.Views
 {
@@ -23,6 +21,19 @@ namespace Renbevio.IOS.Views
         }
 
         public ICommand SelectItem { get; set; }
+
+        /// <summary>
+        /// The table shows while it has rows and hides when there is nothing to list.
+        /// </summary>
+        public override System.Collections.IEnumerable ItemsSource
+        {
+            get => base.ItemsSource;
+            set
+            {
+                base.ItemsSource = value;
+                TableView.Hidden = value == null || !value.GetEnumerator().MoveNext();
+            }
+        }
 
         public override void RowSelected(UITableView tableView, NSIndexPath indexPath)
         {
@@ -43,6 +54,24 @@ namespace Renbevio.IOS.Views
     {        
         public ItineraryCell(IntPtr handle) : base(handle)
         {
+        }
+
+        public override void AwakeFromNib()
+        {
+            base.AwakeFromNib();
+
+            // One itinerary per row, its values under the planner's column captions.
+            this.DelayBind(() =>
+            {
+                var set = this.CreateBindingSet<ItineraryCell, ItineraryViewModel>();
+                set.Bind(lblDurition).To(vm => vm.Duration).WithConversion<DateFormatConverter>("h\\:mm");
+                set.Bind(lblWait).To(vm => vm.Waiting).WithConversion<DateFormatConverter>("h\\:mm");
+                set.Bind(lblWalk).To(vm => vm.Walking).WithConversion<DateFormatConverter>("0 m");
+                set.Bind(lblCost).To(vm => vm.Fare);
+                set.Bind(lblTransfer).To(vm => vm.Itinerary.transfers);
+                set.Bind(lblArrival).To(vm => vm.Itinerary.endTime).WithConversion<DateFormatConverter>("HH:mm");
+                set.Apply();
+            });
         }
     }    
 }

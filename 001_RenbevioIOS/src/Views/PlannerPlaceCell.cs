@@ -1,9 +1,10 @@
 using System;
 using Foundation;
-using Renbevio.Business.Dto;
 
 using UIKit;
 using Renbevio.Presentation.ViewModels;
+using Renbevio.Common.Google;
+using MvvmCross.Binding.BindingContext;
 
 
 namespace Renbevio.IOS.Views
@@ -15,6 +16,19 @@ namespace Renbevio.IOS.Views
         /// </summary>
         public PlannerPlaceCell(IntPtr handle) : base(handle)
         {
+        }
+
+        public override void AwakeFromNib()
+        {
+            base.AwakeFromNib();
+
+            // A suggestion shows the place's name as the places service describes it.
+            this.DelayBind(() =>
+            {
+                var set = this.CreateBindingSet<PlannerPlaceCell, Prediction>();
+                set.Bind(lblName).To(vm => vm.Description);
+                set.Apply();
+            });
         }
     }
 }

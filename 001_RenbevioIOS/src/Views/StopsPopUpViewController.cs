@@ -3,9 +3,7 @@ using System;
 using UIKit;
 
 using Renbevio.Common.IOS.Extensions;
-using Renbevio.Presentation.Constants;
 using System.Collections.Generic;
-using Renbevio.Business.Models;
 using Renbevio.Presentation.ViewModels;
 using Renbevio.IOS.Controls;
 using CoreAnimation;
@@ -76,7 +74,7 @@ namespace Renbevio.IOS.Views
                 hasStops = true;
                 // Each stop name maps to the action for its row; the 18 is passed to the source as
                 // is.
-                stopTableView.Source = new PopUpScaleTabaleSource(stopTableView, stops, 18);
+                stopTableView.Source = new StopTableSource(stops, this);
 
                 // Reload is queued onto the main loop so it runs after the source is assigned and
                 // the view is attached.
@@ -126,7 +124,7 @@ namespace Renbevio.IOS.Views
             if (list != null && list.Count > 0)
             {
                 hasStops = true;
-                stopTableView.Source = new ListStopsItemTableSource(stopTableView, list);
+                stopTableView.Source = new ListTableSource(list, this);
 
                 BeginInvokeOnMainThread(() => {
                     stopTableView.ReloadData();

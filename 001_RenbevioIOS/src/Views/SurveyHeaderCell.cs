@@ -1,16 +1,12 @@
 using Foundation;
 using UIKit;
 using Renbevio.Presentation.ViewModels;
-using MvvmCross.Plugin.Color.Platforms.Ios;
+using Renbevio.Presentation;
 using MvvmCross.WeakSubscription;
-using Renbevio.Business.Enums;
-using Renbevio.Presentation.Models;
-using UltimatePDRatingIos;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using CoreGraphics;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross;
-using Renbevio.Common.Helpers;
 using Renbevio.IOS.Controls.BasicControls;
 
 namespace Renbevio.IOS.Views
@@ -38,10 +34,10 @@ namespace Renbevio.IOS.Views
             // Hide the line separator
             this.SeparatorInset = new UIEdgeInsets(0, this.Frame.Size.Width, 0, 0);
 
-            // A header row shows only the question name from its SurveyQuestionItemModel.
+            // A header row shows only the question name from its ReportItemViewModel.
             this.DelayBind(() => {
-                var set = this.CreateBindingSet<SurveyHeaderCell, SurveyQuestionItemModel>();
-                set.Bind(lblTitle).To(vm => vm.QuestionName);
+                var set = this.CreateBindingSet<SurveyHeaderCell, ReportItemViewModel>();
+                set.Bind(lblTitle).To(vm => vm.Name);
                 set.Apply();
             });
         }

@@ -7,7 +7,6 @@ using Renbevio.IOS.Extensions;
 using Renbevio.IOS.ViewControllers.SurveyViewController;
 using Renbevio.Presentation.ViewModels;
 using Renbevio.IOS.Resources.Translations;
-using Renbevio.Presentation.Models;
 using MvvmCross.Commands;
 using UIKit;
 using CoreGraphics;
@@ -16,12 +15,11 @@ using MvvmCross.ViewModels;
 using CoreAnimation;
 using MvvmCross.WeakSubscription;
 using Renbevio.Common.Constants;
-using Renbevio.Common.Helpers;
 
 namespace Renbevio.IOS.Views
 {
     [Register ("SurveyPopUpViewController")]
-    public class SurveyPopUpViewController : UIViewController
+    public partial class SurveyPopUpViewController : UIViewController
     {
         #region -- Constructors --
         /// <summary>

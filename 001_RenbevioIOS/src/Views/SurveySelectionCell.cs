@@ -2,16 +2,12 @@ using Foundation;
 using UIKit;
 using System.Windows.Input;
 using Renbevio.Presentation.ViewModels;
-using MvvmCross.Plugin.Color.Platforms.Ios;
+using Renbevio.Presentation;
 using MvvmCross.WeakSubscription;
-using Renbevio.Business.Enums;
-using Renbevio.Presentation.Models;
-using UltimatePDRatingIos;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using CoreGraphics;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross;
-using Renbevio.Common.Helpers;
 using Renbevio.IOS.Controls.BasicControls;
 
 namespace Renbevio.IOS.Views
@@ -39,11 +35,15 @@ namespace Renbevio.IOS.Views
             // Hide the line separator
             this.SeparatorInset = new UIEdgeInsets(0, this.Frame.Size.Width, 0, 0);
 
-            // Only the question title is bound here. The selectable answers live in rows handled
-            // by SurveySelectionTableSource.
+            // The question title, and its options in the rows of tableOptions, handled by
+            // SurveySelectionTableSource; a touched option goes to the question's SelectItem.
+            var source = new SurveySelectionTableSource(this.tableOptions);
+            this.tableOptions.Source = source;
             this.DelayBind(() => {
-                var set = this.CreateBindingSet<SurveySelectionCell, SurveyQuestionItemModel>();
-                set.Bind(lblTitle).To(vm => vm.QuestionName);
+                var set = this.CreateBindingSet<SurveySelectionCell, ReportItemViewModel>();
+                set.Bind(lblTitle).To(vm => vm.Name);
+                set.Bind(source).To(vm => vm.SelectionItems);
+                set.Bind(source).For(s => s.SelectItem).To(vm => vm.SelectItem);
                 set.Apply();
             });
         }
@@ -66,6 +66,9 @@ namespace Renbevio.IOS.Views
         [Outlet]
         UIKit.UILabel lblTitle { get; set; }
 
+        [Outlet]
+        UIKit.UITableView tableOptions { get; set; }
+
         #endregion
 
         #region IMPLEMENT RELEASE CACHE MEMORY
@@ -73,6 +76,9 @@ namespace Renbevio.IOS.Views
         {
             ControlHelper.ReleaseControl(this.lblTitle);
             this.lblTitle = null;
+
+            ControlHelper.ReleaseControl(this.tableOptions);
+            this.tableOptions = null;
             
         }
 
@@ -85,6 +91,17 @@ namespace Renbevio.IOS.Views
         /// The command gets the tapped row's item view model. If it is null, taps do nothing.
         /// </summary>
         public ICommand SelectItem { get; set; }
+
+        public SurveySelectionTableSource(UITableView tableView)
+            : base(tableView)
+        {
+            tableView.RegisterNibForCellReuse(UINib.FromName("SurveySelectionItemCell", NSBundle.MainBundle), "SurveySelectionItemCell");
+        }
+
+        protected override UITableViewCell GetOrCreateCellFor(UITableView tableView, NSIndexPath indexPath, object item)
+        {
+            return tableView.DequeueReusableCell("SurveySelectionItemCell", indexPath);
+        }
 
         /// <summary>
         /// Overrides the default selection so that a tap only runs SelectItem, passing the view

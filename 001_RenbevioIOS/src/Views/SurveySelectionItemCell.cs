@@ -1,17 +1,13 @@
 using Foundation;
 using UIKit;
 using Renbevio.Presentation.ViewModels;
-using MvvmCross.Plugin.Color.Platforms.Ios;
+using Renbevio.Presentation;
 using MvvmCross.WeakSubscription;
-using Renbevio.Business.Enums;
-using Renbevio.Presentation.Models;
-using UltimatePDRatingIos;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using CoreGraphics;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross;
 using FFImageLoading.Cross;
-using Renbevio.Common.Helpers;
 using Renbevio.IOS.Controls.BasicControls;
 
 namespace Renbevio.IOS.Views
@@ -38,11 +34,11 @@ namespace Renbevio.IOS.Views
             // Hide the line separator
             this.SeparatorInset = new UIEdgeInsets(0, this.Frame.Size.Width, 0, 0);
 
-            // Unlike the question cells, this cell binds to a SurveyAnswerItemModel and shows its
-            // IndexText. imgCellType is not bound here.
+            // Unlike the question cells, this cell binds to an option of the question and shows its
+            // TextData. imgCellType is not bound here.
             this.DelayBind(() => {
-                var set = this.CreateBindingSet<SurveySelectionItemCell, SurveyAnswerItemModel>();
-                set.Bind(lblTitle).To(vm => vm.IndexText);
+                var set = this.CreateBindingSet<SurveySelectionItemCell, ReportItemViewModel.SelectionItemViewModel>();
+                set.Bind(lblTitle).To(vm => vm.TextData);
                 set.Apply();
             });
         }

@@ -1,16 +1,13 @@
+using System;
 using Foundation;
 using UIKit;
 using Renbevio.Presentation.ViewModels;
-using MvvmCross.Plugin.Color.Platforms.Ios;
+using Renbevio.Presentation;
 using MvvmCross.WeakSubscription;
-using Renbevio.Business.Enums;
-using Renbevio.Presentation.Models;
-using UltimatePDRatingIos;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using CoreGraphics;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross;
-using Renbevio.Common.Helpers;
 using Renbevio.IOS.Controls.BasicControls;
 
 namespace Renbevio.IOS.Views
@@ -43,11 +40,16 @@ namespace Renbevio.IOS.Views
             this.SeparatorInset = new UIEdgeInsets(0, this.Frame.Size.Width, 0, 0);
 
             // Bindings are put off until MvvmCross sets a data context, which is a
-            // SurveyQuestionItemModel; only the question name is shown.
+            // ReportItemViewModel; the stars touched give its Rating.
             this.DelayBind(() => {
-                var set = this.CreateBindingSet<SurveyStarsCell, SurveyQuestionItemModel>();
-                set.Bind(lblTitle).To(vm => vm.QuestionName);
+                var set = this.CreateBindingSet<SurveyStarsCell, ReportItemViewModel>();
+                set.Bind(lblTitle).To(vm => vm.Name);
                 set.Apply();
+            });
+            this.viewStars.WeakSubscribe<RatingStarsView, EventArgs>(nameof(RatingStarsView.ValueChanged), (sender, args) =>
+            {
+                if (this.DataContext is ReportItemViewModel info)
+                    info.Rating = this.viewStars.Rating;
             });
 
         }
@@ -69,6 +71,9 @@ namespace Renbevio.IOS.Views
         [Outlet]
         UIKit.UILabel lblTitle { get; set; }
 
+        [Outlet]
+        RatingStarsView viewStars { get; set; }
+
         #endregion
 
         #region IMPLEMENT RELEASE CACHE MEMORY
@@ -81,6 +86,9 @@ namespace Renbevio.IOS.Views
         {
             ControlHelper.ReleaseControl(this.lblTitle);
             this.lblTitle = null;
+
+            ControlHelper.ReleaseControl(this.viewStars);
+            this.viewStars = null;
         }
 
         #endregion

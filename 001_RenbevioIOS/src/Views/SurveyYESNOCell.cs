@@ -3,16 +3,12 @@ using System;
 using Foundation;
 using UIKit;
 using Renbevio.Presentation.ViewModels;
-using MvvmCross.Plugin.Color.Platforms.Ios;
+using Renbevio.Presentation;
 using MvvmCross.WeakSubscription;
-using Renbevio.Business.Enums;
-using Renbevio.Presentation.Models;
-using UltimatePDRatingIos;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using CoreGraphics;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross;
-using Renbevio.Common.Helpers;
 using Renbevio.IOS.Controls.BasicControls;
 using Renbevio.IOS.Resources.Translations;
 
@@ -38,23 +34,20 @@ namespace Renbevio.IOS.Views
             // Hide the line separator
             this.SeparatorInset = new UIEdgeInsets(0, this.Frame.Size.Width, 0, 0);
 
-            // The switch state and the label text are bound both ways to the model; IsHappy drives
-            // the switch.
+            // Only the question name is bound; the switch answers through the handler below.
             this.DelayBind(() => {
-                var set = this.CreateBindingSet<SurveyYESNOCell, SurveyQuestionItemModel>();
-                set.Bind(lblTitle).To(vm => vm.QuestionName);
-                set.Bind(lblYesNo).To(vm => vm.YesNoText);
-                set.Bind(switchYesNo).To(vm => vm.IsHappy);
+                var set = this.CreateBindingSet<SurveyYESNOCell, ReportItemViewModel>();
+                set.Bind(lblTitle).To(vm => vm.Name);
                 set.Apply();
             });
             
             // A weak subscription keeps the handler from holding the cell alive. When the switch
-            // flips, the label text is rewritten as yes or no, but only while the context is a
-            // SurveyQuestionItemModel.
+            // flips, the question gets its YesNo answer and the label reads yes or no.
             this.switchYesNo.WeakSubscribe<UISwitch, EventArgs>(nameof(UISwitch.ValueChanged), (sender, args) =>
             {
-                if(this.DataContext is SurveyQuestionItemModel info)
-                    info.YesNoText = this.switchYesNo.On ? MetaText.yes : MetaText.no;
+                if(this.DataContext is ReportItemViewModel info)
+                    info.YesNo = this.switchYesNo.On;
+                this.lblYesNo.Text = this.switchYesNo.On ? MetaText.yes : MetaText.no;
             });
         }
 

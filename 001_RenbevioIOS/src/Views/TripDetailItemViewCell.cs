@@ -3,11 +3,9 @@ using Foundation;
 using FFImageLoading.Cross;
 using UIKit;
 using Renbevio.Presentation.ViewModels;
-using MvvmCross.Plugin.Color.Platforms.Ios;
 using MvvmCross.WeakSubscription;
-using Renbevio.Presentation.Models;
 using MvvmCross.Binding.BindingContext;
-using Renbevio.Common.Enums;
+using Renbevio.Common;
 using System.Windows.Input;
 using Renbevio.IOS.Controls.BasicControls;
 
@@ -41,9 +39,9 @@ namespace Renbevio.IOS.Views
                             return;
                         // Only bus steps run the command, and only when CanExecute allows it. The
                         // binding context itself is passed, not its DataContext.
-                        if (btnSlide.GetBindingContext().DataContext is TripStepModel viewmodel)
+                        if (btnSlide.GetBindingContext().DataContext is TripDetailItemViewModel viewmodel)
                         {
-                            if (viewmodel.TransitType == TransitTypes.Bus)
+                            if (viewmodel.TransitType == TransportType.bus_trip_planner)
                             {
                                 if (value.CanExecute(btnSlide.GetBindingContext()))
                                     value.Execute(btnSlide.GetBindingContext());
@@ -103,21 +101,21 @@ namespace Renbevio.IOS.Views
             // Both images take the transit type through separate converters. The arrow image
             // follows IsSlided.
             this.DelayBind(() => {
-                var set = this.CreateBindingSet<TripDetailItemViewCell, TripStepModel>();
+                var set = this.CreateBindingSet<TripDetailItemViewCell, TripDetailItemViewModel>();
                 set.Bind(imgTransitType).For(vm => vm.ImageData).To(vm => vm.TransitType).WithConversion<TransitToByteConverter>();
                 set.Bind(imgLine).For(vm => vm.ImageData).To(vm => vm.TransitType).WithConversion<TransitToByteConverter2>();
-                set.Bind(lblStepInfos).For(vm => vm.Text).To(vm => vm.Title);
-                set.Bind(imgSlide).For(vm => vm.ImageData).To(vm => vm.IsSlided).WithConversion<BoolArrowToByteConverter>();
+                set.Bind(lblStepInfos).For(vm => vm.Text).To(vm => vm.StepInfos);
+                set.Bind(imgSlide).For(vm => vm.ImageData).To(vm => vm.ShowDetails).WithConversion<BoolArrowToByteConverter>();
                 set.Apply();
             });
 
             // add event handler
             this.btnSlide.WeakSubscribe<UIButton, EventArgs>(nameof(UIButton.TouchUpInside), (sender, args) =>
             {
-                // The "as" cast yields null when the context is not a TripStepModel, and the next
+                // The "as" cast yields null when the context is not a TripDetailItemViewModel, and the next
                 // line then throws.
-                var viewmodel = btnSlide.GetBindingContext().DataContext as TripStepModel;
-                if (viewmodel.TransitType == TransitTypes.Bus)
+                var viewmodel = btnSlide.GetBindingContext().DataContext as TripDetailItemViewModel;
+                if (viewmodel.TransitType == TransportType.bus_trip_planner)
                 {
                     if (RowSelected != null)
                         RowSelected();

@@ -1,5 +1,4 @@
 using System;
-using Renbevio.Business.Common.Helpers;
 using Renbevio.Common;
 using MvvmCross.Converters;
 
@@ -10,7 +9,7 @@ namespace Renbevio.IOS.Views
     {
         protected override string Convert(ExpandingSteps value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            return value.Icon;
+            return value.ToString();
         }
     }
 }

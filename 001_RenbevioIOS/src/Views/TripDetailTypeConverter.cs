@@ -12,9 +12,9 @@ namespace Renbevio.IOS.Views
             // Every branch returns an empty string, so no transport type yields text yet.
             switch (value)
             {
-                case TransportType.Bus:
+                case TransportType.bus_trip_planner:
                     return "";
-                case TransportType.MetroRed:
+                case TransportType.subway_trip_planner:
                     return "";
                 default:
                     return "";

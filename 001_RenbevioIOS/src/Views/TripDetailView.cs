@@ -1,11 +1,8 @@
-using Renbevio.Business.Models;
-using Renbevio.Business.Enums;
 using Renbevio.IOS.Controls;
 using Renbevio.Presentation.ViewModels;
 using Foundation;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Ios.Binding.Views;
-using MvvmCross.Platforms.Ios.Presenters.Attributes;
 using MvvmCross.Platforms.Ios.Views;
 using System.Windows.Input;
 using UIKit;
@@ -90,15 +87,13 @@ namespace Renbevio.IOS.Views
     }
 
     [Register("HomeScheduleViewController")]
-    public class HomeScheduleViewController : MvxTableViewController<ScheduleViewModel>
+    public partial class HomeScheduleViewController : MvxTableViewController<ScheduleViewModel>
     {
         public override void ViewDidLoad()
         {
             base.ViewDidLoad();
 
-            // The cell nib is registered as a header/footer view, not as a row cell, so dequeuing
-            // it as a row under this key finds no row registration.
-            TableView.RegisterNibForHeaderFooterViewReuse(HomeScheduleCell.Nib, HomeScheduleCell.Key);
+            TableView.RegisterNibForCellReuse(HomeScheduleCell.Nib, HomeScheduleCell.Key);
 
             // The estimate together with AutomaticDimension lets rows size themselves from their
             // constraints; 140 only guides scrolling until real heights are measured.
@@ -107,6 +102,7 @@ namespace Renbevio.IOS.Views
             // The 14-point top inset leaves a gap above the first row, so the resting offset at
             // the top is -14, not 0.
             TableView.ContentInset = new UIEdgeInsets(14, 0, 0, 0);
+            BindSchedule();
         }
 
         public override void ViewDidAppear(bool animated)
@@ -121,9 +117,8 @@ namespace Renbevio.IOS.Views
 
                 UIView.Animate(0.3, 0, UIViewAnimationOptions.TransitionNone, () =>
                 {
-                    // Offset 0 sits 14 points below the inset top, so the first 14 points of
-                    // content stay under the inset.
-                    TableView.ContentOffset = new CoreGraphics.CGPoint(0, 0);
+                    // The resting offset at the top, -14 under the inset.
+                    TableView.ContentOffset = new CoreGraphics.CGPoint(0, -TableView.ContentInset.Top);
                 }, () => {
                 }
                 );
@@ -144,7 +139,7 @@ namespace Renbevio.IOS.Views
     /// Rows pass their index to SelectItem; idSelected and DisplayBlankScreenWithMsg are not used
     /// in the code here.
     /// </summary>
-    public class HomeScheduleTableSource : Controls.BaseTableViewSource
+    public partial class HomeScheduleTableSource : Controls.BaseTableViewSource
     {
         public ICommand SelectItem { get; set; }
 
@@ -168,7 +163,7 @@ namespace Renbevio.IOS.Views
     }
 
     [Register("HomeScheduleCell")]
-    public class HomeScheduleCell : MvxTableViewCell
+    public partial class HomeScheduleCell : MvxTableViewCell
     {
         public static readonly NSString Key = new NSString("HomeScheduleCell");
         public static readonly UINib Nib;
@@ -277,7 +272,7 @@ namespace Renbevio.IOS.Views
     /// Cells get a clear background just before display, so the hour rows show whatever lies behind
     /// the hours table.
     /// </summary>
-    public class ScheduleHoursTableSource : MvxTableViewSource
+    public partial class ScheduleHoursTableSource : MvxTableViewSource
     {
         public override void WillDisplay(UITableView tableView, UITableViewCell cell, NSIndexPath indexPath)
         {
@@ -286,7 +281,7 @@ namespace Renbevio.IOS.Views
     }
 
     [Register("ScheduleHoursCell")]
-    public class ScheduleHoursCell : MvxTableViewCell
+    public partial class ScheduleHoursCell : MvxTableViewCell
     {
         public static readonly NSString Key = new NSString("ScheduleHoursCell");
         public static readonly UINib Nib;

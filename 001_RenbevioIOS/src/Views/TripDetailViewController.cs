@@ -5,15 +5,12 @@ using Foundation;
 using MapKit;
 using CoreGraphics;
 
-using Renbevio.Business.Dto;
 
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Ios.Views;
 
-using PDRating;
 
 using TripPlanner;
-using TripPlanner.PublicInterface;
 
 using Renbevio.Presentation.ViewModels;
 using Renbevio.Common;
@@ -27,7 +24,7 @@ namespace Renbevio.IOS.Views
         {
             base.ViewDidLoad();
 
-            var listSource = new ItineraryTableSource(tableViewList);
+            var listSource = new TripDetailWalkTableSource(tableViewList);
 
             tableViewList.Source = listSource;
             tableViewList.ReloadData();
@@ -44,6 +41,10 @@ namespace Renbevio.IOS.Views
 
             var set = this.CreateBindingSet<TripDetailViewController, TripDetailViewModel>();
             set.Bind(this.lblTitle).To(vm => vm.Title);
+            set.Bind(listSource).For(v => v.ItemsSource).To(vm => vm.Items);
+            // A trip is saved once; one opened from the saved trips is there already.
+            set.Bind(btnSave).For(v => v.Hidden).To(vm => vm.FromSave);
+            btnSave.TouchUpInside += async (sender, e) => await ViewModel.Save();
             set.Apply();
         }
 

@@ -1,9 +1,8 @@
 using Foundation;
 using UIKit;
-using MvvmCross.Binding.Attributes;
-using Renbevio.Presentation.Models;
 using MvvmCross.Platforms.Ios.Binding.Views;
 using MvvmCross.Binding.BindingContext;
+using Renbevio.Presentation.ViewModels;
 
 namespace Renbevio.IOS.Views
 {
@@ -40,9 +39,9 @@ namespace Renbevio.IOS.Views
 
             // Shows only the step title, which holds the walking leg text.
             this.DelayBind(() => {
-                var set = this.CreateBindingSet<TripDetailWalkViewCell, TripStepModel>();
+                var set = this.CreateBindingSet<TripDetailWalkViewCell, TripDetailItemViewModel>();
 
-                set.Bind(lblWalk).To(vm => vm.Title);
+                set.Bind(lblWalk).To(vm => vm.StepInfos);
                 set.Apply();
             });
         }

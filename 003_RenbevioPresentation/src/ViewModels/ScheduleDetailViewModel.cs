@@ -238,7 +238,7 @@ namespace Renbevio.Presentation.ViewModels
             // leaves Route and the pattern list untouched.
             var route = new Public_Transport_Route { Agency_ID = _agencyId, Internal_Route_ID = _routeId };
             List<Route_Pattern_Details> res = null;
-            await Renbevio.Presentation.Reactions.UIQueries.Await(async () =>
+            await Reactions.UIQueries.Await(async () =>
             {
                 try
                 {
@@ -378,7 +378,7 @@ namespace Renbevio.Presentation.ViewModels
             item.IsSelected = true;
             // Keys of ScheduleList are the indices of the pattern's stops, each with its times of
             // the day.
-            ScheduleList = item.Model.Stops.Select((stop, key) => new KeyValuePair<int, List<DateTime>>(key, stop.Schedule_Time)).ToDictionary(k => k.Key, k => k.Value);
+            ScheduleList = Enumerable.Range(0, item.Model.Stops.Count).ToDictionary(key => key, key => item.Model.Stops[key].Schedule_Time);
 
             Stops = new ObservableCollection<StopScheduleViewModel>();
             foreach (var stop in item.Model.Stops)

@@ -17,5 +17,11 @@ namespace Renbevio.Business.Services
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         string GetTripPlanUrl();
 
+        /// <summary>
+        /// Raised when the device turns between portrait and landscape; settings that do not
+        /// follow the device never raise it.
+        /// </summary>
+        event System.Action OrientationChanged { add { } remove { } }
+
     }
 }

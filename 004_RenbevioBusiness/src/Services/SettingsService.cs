@@ -32,6 +32,8 @@ namespace Renbevio.Business.Services
         {
             return tripplanUrl;
         }
+
+        public event Action OrientationChanged;
 	}
     public class SettingsModel
     {

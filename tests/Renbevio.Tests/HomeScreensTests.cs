@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using CoreLocation;
+using Foundation;
+using MapKit;
+using Renbevio.IOS;
+using Renbevio.IOS.Controls.BasicControls;
+using Renbevio.IOS.Views;
+using Renbevio.IOS.Views.Custom;
+using Renbevio.Presentation.ViewModels;
+using UIKit;
+using Xunit;
+
+namespace Renbevio.Tests
+{
+    /// <summary>
+    /// The map home, its list of what is around, the favourites and the news ticker, driven on the
+    /// screens of the program started as iOS starts it, against the transit server stand-in, with
+    /// the device at Market Square.
+    /// </summary>
+    public class HomeScreensTests : IClassFixture<TransitServerFixture>, IDisposable
+    {
+        static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+
+        const double MarketLat = 46.2030, MarketLon = 6.1450;
+
+        static readonly string[] AroundMarket = { "12 Harbour - Hill Park", "Car share Market", "Market Square", "T3 University - Market Tram" };
+
+        readonly TransitServerFixture _server;
+
+        public HomeScreensTests(TransitServerFixture server)
+        {
+            _server = server;
+            // The device's personal folder, where the app keeps its database, is fresh for each start.
+            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
+            CLLocationManager.SetDeviceLocation(MarketLat, MarketLon);
+            UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+        }
+
+        public void Dispose()
+        {
+            MainLoop.Stop(Wait);
+        }
+
+        /// <summary>
+        /// Logs in with the first user of the server's data and gives the screen that follows.
+        /// </summary>
+        static HomeViewController LogInHome()
+        {
+            var login = UIWindow.WaitForShown<LoginViewController>(Wait);
+            MainLoop.Invoke(() =>
+            {
+                Outlets.Get<UITextField>(login, "txtEmail").TypeText("anna@renbevio.test");
+                Outlets.Get<UITextField>(login, "txtPassword").TypeText("tram-2026");
+                Outlets.Get<UIButton>(login, "btnLogin").Tap();
+            });
+            return UIWindow.WaitForShown<HomeViewController>(Wait);
+        }
+
+        /// <summary>
+        /// Waits, checking on the main loop, until the condition holds.
+        /// </summary>
+        static void Until(Func<bool> done)
+        {
+            var deadline = DateTime.UtcNow + Wait;
+            while (!MainLoop.Invoke(done) && DateTime.UtcNow < deadline)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(MainLoop.Invoke(done));
+        }
+
+        static string[] Titles(UITableView table)
+        {
+            return table.Cells.Select(c => Outlets.Get<UILabel>(c, "lblTitle").Text).OrderBy(t => t).ToArray();
+        }
+
+        /// <summary>
+        /// The home's list once the rows around Market Square are in.
+        /// </summary>
+        static UITableView AroundList(HomeViewController home)
+        {
+            var around = Outlets.Get<UITableView>(home, "aroundTableView");
+            Until(() => Titles(around).SequenceEqual(AroundMarket) && !home.ViewModel.IsQueryRunning);
+            return around;
+        }
+
+        [Fact]
+        public void LoginWithTheDataUserReachesTheHomeScreen()
+        {
+            var home = LogInHome();
+            AroundList(home);
+
+            Assert.Same(home, MainLoop.Invoke(() => UIApplication.SharedApplication.KeyWindow.VisibleViewController));
+            var map = Outlets.Get<MKMapView>(home, "mapView");
+            Assert.Equal((MarketLat, MarketLon), MainLoop.Invoke(() => (Math.Round(map.CenterCoordinate.Latitude, 4), Math.Round(map.CenterCoordinate.Longitude, 4))));
+            Assert.Empty(MainLoop.UnhandledExceptions);
+        }
+
+        [Fact]
+        public void AroundMeListAtMarketSquareHasTheLinesAndTheStopThere()
+        {
+            var home = LogInHome();
+
+            var around = AroundList(home);
+
+            Assert.Contains("12 Harbour - Hill Park", MainLoop.Invoke(() => Titles(around)));
+            Assert.Contains("T3 University - Market Tram", MainLoop.Invoke(() => Titles(around)));
+            Assert.Contains("Market Square", MainLoop.Invoke(() => Titles(around)));
+        }
+
+        [Fact]
+        public void SearchNarrowsTheAroundMeListAndAnEmptyOneBringsItBack()
+        {
+            var home = LogInHome();
+            var around = AroundList(home);
+            var search = Outlets.Get<UITextField>(home, "txtSearch");
+
+            MainLoop.Invoke(() => search.TypeText("square"));
+            Until(() => Titles(around).SequenceEqual(new[] { "Market Square" }));
+            MainLoop.Invoke(() => search.TypeText("market"));
+            Until(() => Titles(around).SequenceEqual(new[] { "Car share Market", "Market Square", "T3 University - Market Tram" }));
+            MainLoop.Invoke(() => search.TypeText(""));
+            Until(() => Titles(around).SequenceEqual(AroundMarket));
+        }
+
+        [Fact]
+        public void LineMadeFavouriteFromItsRowShowsInTheFavourites()
+        {
+            var home = LogInHome();
+            AroundList(home);
+
+            // Opening the panel under the map shows the routes around and the favourites.
+            MainLoop.Invoke(() => Outlets.Get<SlidingUpView>(home, "slidingUpView").GestureRecognizers.OfType<UITapGestureRecognizer>().Single().Recognize());
+            var favorites = UIWindow.WaitForShown<HomeFavViewController>(Wait);
+            Until(() => favorites.IsShown && !favorites.ViewModel.IsQueryRunning);
+            Assert.Empty(MainLoop.Invoke(() => Titles(favorites.TableView)));
+
+            // Edit lists every row around; a tap on the line's row makes it a favourite.
+            var edit = (UIButton)favorites.NavigationItem.LeftBarButtonItem.CustomView;
+            MainLoop.Invoke(() => edit.Tap());
+            Until(() => Titles(favorites.TableView).Contains("12 Harbour - Hill Park") && !favorites.ViewModel.IsQueryRunning);
+            MainLoop.Invoke(() =>
+            {
+                var row = favorites.TableView.Cells.ToList().FindIndex(c => Outlets.Get<UILabel>(c, "lblTitle").Text == "12 Harbour - Hill Park");
+                favorites.TableView.SelectRow(NSIndexPath.FromRowSection(row, 0));
+            });
+            Until(() => favorites.TableView.Cells.Select(c => (TransportIemViewModel)c.GetItemViewModel()).Single(i => i.Title == "12 Harbour - Hill Park").IsFavorite);
+
+            // Done shows the favourites again.
+            MainLoop.Invoke(() => edit.Tap());
+            Until(() => Titles(favorites.TableView).SequenceEqual(new[] { "12 Harbour - Hill Park" }));
+            Assert.Contains(_server.Service.Favorites.Values.SelectMany(f => f), f => f.Route_Stop != null && f.Route_Stop.Internal_Route_ID == 12);
+        }
+
+        [Fact]
+        public void TickerShowsTheServerMessagesOneAfterTheOther()
+        {
+            var home = LogInHome();
+            var ticker = MainLoop.Invoke(() => Outlets.Get<UIScrollView>(home, "tickerView").Subviews.OfType<UILabel>().Single());
+            var server = new[] { "Line 7 runs no service on Sundays.", "New tram T3 between University and Market Square.", "Market Square stop moves 50 m north during works." };
+            var seen = new List<string>();
+
+            var deadline = DateTime.UtcNow + TimeSpan.FromSeconds(30);
+            while (seen.Count < server.Length && DateTime.UtcNow < deadline)
+            {
+                var text = MainLoop.Invoke(() => ticker.Text);
+                if (text != null && !seen.Contains(text))
+                {
+                    seen.Add(text);
+                }
+                Thread.Sleep(200);
+            }
+
+            Assert.Equal(server, seen);
+        }
+    }
+}

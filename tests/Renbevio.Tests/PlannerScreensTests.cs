@@ -1,0 +1,170 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Foundation;
+using MvvmCross;
+using MvvmCross.Navigation;
+using Renbevio.IOS.Views;
+using Renbevio.Presentation;
+using Renbevio.Presentation.ViewModels;
+using UIKit;
+using Xunit;
+
+namespace Renbevio.Tests
+{
+    /// <summary>
+    /// The trip planner, the trip details and the saved trips, driven on the screens of the program
+    /// started as iOS starts it, against the transit server stand-in.
+    /// </summary>
+    public class PlannerScreensTests : IClassFixture<TransitServerFixture>, IDisposable
+    {
+        static readonly TimeSpan Wait = TimeSpan.FromSeconds(20);
+
+        static readonly DateTime MondayMorning = new DateTime(2026, 3, 2, 8, 0, 0);
+
+        public PlannerScreensTests(TransitServerFixture server)
+        {
+            // A fresh personal folder on the device for its database, for each start.
+            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
+            Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, null);
+            UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+            UIWindow.WaitForShown<LoginViewController>(Wait);
+        }
+
+        public void Dispose()
+        {
+            MainLoop.Stop(Wait);
+        }
+
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !MainLoop.Invoke(done); i++)
+            {
+                Thread.Sleep(100);
+            }
+            Assert.True(MainLoop.Invoke(done));
+        }
+
+        static T Open<T, TViewModel>() where T : UIViewController where TViewModel : class, MvvmCross.ViewModels.IMvxViewModel
+        {
+            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<TViewModel>());
+            return UIWindow.WaitForShown<T>(Wait);
+        }
+
+        static string Text(NSObject owner, string label)
+        {
+            return MainLoop.Invoke(() => Outlets.Get<UILabel>(owner, label).Text);
+        }
+
+        /// <summary>
+        /// The rider types the first letters into the field and picks the first suggestion.
+        /// </summary>
+        static void ChoosePlace(HomePlannerViewController planner, string field, string table, string letters)
+        {
+            var suggestions = Outlets.Get<UITableView>(planner, table);
+            MainLoop.Invoke(() => Outlets.Get<UITextField>(planner, field).TypeText(letters));
+            Until(() => !suggestions.Hidden && suggestions.Cells.Count > 0);
+            Assert.True(MainLoop.Invoke(() => suggestions.SelectRow(NSIndexPath.FromRowSection(0, 0))));
+            Until(() => suggestions.Hidden);
+        }
+
+        /// <summary>
+        /// The rider taps the date or hour button and turns the picker to the moment.
+        /// </summary>
+        static void PickDate(HomePlannerViewController planner, string button, DateTime moment)
+        {
+            var shownBefore = MainLoop.Invoke(() => UIWindow.LastShownController);
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(planner, button).Tap());
+            var alert = (UIAlertController)UIWindow.WaitForShown(c => c is UIAlertController && c != shownBefore, Wait);
+            MainLoop.Invoke(() =>
+            {
+                alert.View.Subviews.OfType<UIDatePicker>().Single().SelectDate((NSDate)moment);
+                alert.TapAction("Ok");
+            });
+        }
+
+        /// <summary>
+        /// Plans the trip from the fish market to the botanical garden on Monday morning.
+        /// </summary>
+        static HomePlannerViewController PlanTrip()
+        {
+            var planner = Open<HomePlannerViewController, PlannerViewModel>();
+            ChoosePlace(planner, "txtStart", "tableViewStartPlaces", "fish");
+            ChoosePlace(planner, "txtEnd", "tableViewEndPlaces", "bota");
+            PickDate(planner, "btnDate", MondayMorning);
+            Until(() => Outlets.Get<UIButton>(planner, "btnDate").TitleLabel.Text == "02/03/2026");
+            PickDate(planner, "btnHour", MondayMorning);
+            Until(() => Outlets.Get<UIButton>(planner, "btnHour").TitleLabel.Text == "08:00");
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(planner, "btnGo").Tap());
+            var itineraries = Outlets.Get<UITableView>(planner, "tabelViewItinerary");
+            Until(() => !itineraries.Hidden && itineraries.Cells.Count > 0);
+            return planner;
+        }
+
+        static TripDetailViewController OpenFirstTrip(HomePlannerViewController planner)
+        {
+            var itineraries = Outlets.Get<UITableView>(planner, "tabelViewItinerary");
+            Assert.True(MainLoop.Invoke(() => itineraries.SelectRow(NSIndexPath.FromRowSection(0, 0))));
+            var detail = UIWindow.WaitForShown<TripDetailViewController>(Wait);
+            Until(() => Outlets.Get<UITableView>(detail, "tableViewList").Cells.Count == 3);
+            return detail;
+        }
+
+        [Fact]
+        public void TypedAndPickedPlacesListItinerariesWithDurationWalkAndFare()
+        {
+            var planner = PlanTrip();
+
+            var itineraries = Outlets.Get<UITableView>(planner, "tabelViewItinerary");
+            var first = MainLoop.Invoke(() => itineraries.Cells[0]);
+            var trip = ((ItineraryViewModel)((ItineraryCell)first).DataContext);
+            Assert.Equal(("Fish Market", "Botanical Garden"), MainLoop.Invoke(() => (Outlets.Get<UITextField>(planner, "txtStart").Text, Outlets.Get<UITextField>(planner, "txtEnd").Text)));
+            Assert.Equal(trip.Duration.ToString("h\\:mm"), Text(first, "lblDurition"));
+            Assert.Matches("^[1-9][0-9]* m$", Text(first, "lblWalk"));
+            Assert.Equal(Math.Round(trip.Walking) + " m", Text(first, "lblWalk"));
+            Assert.Equal(trip.Fare.ToString(), Text(first, "lblCost"));
+            Assert.Equal(trip.Itinerary.endTime.ToString("HH:mm"), Text(first, "lblArrival"));
+            Assert.Equal("Walk", Text(planner, "lblWalk"));
+            Assert.Empty(MainLoop.UnhandledExceptions);
+        }
+
+        [Fact]
+        public void OpenedItineraryShowsItsLegsWalkRideWalk()
+        {
+            var detail = OpenFirstTrip(PlanTrip());
+
+            var legs = MainLoop.Invoke(() => Outlets.Get<UITableView>(detail, "tableViewList").Cells.ToArray());
+            Assert.Equal("Fish Market - Botanical Garden", Text(detail, "lblTitle"));
+            Assert.Matches("^Walk [0-9]+ m to Harbour$", Text(legs[0], "lblWalk"));
+            Assert.Equal("12 Hill Park: Harbour - Hill Park", Text(legs[1], "lblStepInfos"));
+            Assert.Matches("^Walk [0-9]+ m to Botanical Garden$", Text(legs[2], "lblWalk"));
+            Assert.Empty(MainLoop.UnhandledExceptions);
+        }
+
+        [Fact]
+        public void SavedTripIsListedInSavedTripsAndDeletingItRemovesIt()
+        {
+            var detail = OpenFirstTrip(PlanTrip());
+            var save = Outlets.Get<UIButton>(detail, "btnSave");
+            MainLoop.Invoke(() => save.Tap());
+            Until(() => save.Hidden);
+
+            var saved = Open<SavedTripsViewController, SavedTripsViewModel>();
+            var trips = Outlets.Get<UITableView>(saved, "tableViewTrips");
+            Until(() => trips.Cells.Count == 1);
+            var row = MainLoop.Invoke(() => trips.Cells[0]);
+            Assert.Equal(("Fish Market", "Botanical Garden"), (Text(row, "lblFrom"), Text(row, "lblTo")));
+            Assert.Matches("^[0-9]{2}:[0-9]{2}$", Text(row, "lblHour"));
+
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(row, "btnDelete").Tap());
+            Until(() => trips.Cells.Count == 0);
+
+            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<SavedTripsViewModel>());
+            var again = (SavedTripsViewController)UIWindow.WaitForShown(c => c is SavedTripsViewController && c != saved, Wait);
+            Until(() => Outlets.Get<UITableView>(again, "tableViewTrips").HasLoadedData);
+            Assert.Empty(MainLoop.Invoke(() => Outlets.Get<UITableView>(again, "tableViewTrips").Cells));
+            Assert.Empty(MainLoop.UnhandledExceptions);
+        }
+    }
+}
