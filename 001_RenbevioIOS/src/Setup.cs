@@ -83,6 +83,7 @@ namespace Renbevio.IOS
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IMapService, MapService>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IImageManager, ImageManager>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IProgressService, ProgressService>();
+            Mvx.IoCProvider.LazyConstructAndRegisterSingleton<Renbevio.IOS.Utils.IUtilService, Renbevio.IOS.Utils.UtilService>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<IPickerService, PickerService>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<ISerializer, Renbevio.IOS.Infrastructure.JsonSerializer>();
             Mvx.IoCProvider.LazyConstructAndRegisterSingleton<Renbevio.Common.ITextToSpeechService, IOSTextToSpeechService>();
