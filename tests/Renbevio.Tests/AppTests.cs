@@ -29,14 +29,9 @@ namespace Renbevio.Tests
             _server = server;
         }
 
-        /// <summary>
-        /// Starts the program, with a fresh personal folder on the device for its database.
-        /// </summary>
         static void Start(string appType = null)
         {
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
-            Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, appType);
-            UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+            AppHost.Start(appType);
         }
 
         public void Dispose()

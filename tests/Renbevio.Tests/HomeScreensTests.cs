@@ -34,10 +34,8 @@ namespace Renbevio.Tests
         public HomeScreensTests(TransitServerFixture server)
         {
             _server = server;
-            // The device's personal folder, where the app keeps its database, is fresh for each start.
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
             CLLocationManager.SetDeviceLocation(MarketLat, MarketLon);
-            UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+            AppHost.Start();
         }
 
         public void Dispose()
@@ -63,16 +61,6 @@ namespace Renbevio.Tests
         /// <summary>
         /// Waits, checking on the main loop, until the condition holds.
         /// </summary>
-        static void Until(Func<bool> done)
-        {
-            var deadline = DateTime.UtcNow + Wait;
-            while (!MainLoop.Invoke(done) && DateTime.UtcNow < deadline)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(MainLoop.Invoke(done));
-        }
-
         static string[] Titles(UITableView table)
         {
             return table.Cells.Select(c => Outlets.Get<UILabel>(c, "lblTitle").Text).OrderBy(t => t).ToArray();
@@ -84,7 +72,7 @@ namespace Renbevio.Tests
         static UITableView AroundList(HomeViewController home)
         {
             var around = Outlets.Get<UITableView>(home, "aroundTableView");
-            Until(() => Titles(around).SequenceEqual(AroundMarket) && !home.ViewModel.IsQueryRunning);
+            AppHost.Until(() => Titles(around).SequenceEqual(AroundMarket) && !home.ViewModel.IsQueryRunning);
             return around;
         }
 
@@ -120,11 +108,11 @@ namespace Renbevio.Tests
             var search = Outlets.Get<UITextField>(home, "txtSearch");
 
             MainLoop.Invoke(() => search.TypeText("square"));
-            Until(() => Titles(around).SequenceEqual(new[] { "Market Square" }));
+            AppHost.Until(() => Titles(around).SequenceEqual(new[] { "Market Square" }));
             MainLoop.Invoke(() => search.TypeText("market"));
-            Until(() => Titles(around).SequenceEqual(new[] { "Car share Market", "Market Square", "T3 University - Market Tram" }));
+            AppHost.Until(() => Titles(around).SequenceEqual(new[] { "Car share Market", "Market Square", "T3 University - Market Tram" }));
             MainLoop.Invoke(() => search.TypeText(""));
-            Until(() => Titles(around).SequenceEqual(AroundMarket));
+            AppHost.Until(() => Titles(around).SequenceEqual(AroundMarket));
         }
 
         [Fact]
@@ -136,23 +124,23 @@ namespace Renbevio.Tests
             // Opening the panel under the map shows the routes around and the favourites.
             MainLoop.Invoke(() => Outlets.Get<SlidingUpView>(home, "slidingUpView").GestureRecognizers.OfType<UITapGestureRecognizer>().Single().Recognize());
             var favorites = UIWindow.WaitForShown<HomeFavViewController>(Wait);
-            Until(() => favorites.IsShown && !favorites.ViewModel.IsQueryRunning);
+            AppHost.Until(() => favorites.IsShown && !favorites.ViewModel.IsQueryRunning);
             Assert.Empty(MainLoop.Invoke(() => Titles(favorites.TableView)));
 
             // Edit lists every row around; a tap on the line's row makes it a favourite.
             var edit = (UIButton)favorites.NavigationItem.LeftBarButtonItem.CustomView;
             MainLoop.Invoke(() => edit.Tap());
-            Until(() => Titles(favorites.TableView).Contains("12 Harbour - Hill Park") && !favorites.ViewModel.IsQueryRunning);
+            AppHost.Until(() => Titles(favorites.TableView).Contains("12 Harbour - Hill Park") && !favorites.ViewModel.IsQueryRunning);
             MainLoop.Invoke(() =>
             {
                 var row = favorites.TableView.Cells.ToList().FindIndex(c => Outlets.Get<UILabel>(c, "lblTitle").Text == "12 Harbour - Hill Park");
                 favorites.TableView.SelectRow(NSIndexPath.FromRowSection(row, 0));
             });
-            Until(() => favorites.TableView.Cells.Select(c => (TransportIemViewModel)c.GetItemViewModel()).Single(i => i.Title == "12 Harbour - Hill Park").IsFavorite);
+            AppHost.Until(() => favorites.TableView.Cells.Select(c => (TransportIemViewModel)c.GetItemViewModel()).Single(i => i.Title == "12 Harbour - Hill Park").IsFavorite);
 
             // Done shows the favourites again.
             MainLoop.Invoke(() => edit.Tap());
-            Until(() => Titles(favorites.TableView).SequenceEqual(new[] { "12 Harbour - Hill Park" }));
+            AppHost.Until(() => Titles(favorites.TableView).SequenceEqual(new[] { "12 Harbour - Hill Park" }));
             Assert.Contains(_server.Service.Favorites.Values.SelectMany(f => f), f => f.Route_Stop != null && f.Route_Stop.Internal_Route_ID == 12);
         }
 

@@ -35,8 +35,7 @@ namespace Renbevio.Tests
         public MapServiceTests(TransitServerFixture server)
         {
             _server = server;
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
-            UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+            AppHost.Start();
             UIWindow.WaitForShown<Renbevio.IOS.Views.LoginViewController>(Wait);
             _map = MainLoop.Invoke(() => new MKMapView());
             _service = MainLoop.Invoke(() =>

@@ -25,10 +25,7 @@ namespace Renbevio.Tests
 
         public PlannerScreensTests(TransitServerFixture server)
         {
-            // A fresh personal folder on the device for its database, for each start.
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
-            Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, null);
-            UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+            AppHost.Start();
             UIWindow.WaitForShown<LoginViewController>(Wait);
         }
 

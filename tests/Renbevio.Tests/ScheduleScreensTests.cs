@@ -25,24 +25,12 @@ namespace Renbevio.Tests
 
         public ScheduleScreensTests(TransitServerFixture server)
         {
-            // The device's personal folder, where the app keeps its database, is fresh for each start.
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
-            UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+            AppHost.Start();
         }
 
         public void Dispose()
         {
             MainLoop.Stop(Wait);
-        }
-
-        static void Until(Func<bool> done)
-        {
-            var deadline = DateTime.UtcNow + Wait;
-            while (!MainLoop.Invoke(done) && DateTime.UtcNow < deadline)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(MainLoop.Invoke(done));
         }
 
         static string Text(UIView cell, string label)
@@ -86,7 +74,7 @@ namespace Renbevio.Tests
             UIWindow.WaitForShown<LoginViewController>(Wait);
             MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<ScheduleViewModel>());
             var schedule = UIWindow.WaitForShown<HomeScheduleViewController>(Wait);
-            Until(() => schedule.TableView.Cells.Count == LinesOfToday().Length);
+            AppHost.Until(() => schedule.TableView.Cells.Count == LinesOfToday().Length);
             return schedule;
         }
 
@@ -104,7 +92,7 @@ namespace Renbevio.Tests
             {
                 MainLoop.Invoke(() => Outlets.Get<UIButton>(card, "btnNext").Tap());
             }
-            Until(() => Text(card, "lblDateDisplay").Contains(day.ToString("dd/MM/yyyy")));
+            AppHost.Until(() => Text(card, "lblDateDisplay").Contains(day.ToString("dd/MM/yyyy")));
         }
 
         /// <summary>
@@ -118,7 +106,7 @@ namespace Renbevio.Tests
                 table.SelectRow(table.IndexPathForCell(table.Cells.Single(c => Text(c, "lblTitle") == title)));
             });
             var detail = UIWindow.WaitForShown<ScheduleDetailViewController>(Wait);
-            Until(() => detail.ViewModel.Route != null && !detail.ViewModel.IsQueryRunning);
+            AppHost.Until(() => detail.ViewModel.Route != null && !detail.ViewModel.IsQueryRunning);
             return detail;
         }
 
@@ -129,7 +117,7 @@ namespace Renbevio.Tests
 
             Assert.Equal(LinesOfToday(), MainLoop.Invoke(() => Texts(schedule.TableView, "lblTitle")));
             var twelve = Card(schedule, "12 Harbour - Hill Park");
-            Until(() => Text(twelve, "lblStopName") == "Harbour");
+            AppHost.Until(() => Text(twelve, "lblStopName") == "Harbour");
             Assert.Equal("Hill Park", MainLoop.Invoke(() => Text(twelve, "lblHeadSign")));
             Assert.Contains(DateTime.Today.ToString("dd/MM/yyyy"), MainLoop.Invoke(() => Text(twelve, "lblDateDisplay")));
         }
@@ -141,15 +129,15 @@ namespace Renbevio.Tests
             var search = Outlets.Get<UITextField>(schedule, "txtSearch");
 
             MainLoop.Invoke(() => search.TypeText("park"));
-            Until(() => Texts(schedule.TableView, "lblTitle").SequenceEqual(new[] { "12 Harbour - Hill Park" }));
+            AppHost.Until(() => Texts(schedule.TableView, "lblTitle").SequenceEqual(new[] { "12 Harbour - Hill Park" }));
             MainLoop.Invoke(() => search.TypeText(""));
-            Until(() => Texts(schedule.TableView, "lblTitle").SequenceEqual(LinesOfToday()));
+            AppHost.Until(() => Texts(schedule.TableView, "lblTitle").SequenceEqual(LinesOfToday()));
 
             var twelve = Card(schedule, "12 Harbour - Hill Park");
             MainLoop.Invoke(() => Outlets.Get<UIButton>(twelve, "btnFavourite").Tap());
-            Until(() => Outlets.Get<UIButton>(twelve, "btnFavourite").Hidden);
+            AppHost.Until(() => Outlets.Get<UIButton>(twelve, "btnFavourite").Hidden);
             MainLoop.Invoke(() => Outlets.Get<UISwitch>(schedule, "swFavorites").Tap());
-            Until(() => Texts(schedule.TableView, "lblTitle").SequenceEqual(new[] { "12 Harbour - Hill Park" }));
+            AppHost.Until(() => Texts(schedule.TableView, "lblTitle").SequenceEqual(new[] { "12 Harbour - Hill Park" }));
         }
 
         [Fact]
@@ -160,17 +148,17 @@ namespace Renbevio.Tests
             var detail = Open(schedule, "12 Harbour - Hill Park");
 
             var stops = Outlets.Get<UITableView>(detail, "tableStops");
-            Until(() => stops.Cells.Select(c => c.TextLabel.Text).SequenceEqual(LineTwelveStops));
+            AppHost.Until(() => stops.Cells.Select(c => c.TextLabel.Text).SequenceEqual(LineTwelveStops));
             Assert.Equal("Harbour\nHill Park", MainLoop.Invoke(() => Outlets.Get<UILabel>(detail, "lblFirstStop").Text));
             var patterns = Outlets.Get<UITableView>(detail, "tablePatterns");
             MainLoop.Invoke(() => patterns.SelectRow(Foundation.NSIndexPath.FromRowSection(1, 0)));
-            Until(() => stops.Cells.Select(c => c.TextLabel.Text).SequenceEqual(LineTwelveStops.Reverse()));
+            AppHost.Until(() => stops.Cells.Select(c => c.TextLabel.Text).SequenceEqual(LineTwelveStops.Reverse()));
 
             // Towards Harbour, City Hall is the second stop, 4 minutes after each departure at 06:10, 06:25, ... 23:10.
             MainLoop.Invoke(() => stops.SelectRow(Foundation.NSIndexPath.FromRowSection(1, 0)));
             var stop = UIWindow.WaitForShown<StopScheduleViewController>(Wait);
             var hours = Outlets.Get<UITableView>(stop, "tableHours");
-            Until(() => hours.Cells.Count == 18);
+            AppHost.Until(() => hours.Cells.Count == 18);
             Assert.Equal("City Hall", MainLoop.Invoke(() => Outlets.Get<UILabel>(stop, "lblName").Text));
             var today = DateTime.Today;
             Assert.Equal(string.Join(" ", new[] { 14, 29, 44, 59 }.Select(m => today.AddHours(6).AddMinutes(m).ToShortTimeString())),
@@ -193,7 +181,7 @@ namespace Renbevio.Tests
 
             // Towards Hill Park, Market Square is 6 minutes after each departure at 06:00, 06:15, ... 23:00.
             var hours = Outlets.Get<UITableView>(twelve, "tableHours");
-            Until(() => Text(twelve, "lblStopName") == "Market Square" && hours.Cells.Count == 18);
+            AppHost.Until(() => Text(twelve, "lblStopName") == "Market Square" && hours.Cells.Count == 18);
             Assert.Equal(Enumerable.Range(6, 18).Select(h => h.ToString("00") + ":00"), MainLoop.Invoke(() => Texts(hours, "lblHour")));
             Assert.All(MainLoop.Invoke(() => Texts(hours, "lblDisplayHours")).Take(17), minutes => Assert.Equal("06 21 36 51", minutes));
             Assert.Equal("06", MainLoop.Invoke(() => Text(hours.Cells[17], "lblDisplayHours")));
@@ -213,7 +201,7 @@ namespace Renbevio.Tests
 
             GoToDay(seven, Next(DayOfWeek.Sunday));
 
-            Until(() => Text(seven, "lblHeadSign") == "AUCUN HORRAIRE DISPONIBLE");
+            AppHost.Until(() => Text(seven, "lblHeadSign") == "AUCUN HORRAIRE DISPONIBLE");
             var hours = Outlets.Get<UITableView>(seven, "tableHours");
             Assert.Equal("", MainLoop.Invoke(() => Text(Assert.Single(hours.Cells), "lblDisplayHours")));
             var detail = Open(schedule, "7 Lakeside - Hospital");

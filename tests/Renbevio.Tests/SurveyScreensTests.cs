@@ -31,24 +31,12 @@ namespace Renbevio.Tests
         public SurveyScreensTests(TransitServerFixture server)
         {
             _server = server;
-            // The device's personal folder, where the app keeps its database, is fresh for each start.
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
-            UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+            AppHost.Start();
         }
 
         public void Dispose()
         {
             MainLoop.Stop(Wait);
-        }
-
-        static void Until(Func<bool> done)
-        {
-            var deadline = DateTime.UtcNow + Wait;
-            while (!MainLoop.Invoke(done) && DateTime.UtcNow < deadline)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(MainLoop.Invoke(done));
         }
 
         /// <summary>
@@ -67,7 +55,7 @@ namespace Renbevio.Tests
             UIWindow.WaitForShown<HomeViewController>(Wait);
             MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<ReportViewModel>());
             var survey = UIWindow.WaitForShown<HomeSurveyController>(Wait);
-            Until(() => Questionnaires(survey).Length == 2);
+            AppHost.Until(() => Questionnaires(survey).Length == 2);
             return survey;
         }
 
@@ -124,7 +112,7 @@ namespace Renbevio.Tests
                 Outlets.Get<UIButton>(survey, "btnSubmit").Tap();
             });
 
-            Until(() => _server.Service.Answers.Count == stored + 1);
+            AppHost.Until(() => _server.Service.Answers.Count == stored + 1);
             var answers = _server.Service.Answers.Skip(stored).Single().Items.ToDictionary(i => i.Item_ID);
             Assert.Equal(new[] { 12, 13, 14, 15, 21 }, answers.Keys.OrderBy(k => k));
             Assert.Equal(new[] { 4 }, answers[12].Int_Values);
