@@ -49,6 +49,10 @@ namespace TransitServer
                 data.Database, data.DatabaseVersion, data.Agencies, data.Stops, data.Lines
             })), "application/octet-stream"));
             app.MapGet(DatabasePath + ".version", (TransitData data) => Results.Text(data.DatabaseVersion));
+            // Each agency's logo at the address its data gives: a one-pixel picture.
+            app.MapGet("/logos/{id:int}.png", (int id, TransitData data) => data.Agencies.Any(a => a.Id == id)
+                ? Results.File(Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="), "image/png")
+                : Results.NotFound());
             app.MapGet("/games/", (TransitData data) => Results.Content(
                 "<html><head><title>Renbevio game</title></head><body><h1>Find the line</h1><p>Which line stops at "
                 + data.Stops[new Random().Next(data.Stops.Count)].Name + "?</p></body></html>", "text/html"));

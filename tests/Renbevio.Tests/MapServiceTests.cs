@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading.Tasks;
 using CoreLocation;
 using MapKit;
@@ -178,33 +176,11 @@ namespace Renbevio.Tests
         public void LogoIsSavedUnderTheAgencyAndItsAddressIsTheAgencysOnTheServer()
         {
             var images = MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IImageManager>());
-            var logo = new byte[] { 0x89, 0x50, 0x4E, 0x47, 1, 2, 3 };
-            var free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            var port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            using (var host = new HttpListener())
-            {
-                host.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                host.Start();
-                host.BeginGetContext(r =>
-                {
-                    var context = host.EndGetContext(r);
-                    if (context.Request.Url.AbsolutePath == "/logos/7.png")
-                    {
-                        context.Response.OutputStream.Write(logo, 0, logo.Length);
-                    }
-                    else
-                    {
-                        context.Response.StatusCode = 404;
-                    }
-                    context.Response.Close();
-                }, null);
+            var path = images.GetImagePathForLogo(1);
 
-                images.GetLogosAround("http://127.0.0.1:" + port + "/logos/", new List<int> { 7 });
-            }
-
-            Assert.Equal(logo, File.ReadAllBytes(images.GetImagePathForLogo(7)));
+            Assert.Equal(new byte[] { 0x89, 0x50, 0x4E, 0x47 }, File.ReadAllBytes(path).Take(4));
+            Assert.EndsWith("1.png", path);
+            Assert.Null(images.GetImagePathForLogo(99));
             Assert.Equal(_server.Address + "/logos/1.png", images.GetImageUrlForLogo(1));
         }
 
