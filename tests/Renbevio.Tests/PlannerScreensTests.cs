@@ -63,7 +63,8 @@ namespace Renbevio.Tests
             MainLoop.Invoke(() => Outlets.Get<UITextField>(planner, field).TypeText(letters));
             Until(() => !suggestions.Hidden && suggestions.Cells.Count > 0);
             Assert.True(MainLoop.Invoke(() => suggestions.SelectRow(NSIndexPath.FromRowSection(0, 0))));
-            Until(() => suggestions.Hidden);
+            // The field shows the place's name once its details have come back.
+            Until(() => suggestions.Hidden && Outlets.Get<UITextField>(planner, field).Text != letters);
         }
 
         /// <summary>
