@@ -80,6 +80,18 @@ namespace Renbevio.Presentation
             var routes = user.GetRoutes();
             var places = user.GetGeneralObjects();
 
+            // The map shows a marker for each stop and place around.
+            var map = Mvx.IoCProvider.Resolve<Renbevio.Business.Services.IMapService>();
+            Action show = () =>
+            {
+                map.SetBusValues(routes.Where(r => r.Stops_Arround != null).SelectMany(r => r.Stops_Arround).ToList());
+                map.SetGeneralValues(places);
+            };
+            if (Mvx.IoCProvider.TryResolve<MvvmCross.Base.IMvxMainThreadAsyncDispatcher>(out var dispatcher))
+                await dispatcher.ExecuteOnMainThreadAsync(show);
+            else
+                show();
+
             lock (_tables)
             {
                 _tables[Location.TableID] = Table(places.Select(p => new Location(p)));

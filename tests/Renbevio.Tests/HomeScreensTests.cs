@@ -85,6 +85,7 @@ namespace Renbevio.Tests
             Assert.Same(home, MainLoop.Invoke(() => UIApplication.SharedApplication.KeyWindow.VisibleViewController));
             var map = Outlets.Get<MKMapView>(home, "mapView");
             Assert.Equal((MarketLat, MarketLon), MainLoop.Invoke(() => (Math.Round(map.CenterCoordinate.Latitude, 4), Math.Round(map.CenterCoordinate.Longitude, 4))));
+            Assert.Contains("Market Square", MainLoop.Invoke(() => map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Select(m => m.Id).ToList()));
             Assert.Empty(MainLoop.UnhandledExceptions);
         }
 
