@@ -34,14 +34,11 @@ namespace Renbevio.IOS
         SlidingUpView slidingUpView { get; set; }
 
         [Outlet]
-        UITextField txtSearch { get; set; }
-
-        [Outlet]
         UITableView aroundTableView { get; set; }
 
         /// <summary>
-        /// The map goes to the map service and shows the rider; the search filters the rows around
-        /// the map centre, which the table lists; a tap or a drag opens and closes the panel under
+        /// The map goes to the map service and shows the rider; the table lists the rows around
+        /// the map centre, which the home's search filters; a tap or a drag opens and closes the panel under
         /// the map, whose top shows while it is closed.
         /// </summary>
         void InitiateControls()
@@ -52,8 +49,6 @@ namespace Renbevio.IOS
             _locationManager.RequestWhenInUseAuthorization();
             mapView.ShowsUserLocation = true;
             currentLocation.TouchUpInside += (sender, e) => Mvx.IoCProvider.Resolve<IMapService>().SetMapToCurrentLocation();
-            // The view model takes the filter but gives none back, so only the field's edits reach it.
-            txtSearch.EditingChanged += (sender, e) => ViewModel.Filter = txtSearch.Text;
 
             var source = new HomeRouteTableSource(aroundTableView);
             aroundTableView.Source = source;

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading;
+using Renbevio.IOS.Views;
 using Renbevio.Presentation;
 using UIKit;
 using Xunit;
@@ -22,6 +24,39 @@ namespace Renbevio.Tests
             Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
             Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, appType);
             UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
+        }
+
+        /// <summary>
+        /// Starts the program and skips the login: the home shows, the map in it.
+        /// </summary>
+        public static HomeContainerViewController Home()
+        {
+            Start();
+            var login = UIWindow.WaitForShown<LoginViewController>(Wait);
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(login, "btnSkip").Tap());
+            var home = UIWindow.WaitForShown<HomeContainerViewController>(Wait);
+            UIWindow.WaitForShown<Renbevio.IOS.HomeViewController>(Wait);
+            return home;
+        }
+
+        /// <summary>
+        /// The rider taps the home's button; gives the screen that then shows.
+        /// </summary>
+        public static T Show<T>(HomeContainerViewController home, string button) where T : UIViewController
+        {
+            var before = MainLoop.Invoke(() => UIWindow.LastShownController);
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(home, button).Tap());
+            return (T)UIWindow.WaitForShown(c => c is T && c != before, Wait);
+        }
+
+        /// <summary>
+        /// The rider opens the home's menu and picks the action.
+        /// </summary>
+        public static void Menu(HomeContainerViewController home, string action)
+        {
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(home, "btnHomeFilter").Tap());
+            var menu = (UIAlertController)UIWindow.WaitForShown(c => c is UIAlertController a && a.Actions.Any(x => x.Title == "Game"), Wait);
+            MainLoop.Invoke(() => menu.TapAction(action));
         }
 
         /// <summary>

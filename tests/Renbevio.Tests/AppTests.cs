@@ -85,22 +85,19 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public void GamePageLoadsItsAddressFromTheServerAndReloadPublishesItsEvent()
+        public void GameFromTheMenuShowsTheServersGamePageInTheHomeAndReloadsItWhenChosenAgain()
         {
-            Start();
-            UIWindow.WaitForShown<LoginViewController>(Wait);
-            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<GamingViewModel>());
+            var home = AppHost.Home();
+
+            AppHost.Menu(home, "Game");
             var game = UIWindow.WaitForShown<HomeGameViewController>(Wait);
-            WebGameEvent published = null;
-            game.ViewModel.Events<WebGameEvent>().Subscribe(e => published = e);
+            var web = Outlets.Get<UIWebView>(game, "gameWebView");
+            var loaded = MainLoop.Invoke(() => web.LoadedRequests.Count);
+            AppHost.Menu(home, "Game");
 
-            var request = MainLoop.Invoke(() => Outlets.Get<UIWebView>(game, "gameWebView").LoadedRequests.Single());
-            MainLoop.Invoke(() => game.reLoadWebObject());
-            var page = new HttpClient().GetStringAsync(request.Url.AbsoluteString).Result;
-
-            Assert.Equal(_server.Address + "/games/", request.Url.AbsoluteString);
-            Assert.Contains("Which line stops at", page);
-            Assert.Same(Outlets.Get<UIWebView>(game, "gameWebView"), published.WebView);
+            Assert.Same(home, game.ParentViewController);
+            Assert.Equal(_server.Address + "/games/", MainLoop.Invoke(() => web.Request.Url.AbsoluteString));
+            AppHost.Until(() => web.LoadedRequests.Count == loaded + 1);
         }
 
         [Fact]

@@ -6,6 +6,8 @@ using System.Threading;
 using CoreLocation;
 using Foundation;
 using MapKit;
+using MvvmCross;
+using MvvmCross.Plugin.WebBrowser;
 using Renbevio.IOS;
 using Renbevio.IOS.Controls.BasicControls;
 using Renbevio.IOS.Views;
@@ -82,7 +84,8 @@ namespace Renbevio.Tests
             var home = LogInHome();
             AroundList(home);
 
-            Assert.Same(home, MainLoop.Invoke(() => UIApplication.SharedApplication.KeyWindow.VisibleViewController));
+            // The map shows inside the home.
+            Assert.IsType<HomeContainerViewController>(home.ParentViewController);
             var map = Outlets.Get<MKMapView>(home, "mapView");
             Assert.Equal((MarketLat, MarketLon), MainLoop.Invoke(() => (Math.Round(map.CenterCoordinate.Latitude, 4), Math.Round(map.CenterCoordinate.Longitude, 4))));
             Assert.Contains("Market Square", MainLoop.Invoke(() => map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Select(m => m.Id).ToList()));
@@ -106,7 +109,7 @@ namespace Renbevio.Tests
         {
             var home = LogInHome();
             var around = AroundList(home);
-            var search = Outlets.Get<UITextField>(home, "txtSearch");
+            var search = Outlets.Get<UITextField>(UIWindow.WaitForShown<HomeContainerViewController>(Wait), "txtSearch");
 
             MainLoop.Invoke(() => search.TypeText("square"));
             AppHost.Until(() => Titles(around).SequenceEqual(new[] { "Market Square" }));
@@ -165,6 +168,60 @@ namespace Renbevio.Tests
             }
 
             Assert.Equal(server, seen);
+        }
+   
+        static string[] RouteNumbers(HomeRouteViewController routes)
+        {
+            return routes.TableView.Cells.OfType<HomeRouteCellRController>().Select(c => Outlets.Get<UILabel>(c, "lblNumber").Text).ToArray();
+        }
+
+        [Fact]
+        public void RouteButtonShowsTheRoutesAroundWithTheirNextTimesAndARowOpensItsTimetable()
+        {
+            LogInHome();
+            var home = UIWindow.WaitForShown<HomeContainerViewController>(Wait);
+
+            var routes = AppHost.Show<HomeRouteViewController>(home, "btnHomeRoute");
+            Assert.Same(home, routes.ParentViewController);
+            AppHost.Until(() => RouteNumbers(routes).Contains("12"));
+            // Each route row lists its stops around, each with its next time.
+            AppHost.Until(() => routes.TableView.Cells.OfType<HomeRouteCellRController>().All(c =>
+                Outlets.Get<UITableView>(c, "busTableView").Cells.Any(s => System.Text.RegularExpressions.Regex.IsMatch(Outlets.Get<UILabel>(s, "lblHour1").Text ?? "", "^[0-9]{2}:[0-9]{2}$"))));
+
+            // Search brings the map back in the place of the routes.
+            var map = AppHost.Show<HomeViewController>(home, "btnHomeSearch");
+            Assert.Same(home, map.ParentViewController);
+            Assert.Null(routes.ParentViewController);
+
+            routes = AppHost.Show<HomeRouteViewController>(home, "btnHomeRoute");
+            AppHost.Until(() => RouteNumbers(routes).Contains("12"));
+            MainLoop.Invoke(() =>
+            {
+                var table = routes.TableView;
+                table.SelectRow(table.IndexPathForCell(table.Cells.OfType<HomeRouteCellRController>().First(c => Outlets.Get<UILabel>(c, "lblNumber").Text == "12")));
+            });
+            var schedule = UIWindow.WaitForShown<HomeScheduleViewController>(Wait);
+            AppHost.Until(() => schedule.TableView.Cells.Count == 1 && Outlets.Get<UILabel>(schedule.TableView.Cells[0], "lblTitle").Text == "12 Harbour - Hill Park");
+            Assert.Empty(MainLoop.UnhandledExceptions);
+        }
+
+        [Fact]
+        public void MenuOpensTheAgencyChoiceTheInfoPageAndTheFavourites()
+        {
+            LogInHome();
+            var home = UIWindow.WaitForShown<HomeContainerViewController>(Wait);
+
+            AppHost.Menu(home, "Agencies");
+            var agencies = (UIAlertController)UIWindow.WaitForShown(c => c is UIAlertController a && a.Actions.Any(x => x.Title == "OK"), Wait);
+            Assert.Equal(new[] { "\u2713 Renbevio City Transit", "OK" }, agencies.Actions.Select(a => a.Title));
+            MainLoop.Invoke(() => agencies.TapAction("OK"));
+
+            AppHost.Menu(home, "Info");
+            AppHost.Until(() => ((MvxWebBrowserTask)Mvx.IoCProvider.Resolve<IMvxWebBrowserTask>()).LastUrl == _server.Address + "/agency/1");
+
+            AppHost.Menu(home, "Favorites");
+            UIWindow.WaitForShown<HomeFavViewController>(Wait);
+            Assert.Empty(MainLoop.UnhandledExceptions);
         }
     }
 }

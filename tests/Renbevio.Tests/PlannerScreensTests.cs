@@ -23,10 +23,11 @@ namespace Renbevio.Tests
 
         static readonly DateTime MondayMorning = new DateTime(2026, 3, 2, 8, 0, 0);
 
+        readonly HomeContainerViewController _home;
+
         public PlannerScreensTests(TransitServerFixture server)
         {
-            AppHost.Start();
-            UIWindow.WaitForShown<LoginViewController>(Wait);
+            _home = AppHost.Home();
         }
 
         public void Dispose()
@@ -41,12 +42,6 @@ namespace Renbevio.Tests
                 Thread.Sleep(100);
             }
             Assert.True(MainLoop.Invoke(done));
-        }
-
-        static T Open<T, TViewModel>() where T : UIViewController where TViewModel : class, MvvmCross.ViewModels.IMvxViewModel
-        {
-            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<TViewModel>());
-            return UIWindow.WaitForShown<T>(Wait);
         }
 
         static string Text(NSObject owner, string label)
@@ -85,9 +80,9 @@ namespace Renbevio.Tests
         /// <summary>
         /// Plans the trip from the fish market to the botanical garden on Monday morning.
         /// </summary>
-        static HomePlannerViewController PlanTrip()
+        HomePlannerViewController PlanTrip()
         {
-            var planner = Open<HomePlannerViewController, PlannerViewModel>();
+            var planner = AppHost.Show<HomePlannerViewController>(_home, "btnHomePlan");
             ChoosePlace(planner, "txtStart", "tableViewStartPlaces", "fish");
             ChoosePlace(planner, "txtEnd", "tableViewEndPlaces", "bota");
             PickDate(planner, "btnDate", MondayMorning);
@@ -148,7 +143,8 @@ namespace Renbevio.Tests
             MainLoop.Invoke(() => save.Tap());
             Until(() => save.Hidden);
 
-            var saved = Open<SavedTripsViewController, SavedTripsViewModel>();
+            AppHost.Menu(_home, "Saved trips");
+            var saved = UIWindow.WaitForShown<SavedTripsViewController>(Wait);
             var trips = Outlets.Get<UITableView>(saved, "tableViewTrips");
             Until(() => trips.Cells.Count == 1);
             var row = MainLoop.Invoke(() => trips.Cells[0]);
@@ -158,7 +154,7 @@ namespace Renbevio.Tests
             MainLoop.Invoke(() => Outlets.Get<UIButton>(row, "btnDelete").Tap());
             Until(() => trips.Cells.Count == 0);
 
-            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<SavedTripsViewModel>());
+            AppHost.Menu(_home, "Saved trips");
             var again = (SavedTripsViewController)UIWindow.WaitForShown(c => c is SavedTripsViewController && c != saved, Wait);
             Until(() => Outlets.Get<UITableView>(again, "tableViewTrips").HasLoadedData);
             Assert.Empty(MainLoop.Invoke(() => Outlets.Get<UITableView>(again, "tableViewTrips").Cells));

@@ -78,7 +78,7 @@ namespace Renbevio.Tests
             login.Password = "tram-2026";
             login.Login.Execute(null);
 
-            await Until(() => navigation.OpenViewModels.Count == 1 && navigation.OpenViewModels[0] is HomeViewModel);
+            await Until(() => navigation.OpenViewModels.Count == 1 && navigation.OpenViewModels[0] is MapViewModel);
             Assert.Equal("anna@renbevio.test", Mvx.IoCProvider.Resolve<IProfileService>().GetCurrentProfile().Login);
             Assert.Empty(_messages.Shown);
         }
@@ -105,7 +105,7 @@ namespace Renbevio.Tests
 
             ((LoginViewModel)navigation.OpenViewModels.Single()).Skip.Execute(null);
 
-            await Until(() => navigation.OpenViewModels.SingleOrDefault() is HomeViewModel);
+            await Until(() => navigation.OpenViewModels.SingleOrDefault() is MapViewModel);
             Assert.Null(Mvx.IoCProvider.Resolve<IProfileService>().GetCurrentProfile());
         }
 

@@ -25,7 +25,6 @@ namespace Renbevio.Tests
 
         public ScheduleScreensTests(TransitServerFixture server)
         {
-            AppHost.Start();
         }
 
         public void Dispose()
@@ -71,9 +70,7 @@ namespace Renbevio.Tests
         /// </summary>
         static HomeScheduleViewController ShowTimetables()
         {
-            UIWindow.WaitForShown<LoginViewController>(Wait);
-            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<ScheduleViewModel>());
-            var schedule = UIWindow.WaitForShown<HomeScheduleViewController>(Wait);
+            var schedule = AppHost.Show<HomeScheduleViewController>(AppHost.Home(), "btnHomeSchedule");
             AppHost.Until(() => schedule.TableView.Cells.Count == LinesOfToday().Length);
             return schedule;
         }

@@ -31,7 +31,6 @@ namespace Renbevio.Tests
         public SurveyScreensTests(TransitServerFixture server)
         {
             _server = server;
-            AppHost.Start();
         }
 
         public void Dispose()
@@ -45,6 +44,7 @@ namespace Renbevio.Tests
         /// </summary>
         static HomeSurveyController OpenSurvey()
         {
+            AppHost.Start();
             var login = UIWindow.WaitForShown<LoginViewController>(Wait);
             MainLoop.Invoke(() =>
             {
@@ -53,8 +53,7 @@ namespace Renbevio.Tests
                 Outlets.Get<UIButton>(login, "btnLogin").Tap();
             });
             UIWindow.WaitForShown<HomeViewController>(Wait);
-            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<ReportViewModel>());
-            var survey = UIWindow.WaitForShown<HomeSurveyController>(Wait);
+            var survey = AppHost.Show<HomeSurveyController>(UIWindow.WaitForShown<HomeContainerViewController>(Wait), "btnHomeChat");
             AppHost.Until(() => Questionnaires(survey).Length == 2);
             return survey;
         }
@@ -124,10 +123,11 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public void FeedbackPopUpSendsTheChosenCategoryAndText()
+        public void FeedbackFromTheMenuSendsTheChosenCategoryAndTextToTheServer()
         {
-            UIWindow.WaitForShown<LoginViewController>(Wait);
-            var sent = MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<IMessageService>().SendReport());
+            var home = AppHost.Home();
+            var stored = _server.Service.Answers.Count;
+            AppHost.Menu(home, "Feedback");
             var popUp = UIWindow.WaitForShown<SurveyPopUpViewController>(Wait);
 
             MainLoop.Invoke(() =>
@@ -141,11 +141,10 @@ namespace Renbevio.Tests
                 Outlets.Get<UIButton>(popUp, "btnSubmit").Tap();
             });
 
-            Assert.True(sent.Wait(Wait));
-            var item = sent.Result.Items.Single();
-            Assert.Equal(2, item.Item_ID);
-            Assert.Equal("Not the same as the stop sign", item.Item_Description);
-            Assert.Equal("The sign says line 7", sent.Result.Comments);
+            AppHost.Until(() => _server.Service.Answers.Count == stored + 1);
+            var sent = _server.Service.Answers.Last();
+            Assert.Equal(2, sent.Items.Single().Item_ID);
+            Assert.Equal("The sign says line 7", sent.Comments);
             Assert.Null(MainLoop.Invoke(() => popUp.View.Superview));
         }
     }

@@ -20,23 +20,63 @@ using System.Reactive.Threading.Tasks;
 using Renbevio.Presentation.Framework;
 using TripPlanner;
 using WebKit;
+using System.Collections.Generic;
+using MvvmCross.Navigation;
+using Renbevio.Business.Services;
+using Renbevio.Client.User;
+using Renbevio.Presentation.Events;
 
 namespace Renbevio.IOS.Views
 {
     [Register("HomeContainerViewController")]
-    public class HomeContainerViewController : MvxViewController<Renbevio.IOS.ViewModels.HomeContainerViewModel>, IUITextFieldDelegate
+    public class HomeContainerViewController : MvxViewController<MapViewModel>, IUITextFieldDelegate
     {
+        HomeViewController _home;
+        HomeGameViewController _game;
+        UIViewController _part;
+        List<Agency> _selectedAgencies;
+
         public override void ViewDidLoad()
         {
             base.ViewDidLoad();
 
-            // Each button opens its part of the app: what is around, the trip planner, the rider's
-            // favourite routes, the timetables and the feedback.
-            btnHomeSearch.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(AroundViewModel));
-            btnHomePlan.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(PlannerViewModel));
-            btnHomeRoute.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(FavV2ViewModel));
-            btnHomeSchedule.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(ScheduleViewModel));
-            btnHomeChat.TouchUpInside += (sender, e) => ViewModel.ShowPart(typeof(ReportViewModel));
+            // The map shows first, and the search filters what is around it; each button shows its
+            // part of the app in the container instead, and the filter button shows the menu.
+            _home = (HomeViewController)this.CreateViewControllerFor<HomeViewModel>();
+            ShowPart(_home);
+            txtSearch.EditingChanged += (sender, e) => _home.ViewModel.Filter = txtSearch.Text;
+            btnHomeSearch.TouchUpInside += (sender, e) => ShowPart(_home);
+            btnHomePlan.TouchUpInside += (sender, e) => ShowPart(this.CreateViewControllerFor<PlannerViewModel>());
+            btnHomeRoute.TouchUpInside += (sender, e) => ShowPart(this.CreateViewControllerFor<AroundViewModel>());
+            btnHomeSchedule.TouchUpInside += (sender, e) => ShowPart(this.CreateViewControllerFor<ScheduleViewModel>());
+            btnHomeChat.TouchUpInside += (sender, e) => ShowPart(this.CreateViewControllerFor<ReportViewModel>());
+            btnHomeFilter.TouchUpInside += (sender, e) => ShowMenu();
+        }
+
+        /// <summary>
+        /// The part shown in the container takes the place of the one shown before.
+        /// </summary>
+        void ShowPart(UIViewController part)
+        {
+            if (_part != null)
+            {
+                HideContainerView(_part);
+            }
+            _part = part;
+            ShowContainerView(part);
+        }
+
+        void ShowMenu()
+        {
+            var menu = UIAlertController.Create(null, null, UIAlertControllerStyle.ActionSheet);
+            menu.AddAction(UIAlertAction.Create("Agencies", UIAlertActionStyle.Default, agencyClicked));
+            menu.AddAction(UIAlertAction.Create("Favorites", UIAlertActionStyle.Default, favoriteClicked));
+            menu.AddAction(UIAlertAction.Create("Saved trips", UIAlertActionStyle.Default, tripplanClicked));
+            menu.AddAction(UIAlertAction.Create("Feedback", UIAlertActionStyle.Default, feedbackClicked));
+            menu.AddAction(UIAlertAction.Create("Info", UIAlertActionStyle.Default, infoClicked));
+            menu.AddAction(UIAlertAction.Create("Game", UIAlertActionStyle.Default, gameClicked));
+            menu.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Cancel, CancelClicked));
+            PresentViewController(menu, true, null);
         }
 
         /// <summary>
@@ -64,12 +104,15 @@ namespace Renbevio.IOS.Views
             }
         }
 
-        private void agencyClicked(UIAlertAction obj)
+        private async void agencyClicked(UIAlertAction obj)
         {
             // Every alert action handler makes the same call, LoadHasContainerView(true),
             // whichever action was tapped.
             ViewModel.LoadHasContainerView(true);
-
+            var routes = Mvx.IoCProvider.Resolve<IRoutesService>();
+            var agencies = routes.GetAgenciesAround();
+            _selectedAgencies = await Mvx.IoCProvider.Resolve<IMessageService>().ShowAgencies(agencies, _selectedAgencies ?? agencies);
+            await routes.SelectAgencies(_selectedAgencies);
         }
 
         private void CancelClicked(UIAlertAction obj)
@@ -77,28 +120,48 @@ namespace Renbevio.IOS.Views
             ViewModel.LoadHasContainerView(true);
         }
 
-        private void infoClicked(UIAlertAction obj)
+        private async void infoClicked(UIAlertAction obj)
         {
             ViewModel.LoadHasContainerView(true);
-
+            var settings = await Mvx.IoCProvider.Resolve<ISettingsService>().GetSettings();
+            Mvx.IoCProvider.Resolve<IMvxWebBrowserTask>().ShowWebPage(settings.InfoUrl);
         }
 
         private void favoriteClicked(UIAlertAction obj)
         {
             ViewModel.LoadHasContainerView(true);
-
+            Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<FavV2ViewModel>();
         }
 
-        private void feedbackClicked(UIAlertAction obj)
+        private async void feedbackClicked(UIAlertAction obj)
         {
             ViewModel.LoadHasContainerView(true);
-
+            var response = await Mvx.IoCProvider.Resolve<IMessageService>().SendReport();
+            if (response != null)
+            {
+                await Mvx.IoCProvider.Resolve<IReportService>().SendReport(response);
+            }
         }
 
         void tripplanClicked(UIAlertAction obj)
         {
             ViewModel.LoadHasContainerView(true);
+            Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate<SavedTripsViewModel>();
+        }
 
+        /// <summary>
+        /// The game page shows in the container; each time it is chosen, it loads again.
+        /// </summary>
+        void gameClicked(UIAlertAction obj)
+        {
+            ViewModel.LoadHasContainerView(true);
+            if (_game == null)
+            {
+                _game = (HomeGameViewController)this.CreateViewControllerFor<GamingViewModel>();
+                _game.ViewModel.Events<WebGameEvent>().Subscribe(e => ((UIWebView)e.WebView).Reload());
+            }
+            ShowPart(_game);
+            refreshGameWebPage();
         }
 
         private void SetupButtonStatus()
@@ -108,7 +171,7 @@ namespace Renbevio.IOS.Views
 
         private void refreshGameWebPage()
         {
-
+            _game.reLoadWebObject();
         }
 
         public override void DidReceiveMemoryWarning()

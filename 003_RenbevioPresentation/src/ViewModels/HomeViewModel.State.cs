@@ -32,6 +32,8 @@ namespace Renbevio.Presentation.ViewModels
 
             ShowInitialViewModelsCommand = new MvxAsyncCommand(ShowInitialViewModels);
             ShowScheduleViewNModelCommand = new MvxAsyncCommand(ShowScheduleViewModel);
+            // A route's details, asked from any list of the routes around, open its timetable.
+            _routesService.ScheduleRequested += (sender, e) => { if (e.GotoSchedule) ShowScheduleViewNModelCommand.Execute(null); };
         }
 
         /// <summary>
@@ -76,13 +78,12 @@ namespace Renbevio.Presentation.ViewModels
         }
 
         /// <summary>
-        /// The timetable of the stop and line last chosen: the routes service asks for it, and the
-        /// schedule screen opens on that request.
+        /// The timetable of the stop and line last chosen: the schedule screen opens on it.
         /// </summary>
         Task ShowScheduleViewModel()
         {
             var chosen = _routesService.GetStopAndSign();
-            return _routesService.RequestSchedule(chosen.Item1, chosen.Item3, chosen.Item2, true);
+            return NavigationService.Navigate<ScheduleViewModel, ScheduleEventArgs>(new ScheduleEventArgs(chosen.Item1, chosen.Item3, chosen.Item2, true));
         }
     }
 }

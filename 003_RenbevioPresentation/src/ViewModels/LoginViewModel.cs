@@ -37,7 +37,7 @@ namespace Renbevio.Presentation.ViewModels
         /// </summary>
         private async void SetLog()
         {
-            await _navigationService.Navigate<HomeViewModel>();
+            await _navigationService.Navigate<MapViewModel>();
             await _navigationService.Close(this);
         }
 
@@ -57,7 +57,7 @@ namespace Renbevio.Presentation.ViewModels
             {
                 // The profile is loaded before navigation to the map begins.
                 _profileService.GetCurrentProfile();
-                await _navigationService.Navigate<HomeViewModel>();
+                await _navigationService.Navigate<MapViewModel>();
                 await _navigationService.Close(this);
             }
             else

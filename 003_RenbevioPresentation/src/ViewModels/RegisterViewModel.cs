@@ -1,4 +1,3 @@
-using System.Windows.Input;
 using MvvmCross.Commands;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
@@ -27,8 +26,17 @@ namespace Renbevio.Presentation.ViewModels
             }, () => !string.IsNullOrEmpty(Email));
         }
 
-        public string Email { get; set; }
+        private string _email;
 
-        public ICommand Register { get; }
+        /// <summary>
+        /// Each change asks the register command again whether it can run.
+        /// </summary>
+        public string Email
+        {
+            get { return _email; }
+            set { _email = value; Register.RaiseCanExecuteChanged(); }
+        }
+
+        public IMvxAsyncCommand Register { get; }
     }
 }

@@ -78,6 +78,9 @@ namespace Renbevio.Presentation.ViewModels
             }).ToList();
             // Clears the selected stop so that no stop from a previous route stays selected.
             App.Default.CurrentStopId = default(string);
+            // The row lists its stops around with their next times.
+            InitServices();
+            LoadItems();
         }
 
         public void LoadItems()

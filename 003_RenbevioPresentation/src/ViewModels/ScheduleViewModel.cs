@@ -15,7 +15,7 @@ namespace Renbevio.Presentation.ViewModels {
 	/// <summary>
 	/// Screen for browsing and filtering timetable items, with a favourites view and a text search.
 	/// </summary>
-	public class ScheduleViewModel : BaseViewModel {
+	public class ScheduleViewModel : BaseViewModel, IMvxViewModel<ScheduleEventArgs> {
 
 		/// <summary>
 		/// Orders pattern items by the line they belong to, compared as text rather than as numbers.
@@ -36,9 +36,18 @@ namespace Renbevio.Presentation.ViewModels {
 		readonly IRoutesService _routesService;
 		readonly IFavoriteService _favoriteService;
 
+		ScheduleEventArgs _request;
+
 		public ScheduleViewModel(IRoutesService routesService, IFavoriteService favoriteService) {
 			_routesService = routesService;
 			_favoriteService = favoriteService;
+		}
+
+		/// <summary>
+		/// Opened on a timetable asked for: the list then shows it once it is in.
+		/// </summary>
+		public void Prepare(ScheduleEventArgs request) {
+			_request = request;
 		}
 
 		/// <summary>
@@ -71,6 +80,8 @@ namespace Renbevio.Presentation.ViewModels {
 					.OrderBy(p => p, new SemiNumericComparer())
 					.Select(p => new ScheduleItemViewModel(p)).ToList();
 				ShowAll();
+				if (_request != null)
+					OnUserUpdated(this, _request);
 			}
 			catch (Exception e) {
 				await ShowAlert(e.Message);

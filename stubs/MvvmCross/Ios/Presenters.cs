@@ -51,8 +51,7 @@ namespace MvvmCross.Platforms.Ios.Presenters
                 throw new ArgumentNullException(nameof(viewModel));
             }
 
-            var controller = CreateViewController(FindViewControllerType(viewModel.GetType()));
-            ((IMvxIosView)controller).ViewModel = viewModel;
+            var controller = CreateViewControllerFor(viewModel);
             _shown[viewModel] = controller;
 
             var window = Window;
@@ -70,6 +69,16 @@ namespace MvvmCross.Platforms.Ios.Presenters
                 var top = window.VisibleViewController ?? window.RootViewController;
                 top.PresentViewController(controller, true, null);
             }
+        }
+
+        /// <summary>
+        /// The view model's controller, holding it, not shown.
+        /// </summary>
+        public UIViewController CreateViewControllerFor(IMvxViewModel viewModel)
+        {
+            var controller = CreateViewController(FindViewControllerType(viewModel.GetType()));
+            ((IMvxIosView)controller).ViewModel = viewModel;
+            return controller;
         }
 
         public bool Close(IMvxViewModel viewModel)

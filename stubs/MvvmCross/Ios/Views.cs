@@ -6,7 +6,9 @@ using System;
 using Foundation;
 using MvvmCross.Base;
 using MvvmCross.Binding.BindingContext;
+using MvvmCross.Platforms.Ios.Presenters;
 using MvvmCross.Platforms.Ios.Views.Base;
+using MvvmCross.Presenters;
 using MvvmCross.ViewModels;
 using UIKit;
 
@@ -201,6 +203,20 @@ namespace MvvmCross.Platforms.Ios.Views
             }
 
             base.Dispose(disposing);
+        }
+    }
+
+    public static class MvxCanCreateIosViewExtensions
+    {
+        /// <summary>
+        /// Builds the view model as the navigation service does and gives its controller, not
+        /// shown, for this controller to host.
+        /// </summary>
+        public static UIViewController CreateViewControllerFor<TViewModel>(this MvxViewController view)
+            where TViewModel : IMvxViewModel
+        {
+            var viewModel = Mvx.IoCProvider.Resolve<IMvxViewModelLoader>().LoadViewModel(typeof(TViewModel)).GetAwaiter().GetResult();
+            return ((MvxIosViewPresenter)Mvx.IoCProvider.Resolve<IMvxViewPresenter>()).CreateViewControllerFor(viewModel);
         }
     }
 }

@@ -3,19 +3,17 @@ using Renbevio.Presentation.Framework;
 using Renbevio.Presentation.ViewModels;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using System;
-using System.Threading.Tasks;
-using MvvmCross;
-using MvvmCross.Navigation;
 
-namespace Renbevio.IOS.ViewModels
+namespace Renbevio.Presentation.ViewModels
 {
-    public class HomeContainerViewModel : MvxViewModel
+    /// <summary>
+    /// The home: the container that shows the map, or one other part of the app, in its place.
+    /// </summary>
+    public class MapViewModel : MvxViewModel
     {
         private string _title;
-        private bool _hasContainerView;
 
-        public HomeContainerViewModel()
+        public MapViewModel()
         {
         }
 
@@ -36,26 +34,13 @@ namespace Renbevio.IOS.ViewModels
         /// <summary>
         /// Whether the container shows a part of the app.
         /// </summary>
-        public bool HasContainerView
-        {
-            get { return _hasContainerView; }
-            private set { SetProperty(ref this._hasContainerView, value); }
-        }
+        public bool HasContainerView { get; private set; }
 
         #endregion
 
         public void LoadHasContainerView(bool hasContainerView)
         {
             HasContainerView = hasContainerView;
-        }
-
-        /// <summary>
-        /// Opens the part of the app that shows view models of this type.
-        /// </summary>
-        public Task ShowPart(Type viewModelType)
-        {
-            LoadHasContainerView(true);
-            return Mvx.IoCProvider.Resolve<IMvxNavigationService>().Navigate(viewModelType);
         }
     }
 }
