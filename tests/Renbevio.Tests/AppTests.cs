@@ -66,6 +66,23 @@ namespace Renbevio.Tests
         }
 
         [Fact]
+        public void RegisterTurnsOnOnceAnEmailIsTypedAndReturnsToLogin()
+        {
+            Start();
+            var login = UIWindow.WaitForShown<LoginViewController>(Wait);
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(login, "btnRegister").Tap());
+            var register = UIWindow.WaitForShown<RegisterViewController>(Wait);
+            var button = Outlets.Get<UIButton>(register, "btnRegister");
+            Assert.False(MainLoop.Invoke(() => button.Enabled));
+
+            MainLoop.Invoke(() => Outlets.Get<UITextField>(register, "txtEmail").TypeText("carl@renbevio.test"));
+            Assert.True(MainLoop.Invoke(() => button.Enabled));
+            MainLoop.Invoke(() => button.Tap());
+
+            AppHost.Until(() => UIApplication.SharedApplication.KeyWindow.VisibleViewController == login);
+        }
+
+        [Fact]
         public void MonitoringScreenShowsEachCheckOfTheServer()
         {
             Start(App.AppType.Monitoring.ToString());
