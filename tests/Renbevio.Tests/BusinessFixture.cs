@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.IoC;
@@ -123,5 +124,19 @@ namespace Renbevio.Tests
         public Task<bool> OverlayPath(List<Position> pos, int color) => Task.FromResult(true);
         public void CenterToObject(XYComponent pos) { }
         public List<string> GetStopMarkerIds() => new List<string>();
+    }
+
+    /// <summary>
+    /// The device's message boxes: the message of each one shown.
+    /// </summary>
+    public class MessagesDouble : DispatchProxy
+    {
+        public List<string> Shown { get; } = new List<string>();
+
+        protected override object Invoke(MethodInfo targetMethod, object[] args)
+        {
+            Shown.Add((string)args[1]);
+            return targetMethod.ReturnType == typeof(Task) ? Task.CompletedTask : null;
+        }
     }
 }

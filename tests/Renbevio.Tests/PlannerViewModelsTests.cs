@@ -33,7 +33,7 @@ namespace Renbevio.Tests
         readonly BusinessFixture _fixture;
         readonly IMvxNavigationService _navigation = new MvxNavigationService(null, null);
         readonly PathMap _map = new PathMap();
-        readonly IMessageService _messages = DispatchProxy.Create<IMessageService, Messages>();
+        readonly IMessageService _messages = DispatchProxy.Create<IMessageService, MessagesDouble>();
 
         public PlannerViewModelsTests(BusinessFixture fixture)
         {
@@ -46,7 +46,7 @@ namespace Renbevio.Tests
             Mvx.IoCProvider.RegisterSingleton(_messages);
         }
 
-        List<string> Shown => ((Messages)(object)_messages).Shown;
+        List<string> Shown => ((MessagesDouble)(object)_messages).Shown;
 
         static async Task Until(Func<bool> done)
         {
@@ -236,20 +236,6 @@ namespace Renbevio.Tests
                 Path = pos;
                 Legs = legs;
                 return Task.FromResult(true);
-            }
-        }
-
-        /// <summary>
-        /// The device's message box, recording the messages shown.
-        /// </summary>
-        public class Messages : DispatchProxy
-        {
-            public List<string> Shown = new List<string>();
-
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                Shown.Add((string)args[1]);
-                return targetMethod.ReturnType == typeof(Task) ? Task.CompletedTask : null;
             }
         }
 

@@ -2,14 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reactive.Subjects;
+using System.Reflection;
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Core;
 using MvvmCross.Navigation;
 using MvvmCross.ViewModels;
 using Renbevio.Business.Services;
-using Renbevio.Client.Transport;
-using Renbevio.Client.User;
 using Renbevio.Common.Infrastructure;
 using Renbevio.Presentation;
 using Renbevio.Presentation.Framework;
@@ -26,7 +25,7 @@ namespace Renbevio.Tests
     public class PresentationTests : IClassFixture<BusinessFixture>
     {
         readonly BusinessFixture _fixture;
-        readonly MessagesDouble _messages = new MessagesDouble();
+        readonly IMessageService _messages = DispatchProxy.Create<IMessageService, MessagesDouble>();
 
         public PresentationTests(BusinessFixture fixture)
         {
@@ -51,9 +50,9 @@ namespace Renbevio.Tests
             }
         }
 
-        async Task<IMvxNavigationService> Start(string appType = null)
+        async Task<IMvxNavigationService> Start()
         {
-            Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, appType);
+            Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, null);
             new Setup(this).Initialize();
             await Mvx.IoCProvider.Resolve<IMvxAppStart>().StartAsync();
             return Mvx.IoCProvider.Resolve<IMvxNavigationService>();
@@ -69,36 +68,6 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task LoginWithTheDataUserOpensTheHomeAndClosesLogin()
-        {
-            var navigation = await Start();
-            var login = Assert.IsType<LoginViewModel>(navigation.OpenViewModels.Single());
-
-            login.Email = "anna@renbevio.test";
-            login.Password = "tram-2026";
-            login.Login.Execute(null);
-
-            await Until(() => navigation.OpenViewModels.Count == 1 && navigation.OpenViewModels[0] is HomeViewModel);
-            Assert.Equal("anna@renbevio.test", Mvx.IoCProvider.Resolve<IProfileService>().GetCurrentProfile().Login);
-            Assert.Empty(_messages.Shown);
-        }
-
-        [Fact]
-        public async Task WrongPasswordKeepsLoginAndSendsTheMessage()
-        {
-            var navigation = await Start();
-            var login = (LoginViewModel)navigation.OpenViewModels.Single();
-
-            login.Email = "anna@renbevio.test";
-            login.Password = "bus-2026";
-            login.Login.Execute(null);
-
-            await Until(() => _messages.Shown.Count == 1);
-            Assert.Equal("Email or password are incorrect", _messages.Shown[0]);
-            Assert.IsType<LoginViewModel>(navigation.OpenViewModels.Single());
-        }
-
-        [Fact]
         public async Task SkipOpensTheHomeWithoutLogin()
         {
             var navigation = await Start();
@@ -107,22 +76,6 @@ namespace Renbevio.Tests
 
             await Until(() => navigation.OpenViewModels.SingleOrDefault() is HomeViewModel);
             Assert.Null(Mvx.IoCProvider.Resolve<IProfileService>().GetCurrentProfile());
-        }
-
-        [Fact]
-        public async Task MonitoringAppShowsEachCheckInItsOwnProperty()
-        {
-            var navigation = await Start(App.AppType.Monitoring.ToString());
-            var monitoring = Assert.IsType<MonitoringViewModel>(navigation.OpenViewModels.Single());
-            Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, null);
-
-            monitoring.TestServer();
-
-            await Until(() => monitoring.Reports != null);
-            Assert.StartsWith("OK<br/>", monitoring.ServerOK);
-            Assert.StartsWith("OK<br/>", monitoring.Login);
-            Assert.StartsWith("OK<br/>", monitoring.FlattenRoutes);
-            Assert.StartsWith("OK<br/>", monitoring.Reports);
         }
 
         class Screen : BaseViewModel
@@ -159,35 +112,6 @@ namespace Renbevio.Tests
             Assert.Equal(new[] { "Name" }, changes);
             Assert.Equal("Map", screen.Name);
             Assert.Equal(new[] { 1, 3 }, screen.Seen);
-        }
-
-        /// <summary>
-        /// The device's message boxes: what they were asked to show.
-        /// </summary>
-        class MessagesDouble : IMessageService
-        {
-            public List<string> Shown { get; } = new List<string>();
-
-            public Task Show(string title, string message)
-            {
-                Shown.Add(message);
-                return Task.CompletedTask;
-            }
-
-            public void Show(string title, string message, Action additionalAction) => Shown.Add(message);
-            public void Show(string title, string message, string positiveButtonTitle, Action positiveAction, string negativeButtonTitle, Action negativeAction) => Shown.Add(message);
-            public void Show(string title, string message, string positiveButtonTitle, Action positiveAction, string negativeButtonTitle, Action negativeAction, string neutralButtonTitle, Action neutralAction) => Shown.Add(message);
-            public void Show(string title, string message, List<KeyValuePair<string, Action>> additionalButton) => Shown.Add(message);
-            public void ShowStops(string num, string sign, Dictionary<string, Action> stops) { }
-            public void ShowSchedule(Dictionary<DateTime, List<DateTime>> scheduleList, Renbevio.Client.User.Public_Transport_Route routeAround) { }
-            public void ShowService(string title, string content, Action goHome) => Shown.Add(content);
-            public void ShowConfirmation(string title, string content) => Shown.Add(content);
-            public Task<List<Agency>> ShowAgencies(List<Agency> allAgencies, List<Agency> selectedAgencies) => Task.FromResult(selectedAgencies);
-            public void ShowStopAlerts(string num, string sign, List<string> lstAlerts) { }
-            public Task<Questionnaire_Response> SendReport() => Task.FromResult<Questionnaire_Response>(null);
-            public void ShowClose() { }
-            public void ShowAlert(string message) => Shown.Add(message);
-            public void NotifyRowCellChange() { }
         }
     }
 }

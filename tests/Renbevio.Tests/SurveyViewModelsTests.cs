@@ -21,7 +21,7 @@ namespace Renbevio.Tests
     public class SurveyViewModelsTests : IClassFixture<BusinessFixture>
     {
         readonly BusinessFixture _fixture;
-        readonly Alerts _alerts = DispatchProxy.Create<IMessageService, Alerts>() as Alerts;
+        readonly MessagesDouble _alerts = DispatchProxy.Create<IMessageService, MessagesDouble>() as MessagesDouble;
 
         public SurveyViewModelsTests(BusinessFixture fixture)
         {
@@ -29,20 +29,6 @@ namespace Renbevio.Tests
             _fixture.Reset();
             Mvx.IoCProvider.RegisterSingleton<IMvxNavigationService>(new MvxNavigationService(null, null));
             Mvx.IoCProvider.RegisterSingleton<IMessageService>((IMessageService)(object)_alerts);
-        }
-
-        /// <summary>
-        /// The rider's message boxes: the message of each one shown.
-        /// </summary>
-        public class Alerts : DispatchProxy
-        {
-            public List<string> Shown { get; } = new List<string>();
-
-            protected override object Invoke(MethodInfo targetMethod, object[] args)
-            {
-                Shown.Add((string)args[1]);
-                return targetMethod.ReturnType == typeof(Task) ? Task.CompletedTask : null;
-            }
         }
 
         static async Task Until(Func<bool> done)
