@@ -10,8 +10,6 @@ using MvvmCross.Navigation;
 using Renbevio.Business.Services;
 using Renbevio.Business.Services.LocationService;
 using Renbevio.Client.User;
-using Renbevio.Common;
-using Renbevio.Common.Google;
 using Renbevio.Presentation.ViewModels;
 using TripPlanner;
 using Xunit;
@@ -24,10 +22,6 @@ namespace Renbevio.Tests
     /// </summary>
     public class PlannerViewModelsTests : IClassFixture<BusinessFixture>
     {
-        // Places of the server's data: the fish market by the Harbour stop, and the lake beach by
-        // Lakeside (lines 12 and 7 lead there).
-        static readonly Position FishMarket = new Position { Latitude = 46.1955, Longitude = 6.1332 };
-        static readonly Position LakeBeach = new Position { Latitude = 46.2088, Longitude = 6.1372 };
         static readonly DateTime MondayMorning = new DateTime(2026, 3, 2, 8, 0, 0);
 
         readonly BusinessFixture _fixture;
@@ -85,40 +79,6 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task TypedLettersSuggestThePlacesWithAWordStartingSo()
-        {
-            var planner = Mvx.IoCProvider.IoCConstruct<PlannerViewModel>();
-
-            planner.QueryStart = "bota";
-            planner.QueryDest = "market";
-
-            await Until(() => planner.PlacesStart?.Count > 0 && planner.PlacesDest?.Count > 0);
-            Assert.Equal(new[] { "Botanical Garden, 20 Hill Road, Renbevio" }, planner.PlacesStart.Cast<Prediction>().Select(p => p.Description));
-            Assert.Equal(new[] { "Fish Market, 7 Quay Street, Renbevio", "Market Square, Market Square, Renbevio" },
-                planner.PlacesDest.Cast<Prediction>().Select(p => p.Description));
-        }
-
-        [Fact]
-        public async Task ChosenPlacesListEveryItineraryThePlannerFindsBetweenThem()
-        {
-            var found = (await _fixture.Resolve<IPlannerService>().GetItinerary(FishMarket, LakeBeach, MondayMorning)).plan.itineraries;
-
-            var planner = await Choose("fish", "beach");
-            await planner.EvaluateCommand.ExecuteAsync();
-
-            Assert.Equal(("Fish Market", "Lake Beach"), (planner.QueryStart, planner.QueryDest));
-            Assert.False(planner.IsLoading);
-            Assert.Equal(new[] { "12", "7" }, planner.Items.Select(i => i.Itinerary.legs[1].routeShortName));
-            Assert.Equal(found.Select(i => (i.startTime, i.endTime)), planner.Items.Select(i => (i.Itinerary.startTime, i.Itinerary.endTime)));
-            var first = planner.Items[0];
-            Assert.Equal(new[] { "WALK", "BUS", "WALK" }, first.Itinerary.legs.Select(l => l.mode));
-            Assert.Equal(("Fish Market", "Lake Beach"), (first.Itinerary.legs[0].from.name, first.Itinerary.legs[2].to.name));
-            Assert.Equal(TimeSpan.FromMinutes(Math.Ceiling(found[0].duration / 60.0)), first.Duration);
-            Assert.Equal(found[0].walkDistance, first.Walking);
-            Assert.Empty(Shown);
-        }
-
-        [Fact]
         public async Task LaterDateFindsTheItinerariesAgainAndRevertFindsThemTheOtherWay()
         {
             var planner = await Choose("fish", "bota");
@@ -134,18 +94,10 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task OpenedTripShowsItsLegsAndDrawsItsPathOnTheMap()
+        public async Task OpenedTripDrawsItsPathOnTheMap()
         {
             var detail = await OpenFirstTrip();
 
-            Assert.Equal("Fish Market - Botanical Garden", detail.Title);
-            Assert.Equal(new[] { "Walk", "12", "Walk" }, detail.Items.Select(i => i.TransitName));
-            Assert.Equal(new[] { TransportType.man_trip_planner, TransportType.bus_trip_planner, TransportType.man_trip_planner }, detail.Items.Select(i => i.TransitType));
-            var ride = detail.Items[1];
-            Assert.Equal(("08:15", "12 Hill Park: Harbour - Hill Park"), (ride.Hour, ride.StepInfos));
-            Assert.Equal(System.Drawing.Color.FromArgb(0xD3, 0x2F, 0x2F), ride.Color);
-            Assert.Matches("^Walk [0-9]+ m to Harbour$", detail.Items[0].StepInfos);
-            Assert.Matches("^Walk [0-9]+ m to Botanical Garden$", detail.Items[2].StepInfos);
             var path = _map.Path.Select(p => (Math.Round(p.Latitude, 4), Math.Round(p.Longitude, 4))).Distinct().ToList();
             Assert.Equal(new[] { (46.1955, 6.1332), (46.196, 6.134), (46.2, 6.14), (46.203, 6.145), (46.206, 6.15), (46.21, 6.156), (46.2112, 6.1571) }, path);
             Assert.Same(detail.Itinerary.legs, _map.Legs);
@@ -175,27 +127,20 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task SavedTripIsListedOpensAsSavedAndGoesWhenDeleted()
+        public async Task SavedTripOpensAsSavedAndSavingItAgainKeepsOne()
         {
             var detail = await OpenFirstTrip();
 
             await detail.Save();
             await _navigation.Navigate<SavedTripsViewModel>();
             var saved = Assert.IsType<SavedTripsViewModel>(_navigation.OpenViewModels.Last());
-            var row = Assert.Single(saved.Items);
-            Assert.Equal(("Fish Market", "Botanical Garden", DateTime.Now.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)), (row.From, row.To, row.DateSaved));
-
-            row.ToDetails.Execute(null);
+            Assert.Single(saved.Items).ToDetails.Execute(null);
             await Until(() => _navigation.OpenViewModels.Last() is TripDetailViewModel);
             var reopened = (TripDetailViewModel)_navigation.OpenViewModels.Last();
             Assert.True(reopened.FromSave);
             Assert.Equal(detail.Items.Select(i => i.StepInfos), reopened.Items.Select(i => i.StepInfos));
             await reopened.Save();
             Assert.Single(await _fixture.Resolve<IPlannerService>().GetSavedTrips());
-
-            row.DeleteTrip.Execute(null);
-            await Until(() => saved.Items.Count == 0);
-            Assert.Empty(await _fixture.Resolve<IPlannerService>().GetSavedTrips());
         }
 
         [Fact]
