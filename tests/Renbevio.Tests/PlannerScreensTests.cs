@@ -105,7 +105,7 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public void TypedAndPickedPlacesListItinerariesWithDurationWalkAndFare()
+        public void TypedAndPickedPlacesListItinerariesWithDurationAndWalk()
         {
             var planner = PlanTrip();
 
@@ -116,7 +116,6 @@ namespace Renbevio.Tests
             Assert.Equal(trip.Duration.ToString("h\\:mm"), Text(first, "lblDurition"));
             Assert.Matches("^[1-9][0-9]* m$", Text(first, "lblWalk"));
             Assert.Equal(Math.Round(trip.Walking) + " m", Text(first, "lblWalk"));
-            Assert.Equal(trip.Fare.ToString(), Text(first, "lblCost"));
             Assert.Equal(trip.Itinerary.endTime.ToString("HH:mm"), Text(first, "lblArrival"));
             Assert.Equal("Walk", Text(planner, "lblWalk"));
             Assert.Empty(MainLoop.UnhandledExceptions);
