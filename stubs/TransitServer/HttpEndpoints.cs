@@ -1,5 +1,5 @@
 // Stand-in for the plain HTTP services the app calls besides GarlaTor: the trip planner (its
-// reply in the JSON shape of 005 TripPlanner), the places and geocoding service (Google-style
+// reply in the JSON shape of 005 TripPlanner), the places service (Google-style
 // replies, as 002 Common/Google reads them), the settings document and the timetable database
 // download. All answered from data.json.
 using System;
@@ -43,7 +43,6 @@ namespace TransitServer
                 var place = data.Places.FirstOrDefault(p => p.Id == placeid);
                 return Results.Json(new { result = place == null ? null : Address(place), status = place == null ? "ZERO_RESULTS" : "OK" });
             });
-            app.MapGet("/maps/api/geocode/json", (string address, string latlng, TransitData data) => Geocode(data, address, latlng));
             app.MapGet(DatabasePath, (TransitData data) => Results.File(Encoding.UTF8.GetBytes(JsonConvert.SerializeObject(new
             {
                 data.Database, data.DatabaseVersion, data.Agencies, data.Stops, data.Lines
@@ -224,21 +223,6 @@ namespace TransitServer
                 .OrderBy(p => near == null ? 0 : TransitData.Distance(near.Value.Lat, near.Value.Lon, p.Lat, p.Lon)).ThenBy(p => p.Name)
                 .Select(p => new { description = p.Name + ", " + p.Address + ", " + p.City, place_id = p.Id, types = p.Types }).ToList();
             return Results.Json(new { predictions = found, status = found.Count > 0 ? "OK" : "ZERO_RESULTS" });
-        }
-
-        /// <summary>
-        /// By latlng, the nearest place within the search radius; by address, the places whose
-        /// address or name the text holds, the longest match first.
-        /// </summary>
-        static IResult Geocode(TransitData data, string address, string latlng)
-        {
-            var at = LatLng(latlng);
-            int Match(PlaceData p) => new[] { p.Address, p.Name }.Where(s => address != null && address.Contains(s, StringComparison.OrdinalIgnoreCase)).Select(s => s.Length).DefaultIfEmpty(0).Max();
-            var found = (at != null
-                ? data.Places.Where(p => TransitData.Distance(at.Value.Lat, at.Value.Lon, p.Lat, p.Lon) <= data.SearchRadiusMeters)
-                    .OrderBy(p => TransitData.Distance(at.Value.Lat, at.Value.Lon, p.Lat, p.Lon)).Take(1)
-                : data.Places.Where(p => Match(p) > 0).OrderByDescending(Match)).Select(Address).ToList();
-            return Results.Json(new { results = found, status = found.Count > 0 ? "OK" : "ZERO_RESULTS" });
         }
 
         static object Address(PlaceData p)

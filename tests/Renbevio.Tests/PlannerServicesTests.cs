@@ -120,21 +120,6 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task GeocodingFindsAnAddressAndTheAddressAtACoordinate()
-        {
-            var places = _fixture.Resolve<IPlacesService>();
-
-            var museum = await places.Geocode(new LocationItem { Address = "4 Castle Street", City = "Renbevio" });
-            var station = await places.Geocode(new LocationItem { XY = new XYComponent { X = 6.1401, Y = 46.2001 } });
-            var nowhere = await places.Geocode(new LocationItem { Address = "1 Unknown Lane" });
-
-            Assert.Equal(46.2066, museum.Geometry.Location.Lat);
-            Assert.Equal(6.1508, museum.Geometry.Location.Lng);
-            Assert.Equal("1 Station Square, Renbevio", station.FormattedAddress);
-            Assert.Null(nowhere);
-        }
-
-        [Fact]
         public async Task SettingsComeFromTheServer()
         {
             var settings = await _fixture.Resolve<ISettingsService>().GetSettings();

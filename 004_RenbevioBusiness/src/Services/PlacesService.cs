@@ -39,16 +39,9 @@ namespace Renbevio.Business.Services
             return (await _mapsApiClient.GetDetails(placeId)).Result;
         }
 
-        /// <summary>
-        /// The first address found for the place: by its coordinate when it has one, otherwise by
-        /// its address parts (or its name); null when none is found.
-        /// </summary>
-        public async Task<GeocodedAddress> Geocode(LocationItem place)
+        public Task<GeocodedAddress> Geocode(LocationItem place)
         {
-            var result = place.XY != null
-                ? await _mapsApiClient.ReverseGeocode(place.XY.Y, place.XY.X)
-                : await _mapsApiClient.Geocode(string.Join(", ", new[] { place.Address ?? place.LocationName, place.City, place.State, place.ZipCode, place.Country }.Where(p => !string.IsNullOrEmpty(p))));
-            return result.Results.FirstOrDefault();
+            throw new NotImplementedException();
         }
     }
 }

@@ -9,7 +9,7 @@ using Renbevio.Common.Utils;
 namespace Renbevio.Common.Google
 {
     /// <summary>
-    /// Calls the places and geocoding web service at baseUrl (such as ".../maps/api/") with the
+    /// Calls the places web service at baseUrl (such as ".../maps/api/") with the
     /// given key, and reads its underscore-named JSON replies into the Google models.
     /// </summary>
     public class GoogleMapsApiClient
@@ -37,16 +37,6 @@ namespace Renbevio.Common.Google
         public Task<PlaceDetailsResult> GetDetails(string placeId)
         {
             return Get<PlaceDetailsResult>("place/details/json?placeid=" + Uri.EscapeDataString(placeId));
-        }
-
-        public Task<GeocodingResult> Geocode(string address)
-        {
-            return Get<GeocodingResult>("geocode/json?address=" + Uri.EscapeDataString(address));
-        }
-
-        public Task<GeocodingResult> ReverseGeocode(double latitude, double longitude)
-        {
-            return Get<GeocodingResult>("geocode/json?latlng=" + LatLng(latitude, longitude));
         }
 
         private Task<T> Get<T>(string relativeUrl)
