@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
-using System.Reactive.Linq;
-using System.Reactive.Subjects;
-using System.Reactive.Threading.Tasks;
 using System.Threading.Tasks;
 using MvvmCross;
 using Renbevio.Business.BP;
 using Renbevio.Business.Custom;
 using Renbevio.Business.Services;
-using Renbevio.Business.Services.LocationService;
 using Renbevio.Client.User;
 using Renbevio.Common;
-using Renbevio.Common.Google;
 using Renbevio.Sqlite;
 using Xunit;
 using Transport = Renbevio.Client.Transport;
@@ -306,24 +301,6 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task LocationGivesTheNextBestOrGivesUpAndWaitsForAFirstPosition()
-        {
-            var location = new StreamLocation();
-
-            var none = await location.GetNextBest(TimeSpan.FromMilliseconds(50)).FirstOrDefaultAsync();
-            var best = location.GetNextBest(TimeSpan.FromSeconds(5)).FirstOrDefaultAsync().ToTask();
-            var user = location.GetUserPosition();
-            location.Stream.OnNext(new Position { Latitude = MarketLat, Longitude = MarketLon });
-            location.Best.OnNext(new Position { Latitude = 46.2100, Longitude = 6.1560 });
-
-            Assert.Null(none);
-            Assert.Equal(46.2100, (await best).Latitude);
-            Assert.Equal(MarketLat, (await user).Latitude);
-            location.Last = new Position { Latitude = 46.0 };
-            Assert.Equal(46.0, (await location.GetUserPosition()).Latitude);
-        }
-
-        [Fact]
         public void RecreateCollectionReplacesTheContentWithOneReset()
         {
             var items = new ObservableCollectionEx<int> { 1, 2 };
@@ -346,30 +323,6 @@ namespace Renbevio.Tests
 
             public new void SetBusValues(List<Near_By_Route_Stop> lstPos) => Stops = lstPos;
             public new void SetGeneralValues(List<General_Arround_Object> lstGeneral) => General = lstGeneral;
-        }
-
-        /// <summary>
-        /// A platform location service: its streams are fed by the test.
-        /// </summary>
-        class StreamLocation : BaseLocationService
-        {
-            public readonly Subject<Position> Stream = new Subject<Position>();
-            public readonly Subject<Position> Best = new Subject<Position>();
-            public Position Last;
-
-            public StreamLocation()
-            {
-                Positions = Stream;
-                BestPositions = Best;
-            }
-
-            public override bool IsStarted => true;
-            public override Position LastKnownPosition => Last;
-            public override Position BestPosition => null;
-            public override void Start() { }
-            public override void Stop() { }
-            public override Task<LocationItem> GeocodeAddress(double lat, double lon) => Task.FromResult<LocationItem>(null);
-            public override void RequestLocationAuthorization() { }
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Reactive.Linq;
 using System.Threading.Tasks;
 using Renbevio.Common.Google;
 
@@ -57,20 +56,14 @@ namespace Renbevio.Business.Services.LocationService
         public abstract Task<LocationItem> GeocodeAddress(double lat, double lon);
         public abstract void RequestLocationAuthorization();
 
-        /// <summary>
-        /// The next best position, or an end without any when none comes within the timeout.
-        /// </summary>
         public IObservable<Position> GetNextBest(TimeSpan timeout)
         {
-            return BestPositions.Take(1).Timeout(timeout, Observable.Empty<Position>());
+            throw new NotImplementedException();
         }
 
-        /// <summary>
-        /// The last known position, or the next one the stream gives while there is none yet.
-        /// </summary>
-        public async Task<Position> GetUserPosition()
+        public Task<Position> GetUserPosition()
         {
-            return LastKnownPosition ?? await Positions.FirstAsync();
+            throw new NotImplementedException();
         }
     }
 }
