@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using TripPlanner.Utilities;
 using Public_Transport_Route = Renbevio.Client.Transport.Public_Transport_Route;
@@ -47,8 +46,6 @@ namespace Renbevio.Business.Services
         private string _headsign = string.Empty;
         // indica que el bus esta en movimiento
         private bool _busMoving = false;
-        // los clientes del servidor atienden una llamada a la vez
-        private readonly SemaphoreSlim _serverGate = new SemaphoreSlim(1);
         //define la ruta seleccionada
         private Public_Transport_Route _selectedRoute;
 
@@ -140,7 +137,7 @@ namespace Renbevio.Business.Services
 
         public async Task<List<Pattern_Flat_Item>> GetFlattenRoutes()
         {
-            _flattenRoutes = (await OneAtATime(() => _transportService.GetFlattenRoutes(false)))?.ToList();
+            _flattenRoutes = (await _transportService.GetFlattenRoutes(false))?.ToList();
             return _flattenRoutes;
         }
 
@@ -227,7 +224,9 @@ namespace Renbevio.Business.Services
 
         /// <summary>
         /// Runs only when the event value is true. It refreshes each favourite route 300 ms apart,
-        /// updates arrival texts, and sets the flag back to true after TIME_TO_REFRESH_BUSES.
+        /// updates arrival texts, and sets the flag back to true after TIME_TO_REFRESH_BUSES. The
+        /// result of GetMovingRouteInfo is not awaited, so the estimates may still be loading when
+        /// UpdateTimeInfoRoutes reads them.
         /// </summary>
         async void UpdateRoutesOnMap(object sender, BoolEventArgs e)
         {
@@ -240,7 +239,7 @@ namespace Renbevio.Business.Services
                     foreach (var r in _routesAroundFav.ToList())
                     {
                         await Task.Delay(300);
-                        var pt_tmp = await GetMovingRouteInfo(new List<Public_Transport_Near_By_Route> { r });
+                        var pt_tmp = GetMovingRouteInfo(new List<Public_Transport_Near_By_Route> { r });
                     }
                 }
 
@@ -280,7 +279,7 @@ namespace Renbevio.Business.Services
                         _generalItems.Remove(item);
 
                     await Task.Delay(300);
-                    var pt_tmp = await GetMovingRouteInfoById(new List<Public_Transport_Route> { _selectedRoute });
+                    var pt_tmp = GetMovingRouteInfoById(new List<Public_Transport_Route> { _selectedRoute });
 
                     UpdateTimeInfoRoutes();
                 }
@@ -291,7 +290,7 @@ namespace Renbevio.Business.Services
                     foreach (var m in _movingBuses.DistinctBy(b => b.Route?.Internal_Route_ID).ToList())
                     {
                         await Task.Delay(300);
-                        var pt_tmp = await GetMovingRouteInfoById(new List<Public_Transport_Route> { m.Route });
+                        var pt_tmp = GetMovingRouteInfoById(new List<Public_Transport_Route> { m.Route });
                     }
                 }
 
@@ -339,8 +338,7 @@ namespace Renbevio.Business.Services
         #endregion
 
         /// <summary>
-        /// The moving buses are asked once the routes around are in: the clients take one call at
-        /// a time.
+        /// The moving buses are asked once the routes around are in.
         /// </summary>
         async Task updateField()
         {
@@ -404,7 +402,7 @@ namespace Renbevio.Business.Services
             var agencies = _selectedAgencies;
             if (agencies != null && agencies.Count > 0)
             {
-                await OneAtATime(async () => { await _userService.SetUserPosition(); return true; });
+                await _userService.SetUserPosition();
                 var points = _userService.GetRoutes().Where(p => agencies.Any(i => i.ID == p.Agency_ID)).ToList();
 
                 // New points are matched on route, stop, headsign and direction. Stale points are
@@ -436,7 +434,7 @@ namespace Renbevio.Business.Services
             // Unlike GetNearByPointsAsync, this has no guard against an empty favourite set;
             // without an answer the favourites stay as they are.
             _current = await _providerService.GetCurrentAsync();
-            var points = await OneAtATime(_userService.GetItemsAroundFav);
+            var points = await _userService.GetItemsAroundFav();
             if (points == null)
                 return;
 
@@ -500,7 +498,7 @@ namespace Renbevio.Business.Services
             {
                 foreach (var item in routes)
                 {
-                    var result = await OneAtATime(() => _transportService.GetMovingBuses(item, new Renbevio.Client.Transport.General_Position { Lat = _current.Lat, Lon = _current.Lng }));
+                    var result = await _transportService.GetMovingBuses(item, new Renbevio.Client.Transport.General_Position { Lat = _current.Lat, Lon = _current.Lng });
 
                     if (result == null)
                         continue;
@@ -521,7 +519,7 @@ namespace Renbevio.Business.Services
         private async Task<Route_Estimate> GetMovingRouteByPointId(Public_Transport_Near_By_Route route)
         {
             var now = DateTime.Now;
-            var patterns = await OneAtATime(() => _transportService.GetPatterns(new Public_Transport_Route { Internal_Route_ID = route.Route_Id }, now));
+            var patterns = await _transportService.GetPatterns(new Public_Transport_Route { Internal_Route_ID = route.Route_Id }, now);
             if (patterns == null)
                 return null;
 
@@ -634,27 +632,6 @@ namespace Renbevio.Business.Services
                 else
                     route.Ej_Operacion.Time_To_Stop = ret;
 
-            }
-        }
-
-        /// <summary>
-        /// Runs the server call once no other call of this service is running. A call that fails
-        /// gives no answer (null), as the clients do when the server is not there.
-        /// </summary>
-        private async Task<T> OneAtATime<T>(Func<Task<T>> call)
-        {
-            await _serverGate.WaitAsync();
-            try
-            {
-                return await call();
-            }
-            catch
-            {
-                return default(T);
-            }
-            finally
-            {
-                _serverGate.Release();
             }
         }
 
