@@ -53,7 +53,7 @@ namespace Renbevio.Tests
         }
 
         /// <summary>
-        /// Asks for the routes around and waits until they are in and the stale ones gone.
+        /// Asks for the routes around and waits until they are in and the load is over.
         /// </summary>
         static async Task AroundLoaded(IFavService fav)
         {
@@ -227,19 +227,22 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task RoutesServiceDoesTheJobsThroughTheFavService()
+        public async Task AfterAMoveTheRoutesHandedOnAreThoseOfTheNewPlaceOnly()
         {
             var routes = _fixture.Resolve<IRoutesService>();
-            var changed = new TaskCompletionSource<bool>();
-            routes.ItemsAroundCollectionChanged += (s, e) => changed.TrySetResult(e.Value);
+            var handed = new List<string[]>();
+            routes.ItemsAroundCollectionChanged += (s, e) => handed.Add(routes.GetRoutesAround().Select(r => r.Route_ShortName).Distinct().OrderBy(l => l).ToArray());
             StandAt(MarketLat, MarketLon);
-
             await routes.RequestAround();
+            await Until(() => handed.Count == 1);
 
-            Assert.True(await changed.Task.WaitAsync(TimeSpan.FromSeconds(10)));
-            Assert.Equal(new[] { "12", "T3" }, routes.GetRoutesAround().Select(r => r.Route_ShortName).OrderBy(l => l));
-            Assert.Equal(_fixture.Resolve<IFavService>().GetRoutesAround(), routes.GetRoutesAround());
-            await Task.Delay(600);
+            // From Market Square to the Hospital stop, about a kilometre away.
+            StandAt(46.195, 6.148);
+            await routes.RequestAround();
+            await Until(() => handed.Count == 2);
+
+            Assert.Equal(new[] { "12", "T3" }, handed[0]);
+            Assert.Equal(new[] { "7" }, handed[1]);
         }
 
         [Fact]

@@ -406,16 +406,13 @@ namespace Renbevio.Business.Services
                 var points = _userService.GetRoutes().Where(p => agencies.Any(i => i.ID == p.Agency_ID)).ToList();
 
                 // New points are matched on route, stop, headsign and direction. Stale points are
-                // removed 500 ms later, after the event below has already fired.
+                // removed before the event below fires.
                 foreach (var p in points)
                     if (!_routesAround.Any(r => r.Route_Id == p.Route_Id && r.Stop_ID == p.Stop_ID && r.Headsign == p.Headsign && r.Direction_Id == p.Direction_Id))
                         _routesAround.Add(p);
 
-                TripPlanner.Utilities.PointOSM.EjecutarEnOtroThread(500, () =>
-                {
                     foreach (var item in _routesAround.Where(r => !points.Any(p => p.Route_Id == r.Route_Id && p.Stop_ID == r.Stop_ID && p.Headsign == r.Headsign && p.Direction_Id == r.Direction_Id)).ToList())
                         _routesAround.Remove(item);
-                });
 
                 OnItemAroundCollectionChanged(null, new BoolEventArgs(true));
 
