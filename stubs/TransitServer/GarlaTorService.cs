@@ -1,6 +1,6 @@
 // Stand-in for the GarlaTor back end: both SOAP services answered from data.json. Logins are
 // checked against its users, favourites and positions kept per user, items and routes found
-// by distance, timetables computed for the date asked, questionnaire answers stored.
+// by distance, timetables computed for the date asked, questionnaire answers and feedback stored.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,6 +19,11 @@ namespace TransitServer
 {
     public class GarlaTorService : IUserContract, ITransportContract
     {
+        /// <summary>
+        /// The feedback pop-up lists its complaint categories as 1 to 27 (001's QUESTION_TYPE_n).
+        /// </summary>
+        const int FeedbackCategories = 27;
+
         readonly TransitData _data;
         readonly object _lock = new object();
         readonly Dictionary<string, string> _sessions = new Dictionary<string, string>();
@@ -435,7 +440,8 @@ namespace TransitServer
 
         /// <summary>
         /// Stores the answers when each names a known question and every mandatory question of
-        /// its questionnaire is answered; otherwise stores nothing.
+        /// its questionnaire is answered; otherwise stores nothing. A response with comments is the
+        /// feedback pop-up's: its items name categories of the pop-up's list instead.
         /// </summary>
         public bool M_Set_Questions_Answers(byte[] SecurityID, List<Questionnaire_Response> Reported)
         {
@@ -443,6 +449,14 @@ namespace TransitServer
             foreach (var response in Reported ?? new List<Questionnaire_Response>())
             {
                 var items = response.Items ?? new List<User_Feedback_Item>();
+                if (response.Comments != null)
+                {
+                    if (items.Count == 0 || items.Any(a => a.Item_ID < 1 || a.Item_ID > FeedbackCategories))
+                    {
+                        return false;
+                    }
+                    continue;
+                }
                 var questions = _data.Questionnaires.SelectMany(q => q.Items.Select(i => (q, i))).ToList();
                 if (items.Count == 0 || items.Any(a => !questions.Any(x => x.i.Id == a.Item_ID)))
                 {

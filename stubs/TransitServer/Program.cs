@@ -56,6 +56,7 @@ namespace TransitServer
             {
                 answers = service.Answers.Sum(r => r.Items?.Count ?? 0),
                 responses = service.Answers.Count,
+                feedback = service.Answers.Count(r => r.Comments != null),
                 positions = service.Positions.Values.Sum(p => p.Count)
             }));
             HttpEndpoints.Map(app);

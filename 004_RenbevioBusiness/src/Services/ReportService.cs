@@ -30,12 +30,13 @@ namespace Renbevio.Business.Services
         }
 
         /// <summary>
-        /// Sends the response with the items added so far; they are kept for another try when the
-        /// server refuses them.
+        /// Sends the response with its own items (the feedback pop-up's category) and the items
+        /// added so far; the added ones are kept for another try when the server refuses them.
         /// </summary>
         public async Task<bool> SendReport(Questionnaire_Response qr)
         {
-            qr.Items = new List<User_Feedback_Item>(_items);
+            qr.Items = new List<User_Feedback_Item>(qr.Items ?? new List<User_Feedback_Item>());
+            qr.Items.AddRange(_items);
             var sent = await _transportService.SendSurveys(new[] { qr });
             if (sent)
             {
