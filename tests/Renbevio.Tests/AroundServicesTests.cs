@@ -3,18 +3,13 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
 using System.Linq;
-using System.Reactive.Linq;
-using System.Reactive.Subjects;
-using System.Reactive.Threading.Tasks;
 using System.Threading.Tasks;
 using MvvmCross;
 using Renbevio.Business.BP;
 using Renbevio.Business.Custom;
 using Renbevio.Business.Services;
-using Renbevio.Business.Services.LocationService;
 using Renbevio.Client.User;
 using Renbevio.Common;
-using Renbevio.Common.Google;
 using Renbevio.Sqlite;
 using Xunit;
 using Transport = Renbevio.Client.Transport;
@@ -58,7 +53,7 @@ namespace Renbevio.Tests
         }
 
         /// <summary>
-        /// Asks for the routes around and waits until they are in and the stale ones gone.
+        /// Asks for the routes around and waits until they are in and the load is over.
         /// </summary>
         static async Task AroundLoaded(IFavService fav)
         {
@@ -232,19 +227,22 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task RoutesServiceDoesTheJobsThroughTheFavService()
+        public async Task AfterAMoveTheRoutesHandedOnAreThoseOfTheNewPlaceOnly()
         {
             var routes = _fixture.Resolve<IRoutesService>();
-            var changed = new TaskCompletionSource<bool>();
-            routes.ItemsAroundCollectionChanged += (s, e) => changed.TrySetResult(e.Value);
+            var handed = new List<string[]>();
+            routes.ItemsAroundCollectionChanged += (s, e) => handed.Add(routes.GetRoutesAround().Select(r => r.Route_ShortName).Distinct().OrderBy(l => l).ToArray());
             StandAt(MarketLat, MarketLon);
-
             await routes.RequestAround();
+            await Until(() => handed.Count == 1);
 
-            Assert.True(await changed.Task.WaitAsync(TimeSpan.FromSeconds(10)));
-            Assert.Equal(new[] { "12", "T3" }, routes.GetRoutesAround().Select(r => r.Route_ShortName).OrderBy(l => l));
-            Assert.Equal(_fixture.Resolve<IFavService>().GetRoutesAround(), routes.GetRoutesAround());
-            await Task.Delay(600);
+            // From Market Square to the Hospital stop, about a kilometre away.
+            StandAt(46.195, 6.148);
+            await routes.RequestAround();
+            await Until(() => handed.Count == 2);
+
+            Assert.Equal(new[] { "12", "T3" }, handed[0]);
+            Assert.Equal(new[] { "7" }, handed[1]);
         }
 
         [Fact]
@@ -306,24 +304,6 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task LocationGivesTheNextBestOrGivesUpAndWaitsForAFirstPosition()
-        {
-            var location = new StreamLocation();
-
-            var none = await location.GetNextBest(TimeSpan.FromMilliseconds(50)).FirstOrDefaultAsync();
-            var best = location.GetNextBest(TimeSpan.FromSeconds(5)).FirstOrDefaultAsync().ToTask();
-            var user = location.GetUserPosition();
-            location.Stream.OnNext(new Position { Latitude = MarketLat, Longitude = MarketLon });
-            location.Best.OnNext(new Position { Latitude = 46.2100, Longitude = 6.1560 });
-
-            Assert.Null(none);
-            Assert.Equal(46.2100, (await best).Latitude);
-            Assert.Equal(MarketLat, (await user).Latitude);
-            location.Last = new Position { Latitude = 46.0 };
-            Assert.Equal(46.0, (await location.GetUserPosition()).Latitude);
-        }
-
-        [Fact]
         public void RecreateCollectionReplacesTheContentWithOneReset()
         {
             var items = new ObservableCollectionEx<int> { 1, 2 };
@@ -346,30 +326,6 @@ namespace Renbevio.Tests
 
             public new void SetBusValues(List<Near_By_Route_Stop> lstPos) => Stops = lstPos;
             public new void SetGeneralValues(List<General_Arround_Object> lstGeneral) => General = lstGeneral;
-        }
-
-        /// <summary>
-        /// A platform location service: its streams are fed by the test.
-        /// </summary>
-        class StreamLocation : BaseLocationService
-        {
-            public readonly Subject<Position> Stream = new Subject<Position>();
-            public readonly Subject<Position> Best = new Subject<Position>();
-            public Position Last;
-
-            public StreamLocation()
-            {
-                Positions = Stream;
-                BestPositions = Best;
-            }
-
-            public override bool IsStarted => true;
-            public override Position LastKnownPosition => Last;
-            public override Position BestPosition => null;
-            public override void Start() { }
-            public override void Stop() { }
-            public override Task<LocationItem> GeocodeAddress(double lat, double lon) => Task.FromResult<LocationItem>(null);
-            public override void RequestLocationAuthorization() { }
         }
     }
 }

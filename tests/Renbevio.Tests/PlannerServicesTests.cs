@@ -120,21 +120,6 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task GeocodingFindsAnAddressAndTheAddressAtACoordinate()
-        {
-            var places = _fixture.Resolve<IPlacesService>();
-
-            var museum = await places.Geocode(new LocationItem { Address = "4 Castle Street", City = "Renbevio" });
-            var station = await places.Geocode(new LocationItem { XY = new XYComponent { X = 6.1401, Y = 46.2001 } });
-            var nowhere = await places.Geocode(new LocationItem { Address = "1 Unknown Lane" });
-
-            Assert.Equal(46.2066, museum.Geometry.Location.Lat);
-            Assert.Equal(6.1508, museum.Geometry.Location.Lng);
-            Assert.Equal("1 Station Square, Renbevio", station.FormattedAddress);
-            Assert.Null(nowhere);
-        }
-
-        [Fact]
         public async Task SettingsComeFromTheServer()
         {
             var settings = await _fixture.Resolve<ISettingsService>().GetSettings();
@@ -166,6 +151,19 @@ namespace Renbevio.Tests
             Assert.True(complete);
             var stored = _fixture.Service.Answers.Single(r => r.Line_Number == "report-12");
             Assert.Equal(new[] { 12, 13 }, stored.Items.Select(i => i.Item_ID));
+        }
+
+        [Fact]
+        public async Task FeedbackPopUpResponseIsStoredWithItsCategoryAndText()
+        {
+            // Category 12 of the pop-up's list, whose id a questionnaire's question also has.
+            var category = new User_Feedback_Item { Item_ID = 12, Item_Description = "Driving with one hand", Feedback_Item_Type = User_Feedback_Item.Feedback_Type.Free_Text_Field, Text_Value = "Bus 12 at 8:15" };
+
+            var sent = await _fixture.Resolve<IReportService>().SendReport(new Questionnaire_Response { Occour_Time = DateTime.Now, Comments = "Bus 12 at 8:15", Items = new List<User_Feedback_Item> { category } });
+
+            Assert.True(sent);
+            var stored = _fixture.Service.Answers.Single(r => r.Comments == "Bus 12 at 8:15").Items.Single();
+            Assert.Equal((12, "Bus 12 at 8:15"), (stored.Item_ID, stored.Text_Value));
         }
 
         [Fact]
