@@ -287,7 +287,7 @@ namespace Renbevio.Business.Services
                 if (_movingBuses != null)
                 {
                     // Each route of the moving buses is asked once.
-                    foreach (var m in _movingBuses.DistinctBy(b => b.Route?.Internal_Route_ID).ToList())
+                    foreach (var m in _movingBuses.ToList().DistinctBy(b => b.Route?.Internal_Route_ID))
                     {
                         await Task.Delay(300);
                         var pt_tmp = GetMovingRouteInfoById(new List<Public_Transport_Route> { m.Route });
@@ -500,7 +500,7 @@ namespace Renbevio.Business.Services
                     if (result == null)
                         continue;
 
-                    foreach (var b in _movingBuses.Where(b => b.Route?.Internal_Route_ID == item.Internal_Route_ID).ToList())
+                    foreach (var b in _movingBuses.ToList().Where(b => b.Route?.Internal_Route_ID == item.Internal_Route_ID))
                         _movingBuses.Remove(b);
                     foreach (var b in result)
                         _movingBuses.Add(b);
