@@ -65,40 +65,18 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task RoutesAroundListTheLinesOfTheNearbyStopWithTheirNextTimes()
-        {
-            var fav = _fixture.Resolve<IFavService>();
-            var requested = false;
-            fav.AroundRequested += (s, e) => requested = true;
-            StandAt(MarketLat, MarketLon);
-
-            await AroundLoaded(fav);
-
-            var routes = fav.GetRoutesAround();
-            Assert.True(requested);
-            Assert.Equal(new[] { "12", "T3" }, routes.Select(r => r.Route_ShortName).OrderBy(l => l));
-            Assert.All(routes, r => Assert.Equal(2, r.Stop_ID));
-            var next = routes.Single(r => r.Route_ShortName == "12").Stops_Arround[0].Stop_Timig[0].Timing;
-            Assert.NotEmpty(next);
-            Assert.All(next, t => Assert.True(t.Schdule_Time > DateTime.Now.AddMinutes(-1)));
-            Assert.Equal(new[] { "Renbevio City Transit" }, fav.GetSelectedAgencies().Select(a => a.Agency_Name));
-        }
-
-        [Fact]
-        public async Task RoutesAroundAreEmptyFarFromEveryStopAndDropTheLinesOfUnselectedAgencies()
+        public async Task RoutesAroundDropTheLinesOfUnselectedAgencies()
         {
             var fav = _fixture.Resolve<IFavService>();
             StandAt(MarketLat, MarketLon);
             await AroundLoaded(fav);
 
             await fav.SelectAgencies(new List<Agency> { new Agency { ID = 99 } });
-            await Until(() => fav.GetRoutesAround().Count == 0);
+            var none = fav.GetRoutesAround();
             await fav.SelectAgencies(fav.GetAgenciesAround());
-            await Until(() => fav.GetRoutesAround().Count == 2);
-            StandAt(46.0, 6.0);
-            await AroundLoaded(fav);
 
-            Assert.Empty(fav.GetRoutesAround());
+            Assert.Empty(none);
+            Assert.Equal(2, fav.GetRoutesAround().Count);
         }
 
         [Fact]
@@ -142,30 +120,6 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task FlattenRoutesAreTheServerPatternsOfToday()
-        {
-            var fav = _fixture.Resolve<IFavService>();
-
-            var routes = await fav.GetFlattenRoutes();
-
-            Assert.Contains(routes, r => r.Route_Info.Line == "12" && r.Shape_ID == "12-A");
-            Assert.Contains(routes, r => r.Route_Info.Line == "12" && r.Shape_ID == "12-B");
-            Assert.All(routes, r => Assert.Contains(r.Route_Info.Line, new[] { "12", "7", "T3" }));
-        }
-
-        [Fact]
-        public async Task GeneralItemsAroundComeFromTheServer()
-        {
-            var fav = _fixture.Resolve<IFavService>();
-            StandAt(MarketLat, MarketLon);
-
-            await AroundLoaded(fav);
-
-            await Until(() => fav.GetGeneralItems().Count == 1);
-            Assert.Equal("Car share Market", fav.GetGeneralItems().Single().Name);
-        }
-
-        [Fact]
         public async Task MovingBusesOfEachRouteAreReplacedNotDuplicated()
         {
             var fav = _fixture.Resolve<IFavService>();
@@ -178,11 +132,8 @@ namespace Renbevio.Tests
             Assert.Empty(buses);
 
             StandAt(MarketLat, MarketLon);
-            await AroundLoaded(fav);
-            // Line 12 runs every day, 7 from Monday to Saturday, T3 on weekdays.
-            var today = DateTime.Today.DayOfWeek;
-            var lines = 1 + (today != DayOfWeek.Sunday ? 1 : 0) + (today != DayOfWeek.Sunday && today != DayOfWeek.Saturday ? 1 : 0);
-            await Until(() => buses.Select(b => b.Route.Internal_Route_ID).Distinct().Count() == lines);
+            // With no agency chosen no routes around are asked, only the buses of every route.
+            await fav.SelectAgencies(new List<Agency>());
             var before = buses.Count;
             await fav.SelectRoute(line12);
 

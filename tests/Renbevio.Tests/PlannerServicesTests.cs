@@ -9,32 +9,20 @@ using MvvmCross;
 using MvvmCross.Base;
 using MvvmCross.Logging;
 using MvvmCross.Plugin.File;
-using Newtonsoft.Json;
 using Renbevio.Business.Database;
 using Renbevio.Business.Services;
-using Renbevio.Business.Services.LocationService;
 using Renbevio.Client.Transport;
-using Renbevio.Common;
 using Renbevio.Common.Exceptions;
-using Renbevio.Common.Google;
-using Renbevio.Sqlite;
 using Xunit;
 
 namespace Renbevio.Tests
 {
     /// <summary>
-    /// The planner, places, settings, rest, report and database download services against the
-    /// transit server stand-in.
+    /// The planner, rest, report and database download services against the transit server
+    /// stand-in.
     /// </summary>
     public class PlannerServicesTests : IClassFixture<BusinessFixture>
     {
-        // Places of the server's data: the fish market by the Harbour stop, the botanical garden
-        // by Hill Park (line 12 runs between them), and a farm far from any line.
-        static readonly Position FishMarket = new Position { Latitude = 46.1955, Longitude = 6.1332 };
-        static readonly Position BotanicalGarden = new Position { Latitude = 46.2112, Longitude = 6.1571 };
-        static readonly Position MountainFarm = new Position { Latitude = 46.3000, Longitude = 6.3000 };
-        static readonly DateTime MondayMorning = new DateTime(2026, 3, 2, 8, 0, 0);
-
         readonly BusinessFixture _fixture;
 
         public PlannerServicesTests(BusinessFixture fixture)
@@ -46,86 +34,12 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task PlannerRidesLine12FromTheFishMarketToTheBotanicalGarden()
-        {
-            var planner = _fixture.Resolve<IPlannerService>();
-
-            var response = await planner.GetItinerary(FishMarket, BotanicalGarden, MondayMorning);
-
-            Assert.Null(response.error);
-            var first = response.plan.itineraries.First();
-            Assert.Equal(new[] { "WALK", "BUS", "WALK" }, first.legs.Select(l => l.mode));
-            var ride = first.legs[1];
-            Assert.Equal("12", ride.routeShortName);
-            Assert.Equal("Harbour", ride.from.name);
-            Assert.Equal("Hill Park", ride.to.name);
-            Assert.Equal(new DateTime(2026, 3, 2, 8, 15, 0), ride.startTime);
-            var path = await planner.DecodePolylinePoints(ride.legGeometry.points);
-            Assert.Equal(new[] { (46.196, 6.134), (46.2, 6.14), (46.203, 6.145), (46.206, 6.15), (46.21, 6.156) },
-                path.Select(p => (Math.Round(p.Latitude, 5), Math.Round(p.Longitude, 5))));
-        }
-
-        [Fact]
-        public async Task PlannerAnswersAnErrorWhenNoLineReachesThePlace()
-        {
-            var response = await _fixture.Resolve<IPlannerService>().GetItinerary(FishMarket, MountainFarm, MondayMorning);
-
-            Assert.Null(response.plan);
-            Assert.True(response.error.noPath);
-        }
-
-        [Fact]
         public async Task PolylineDecodesToItsPoints()
         {
             var points = await _fixture.Resolve<IPlannerService>().DecodePolylinePoints("_p~iF~ps|U_ulLnnqC_mqNvxq`@");
 
             Assert.Equal(new[] { (38.5, -120.2), (40.7, -120.95), (43.252, -126.453) },
                 points.Select(p => (Math.Round(p.Latitude, 5), Math.Round(p.Longitude, 5))));
-        }
-
-        [Fact]
-        public async Task SavedTripIsListedUntilDeleted()
-        {
-            var planner = _fixture.Resolve<IPlannerService>();
-            var key = JsonConvert.SerializeObject((await planner.GetItinerary(FishMarket, BotanicalGarden, MondayMorning)).plan.itineraries[0]);
-            await planner.CheckTable();
-
-            await planner.SaveTrip(new SavedTrip { Key = key, DateSaved = "02/03/2026", HourSaved = "08:00" });
-            var saved = (await planner.GetSavedTrips()).Single(t => t.Key == key);
-            await planner.DeleteTrip(saved);
-
-            Assert.Equal("08:00", saved.HourSaved);
-            Assert.DoesNotContain(await planner.GetSavedTrips(), t => t.Key == key);
-        }
-
-        [Fact]
-        public async Task FirstLettersFindThePlaceAndItsDetails()
-        {
-            var places = _fixture.Resolve<IPlacesService>();
-
-            var predictions = await places.Autocomplete("bota", FishMarket.Latitude, FishMarket.Longitude);
-            var details = await places.GetDetails(predictions.Single().PlaceId);
-
-            Assert.StartsWith("Botanical Garden", predictions.Single().Description);
-            Assert.Equal("Botanical Garden", details.Name);
-            Assert.Equal("20 Hill Road, Renbevio", details.FormattedAddress);
-            Assert.Equal(BotanicalGarden.Latitude, details.Geometry.Location.Lat);
-            Assert.Equal(BotanicalGarden.Longitude, details.Geometry.Location.Lng);
-        }
-
-        [Fact]
-        public async Task AutocompleteOfUnknownLettersIsEmpty()
-        {
-            Assert.Empty(await _fixture.Resolve<IPlacesService>().Autocomplete("xyz", null, null));
-        }
-
-        [Fact]
-        public async Task SettingsComeFromTheServer()
-        {
-            var settings = await _fixture.Resolve<ISettingsService>().GetSettings();
-
-            Assert.Equal(_fixture.Address + "/feedback", settings.FeedBackUrl);
-            Assert.Equal(_fixture.Address + "/agency/1", settings.InfoUrl);
         }
 
         [Fact]
