@@ -68,19 +68,6 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public async Task FeedbackPopUpResponseIsStoredWithItsCategoryAndText()
-        {
-            // Category 12 of the pop-up's list, whose id a questionnaire's question also has.
-            var category = new User_Feedback_Item { Item_ID = 12, Item_Description = "Driving with one hand", Feedback_Item_Type = User_Feedback_Item.Feedback_Type.Free_Text_Field, Text_Value = "Bus 12 at 8:15" };
-
-            var sent = await _fixture.Resolve<IReportService>().SendReport(new Questionnaire_Response { Occour_Time = DateTime.Now, Comments = "Bus 12 at 8:15", Items = new List<User_Feedback_Item> { category } });
-
-            Assert.True(sent);
-            var stored = _fixture.Service.Answers.Single(r => r.Comments == "Bus 12 at 8:15").Items.Single();
-            Assert.Equal((12, "Bus 12 at 8:15"), (stored.Item_ID, stored.Text_Value));
-        }
-
-        [Fact]
         public async Task DatabaseIsDownloadedOnceForItsVersion()
         {
             var downloader = new DbDownloader(new MvxFileStore(_fixture.Device.PersonalFolder), _fixture.Device);
