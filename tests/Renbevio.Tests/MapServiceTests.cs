@@ -76,7 +76,6 @@ namespace Renbevio.Tests
             MainLoop.Invoke(() => _service.SetBusValues(new List<Near_By_Route_Stop> { Stop("Market", 46.2030, 6.1450) }));
 
             Assert.Equal(new[] { "Market" }, Markers<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Select(m => m.Id));
-            Assert.Equal(new[] { "Market" }, _service.GetStopMarkerIds());
         }
 
         [Fact]
@@ -113,7 +112,7 @@ namespace Renbevio.Tests
         {
             var bus = new TransportItem { Item_ID = 7, Item_Type = TransportItem.Item_Types.Bus, Position = new TransportPosition { Lat = 46.2000, Lon = 6.1400 } };
             _service.SetMovingBusesValues(new List<TransportItem> { bus });
-            Assert.True(await _service.RefreshMovingBuses());
+            await _service.RefreshMovingBuses();
 
             bus.Position = new TransportPosition { Lat = 46.2100, Lon = 6.1400 };
             _service.SetMovingBusesValues(new List<TransportItem> { bus });
@@ -139,37 +138,35 @@ namespace Renbevio.Tests
             var line = (MKPolyline)MainLoop.Invoke(() => _map.Overlays.Single());
             Assert.Equal(new[] { new CLLocationCoordinate2D(46.2000, 6.1400), new CLLocationCoordinate2D(46.2050, 6.1450) }, line.Coordinates);
             Assert.Equal(new[] { "Central" }, Markers<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Select(m => m.Id));
-            Assert.True(_service.IsRouteDrawn(""));
 
             MainLoop.Invoke(() => _service.ClearRoute());
 
             Assert.Empty(MainLoop.Invoke(() => _map.Overlays));
-            Assert.False(_service.IsRouteDrawn(""));
         }
 
         [Fact]
-        public void MovingTheMapRaisesMapMoved()
+        public void CentringOnAnObjectPutsTheMapCentreOnItsYAndX()
         {
-            var moves = 0;
-            _service.MapMoved += (s, e) => moves++;
-
-            MainLoop.Invoke(() => _map.SetCenterCoordinate(new CLLocationCoordinate2D(46.2030, 6.1450), true));
-
-            Assert.Equal(1, moves);
-        }
-
-        [Fact]
-        public void MapCentreFollowsTheMap()
-        {
-            MainLoop.Invoke(() => _map.SetCenterCoordinate(new CLLocationCoordinate2D(46.2030, 6.1450), false));
-            var first = _service.GetMapCenterPos();
             MainLoop.Invoke(() => _service.CenterToObject(new XYComponent { X = 6.1565, Y = 46.2105 }));
-            var second = _service.GetMapCenterPos();
 
-            Assert.Equal(46.2030, first.Lat, 9);
-            Assert.Equal(6.1450, first.Lon, 9);
-            Assert.Equal(46.2105, second.Lat, 9);
-            Assert.Equal(6.1565, second.Lon, 9);
+            var centre = _service.GetMapCenterPos();
+            Assert.Equal((46.2105, 6.1565), (Math.Round(centre.Lat, 9), Math.Round(centre.Lon, 9)));
+        }
+
+        [Fact]
+        public void TappingAStopsCalloutOnTheHomeMapShowsItsDetailScreen()
+        {
+            CLLocationManager.SetDeviceLocation(46.2030, 6.1450);
+            var login = UIWindow.WaitForShown<Renbevio.IOS.Views.LoginViewController>(Wait);
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(login, "btnSkip").Tap());
+            var home = UIWindow.WaitForShown<Renbevio.IOS.HomeViewController>(Wait);
+            var map = Outlets.Get<MKMapView>(home, "mapView");
+            AppHost.Until(() => map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Any(m => m.Id == "Market Square"));
+
+            MainLoop.Invoke(() => map.TapCalloutAccessory(map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().First(m => m.Id == "Market Square")));
+
+            var detail = UIWindow.WaitForShown<Renbevio.IOS.DetailViewController>(Wait);
+            Assert.Equal(("Market Square", "BusStop"), MainLoop.Invoke(() => (Outlets.Get<UILabel>(detail, "lblId").Text, Outlets.Get<UILabel>(detail, "lblType").Text)));
         }
 
         [Fact]

@@ -117,7 +117,9 @@ namespace Renbevio.IOS.Services
                     {
                         Coordinate = new CLLocationCoordinate2D(p.Position.Lat, p.Position.Lon),
                         Title = string.Format(BUS_TITLE_FORMAT, p.Name, p.Shape_ID),
-                        Id = p.Name
+                        Id = p.Name,
+                        // A stop's callout opens its detail screen.
+                        Type = "BusStop"
                     };
 
                     _mapView.AddAnnotation(markerBus);
@@ -796,6 +798,22 @@ namespace Renbevio.IOS.Services
             public BuspassMapDelegate(MapService service)
             {
                 _service = service;
+            }
+
+            public override void CalloutAccessoryControlTapped(MKMapView mapView, MKAnnotationView view, UIControl control)
+            {
+                var userMarker = view.Annotation as RenbevioMKPointAnnotation;
+                //Bus stops or custom search results are clicked
+                if (userMarker.Type == "BusStop" || userMarker.Type == "SearchResult" || userMarker.Type == "Event" || userMarker.Type == "Restaurant")
+                {
+                    DetailViewController viewController = new DetailViewController(userMarker.Id, userMarker.Type);
+
+                     UIApplication.SharedApplication.Delegate.GetWindow().RootViewController.PresentViewController(viewController, false, () =>
+                      {
+                          UIApplication.SharedApplication.Delegate.GetWindow().RootViewController = viewController;
+                      });
+                    mapView.DeselectAnnotation(view.Annotation, true);
+                }
             }
 
             /// <summary>
