@@ -268,6 +268,8 @@ namespace Renbevio.Tests
             public Task<SettingsModel> GetSettings() => Task.FromResult<SettingsModel>(null);
 
             public string GetTripPlanUrl() => _url;
+
+            public event Action OrientationChanged;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using MvvmCross;
-using MvvmCross.Logging;
 using Renbevio.Business.BP;
 using Renbevio.Business.Helper;
 using Renbevio.Business.Services;
@@ -116,10 +115,7 @@ namespace Renbevio.IOS.Services
             }
 			catch(Exception e)
             {
-                if (Mvx.IoCProvider.TryResolve<IMvxLog>(out var log))
-                {
-                    log.Log(MvxLogLevel.Error, () => "Logo download failed: " + url, e);
-                }
+                THLogger.LogException(e);
             }
 
         }

@@ -19,5 +19,16 @@ namespace Renbevio.Business.Helper
                 log.Log(MvxLogLevel.Trace, () => System.IO.Path.GetFileNameWithoutExtension(file) + "." + activity);
             }
         }
+
+        /// <summary>
+        /// Logs the exception as an error.
+        /// </summary>
+        public static void LogException(System.Exception e)
+        {
+            if (Mvx.IoCProvider.TryResolve<IMvxLog>(out var log))
+            {
+                log.Log(MvxLogLevel.Error, () => e.Message, e);
+            }
+        }
     }
 }

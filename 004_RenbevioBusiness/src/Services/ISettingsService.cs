@@ -21,7 +21,7 @@ namespace Renbevio.Business.Services
         /// Raised when the device turns between portrait and landscape; settings that do not
         /// follow the device never raise it.
         /// </summary>
-        event System.Action OrientationChanged { add { } remove { } }
+        event System.Action OrientationChanged;
 
     }
 }
