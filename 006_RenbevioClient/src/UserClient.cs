@@ -17,12 +17,12 @@ namespace Renbevio.Client
 {
     public partial class UserClient : BaseClient
     {
-        /// <summary>
-        /// Replaced on every public call by InitializeServiceClient, so concurrent calls on one
-        /// instance share and overwrite it.
-        /// </summary>
-        // Each call keeps its own proxy, so calls that overlap don't close each other's channel.
         readonly System.Threading.AsyncLocal<iGARLATOR_User> _callProxy = new System.Threading.AsyncLocal<iGARLATOR_User>();
+
+        /// <summary>
+        /// Replaced on every public call by InitializeServiceClient; each call keeps its own, so
+        /// calls that overlap on one instance don't close each other's channel.
+        /// </summary>
         internal iGARLATOR_User _proxy { get { return _callProxy.Value; } private set { _callProxy.Value = value; } }
 
         /// <summary>
