@@ -274,6 +274,10 @@ namespace UIKit
                 busy = false;
                 thread = System.Threading.Thread.CurrentThread;
             }
+
+            // As on iOS, the main thread has a synchronization context that runs posted work on
+            // the main loop.
+            SynchronizationContext.SetSynchronizationContext(new MainLoopSynchronizationContext());
         }
 
         internal static void Run()
@@ -325,6 +329,8 @@ namespace UIKit
                 busy = false;
                 Monitor.PulseAll(Gate);
             }
+
+            SynchronizationContext.SetSynchronizationContext(null);
         }
 
         private static void Execute(WorkItem item)
@@ -358,6 +364,27 @@ namespace UIKit
             }
 
             Console.Error.WriteLine("main loop: unhandled exception: " + e);
+        }
+    }
+
+    /// <summary>
+    /// The main thread's synchronization context: what is posted to it runs on the main loop.
+    /// </summary>
+    internal sealed class MainLoopSynchronizationContext : SynchronizationContext
+    {
+        public override void Post(SendOrPostCallback d, object state)
+        {
+            MainLoop.Post(() => d(state));
+        }
+
+        public override void Send(SendOrPostCallback d, object state)
+        {
+            MainLoop.Invoke(() => d(state));
+        }
+
+        public override SynchronizationContext CreateCopy()
+        {
+            return this;
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Navigation;
@@ -45,12 +46,35 @@ namespace Renbevio.Tests
         }
 
         /// <summary>
+        /// A home view model on a context like iOS's main thread: work posted to it runs with the
+        /// context current. Set outside an async method, so the test's own awaits keep it.
+        /// </summary>
+        static HomeViewModel OnMainThread()
+        {
+            SynchronizationContext.SetSynchronizationContext(new MainThreadContext());
+            return Mvx.IoCProvider.IoCConstruct<HomeViewModel>();
+        }
+
+        sealed class MainThreadContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                base.Post(s => { SetSynchronizationContext(this); d(s); }, state);
+            }
+        }
+
+        /// <summary>
         /// The map home as shown: its rows around the map centre loaded.
         /// </summary>
-        static async Task<HomeViewModel> ShowHome()
+        static Task<HomeViewModel> ShowHome()
         {
-            var home = Mvx.IoCProvider.IoCConstruct<HomeViewModel>();
+            var home = OnMainThread();
             home.ViewAppeared();
+            return Loaded(home);
+        }
+
+        static async Task<HomeViewModel> Loaded(HomeViewModel home)
+        {
             await Until(() => !home.IsQueryRunning && home.Items.Count == AroundMarket.Length);
             return home;
         }
@@ -103,7 +127,7 @@ namespace Renbevio.Tests
         [Fact]
         public async Task HomeTickersAreTheServerTickers()
         {
-            var home = Mvx.IoCProvider.IoCConstruct<HomeViewModel>();
+            var home = OnMainThread();
 
             home.ViewAppeared();
 

@@ -115,7 +115,7 @@ namespace Renbevio.Presentation.ViewModels
                         {
                             Debug.WriteLine("TASK CANCELLED");
                         }
-                    }, System.Threading.SynchronizationContext.Current == null ? TaskScheduler.Default : TaskScheduler.FromCurrentSynchronizationContext()); // synchronize in UI Thread, when it has a context
+                    }, TaskScheduler.FromCurrentSynchronizationContext()); // synchronize in UI Thread 
 
                     // This runs before the continuation finishes.
                     cts = null;
