@@ -40,13 +40,12 @@ namespace Renbevio.IOS
         UITableView aroundTableView { get; set; }
 
         /// <summary>
-        /// The map goes to the map service and shows the rider; the search filters the rows around
+        /// The map shows the rider; the search filters the rows around
         /// the map centre, which the table lists; a tap or a drag opens and closes the panel under
         /// the map, whose top shows while it is closed.
         /// </summary>
         void InitiateControls()
         {
-            Mvx.IoCProvider.Resolve<IMapService>().SetMapView(mapView);
             // The rows around are found from where the map shows the rider, so the app asks to know
             // where the rider is.
             _locationManager.RequestWhenInUseAuthorization();
@@ -70,6 +69,16 @@ namespace Renbevio.IOS
             slidingUpView.ClosedCenter = new PointF((float)screen.Width / 2, (float)screen.Height * 1.5f - slidingUpView.RevealedValue);
             slidingUpView.OpenedCenter = new PointF((float)screen.Width / 2, (float)screen.Height / 2);
             SetupConstraints();
+        }
+
+        /// <summary>
+        /// The map service draws on the home's map whenever the home shows, also after a screen
+        /// with a map of its own.
+        /// </summary>
+        public override void ViewWillAppear(bool animated)
+        {
+            Mvx.IoCProvider.Resolve<IMapService>().SetMapView(mapView);
+            base.ViewWillAppear(animated);
         }
 
         /// <summary>

@@ -164,5 +164,14 @@ namespace Renbevio.Tests
             Assert.Empty(MainLoop.Invoke(() => Outlets.Get<UITableView>(again, "tableViewTrips").Cells));
             Assert.Empty(MainLoop.UnhandledExceptions);
         }
+
+        [Fact]
+        public void OpenedItineraryDrawsItsPathOnTheDetailScreensOwnMap()
+        {
+            var detail = OpenFirstTrip(PlanTrip());
+
+            var map = Outlets.Get<MapKit.MKMapView>(detail, "mapview");
+            Until(() => map.Overlays.OfType<MapKit.MKPolyline>().Count(p => p.Coordinates.Length > 1) == 1);
+        }
     }
 }

@@ -137,6 +137,7 @@ namespace Renbevio.Tests
         public async Task OpenedTripShowsItsLegsAndDrawsItsPathOnTheMap()
         {
             var detail = await OpenFirstTrip();
+            detail.ViewAppearing();
 
             Assert.Equal("Fish Market - Botanical Garden", detail.Title);
             Assert.Equal(new[] { "Walk", "12", "Walk" }, detail.Items.Select(i => i.TransitName));

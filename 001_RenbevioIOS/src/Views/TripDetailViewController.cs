@@ -6,6 +6,7 @@ using MapKit;
 using CoreGraphics;
 
 
+using MvvmCross;
 using MvvmCross.Binding.BindingContext;
 using MvvmCross.Platforms.Ios.Views;
 
@@ -13,6 +14,7 @@ using MvvmCross.Platforms.Ios.Views;
 using TripPlanner;
 
 using Renbevio.Presentation.ViewModels;
+using Renbevio.Business.Services;
 using Renbevio.Common;
 using Renbevio.IOS.Views.Custom;
 
@@ -46,6 +48,13 @@ namespace Renbevio.IOS.Views
             set.Bind(btnSave).For(v => v.Hidden).To(vm => vm.FromSave);
             btnSave.TouchUpInside += async (sender, e) => await ViewModel.Save();
             set.Apply();
+        }
+
+        public override void ViewWillAppear(bool animated)
+        {
+            // The map service draws on this screen's map while it shows.
+            Mvx.IoCProvider.Resolve<IMapService>().SetMapView(mapview);
+            base.ViewWillAppear(animated);
         }
 
         public override void DidReceiveMemoryWarning()

@@ -20,6 +20,7 @@ namespace Renbevio.Presentation.ViewModels {
 		readonly IPlannerService _plannerService;
 		readonly IMapService _mapService;
 		TempModel _trip;
+		List<Position> _path;
 
 		public TripDetailViewModel(IPlannerService plannerService, IMapService mapService) {
 			_plannerService = plannerService;
@@ -55,7 +56,15 @@ namespace Renbevio.Presentation.ViewModels {
 			foreach (var leg in Itinerary.legs) {
 				path.AddRange(await _plannerService.DecodePolylinePoints(leg.legGeometry.points));
 			}
-			await _mapService.SetPath(path, null, Itinerary.legs);
+			_path = path;
+		}
+
+		/// <summary>
+		/// The path is drawn once the screen has given the map service its own map.
+		/// </summary>
+		public override void ViewAppearing() {
+			base.ViewAppearing();
+			_mapService.SetPath(_path, null, Itinerary.legs);
 		}
 
 		/// <summary>
