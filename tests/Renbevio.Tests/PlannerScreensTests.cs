@@ -173,5 +173,18 @@ namespace Renbevio.Tests
             var map = Outlets.Get<MapKit.MKMapView>(detail, "mapview");
             Until(() => map.Overlays.OfType<MapKit.MKPolyline>().Count(p => p.Coordinates.Length > 1) == 1);
         }
+
+        [Fact]
+        public void ClearedDestinationIsNotPlannedTo()
+        {
+            var planner = PlanTrip();
+            var listed = MainLoop.Invoke(() => planner.ViewModel.Items);
+
+            MainLoop.Invoke(() => Outlets.Get<UITextField>(planner, "txtEnd").TypeText(""));
+            MainLoop.Invoke(() => Outlets.Get<UIButton>(planner, "btnGo").Tap());
+            Until(() => !planner.ViewModel.IsLoading);
+
+            Assert.Same(listed, MainLoop.Invoke(() => planner.ViewModel.Items));
+        }
     }
 }

@@ -169,8 +169,12 @@ namespace Renbevio.Presentation.ViewModels
             set
             {
                 // Place lookup runs only when the text actually changes, not on every assignment.
+                // A cleared field has no place chosen.
                 if (Set(value))
+                {
+                    if (string.IsNullOrEmpty(value)) Start = null;
                     LoadPlaces(value, true);
+                }
             }
         }
 
@@ -184,7 +188,10 @@ namespace Renbevio.Presentation.ViewModels
             set
             {
                 if (Set(value))
+                {
+                    if (string.IsNullOrEmpty(value)) Destination = null;
                     LoadPlaces(value, false);
+                }
             }
         }
 
