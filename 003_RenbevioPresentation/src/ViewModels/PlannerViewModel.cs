@@ -68,6 +68,7 @@ namespace Renbevio.Presentation.ViewModels
             {
                 var response = await _plannerService.GetItinerary(PositionOf(Start), PositionOf(Destination), TripDate);
                 if (cancellation.IsCancellationRequested) return;
+                ObserveInput();
                 // A reply without a plan (no way found) lists no itinerary; every one found is
                 // listed.
                 var itineraries = response?.plan?.itineraries ?? new List<Itineraries>();
@@ -94,6 +95,10 @@ namespace Renbevio.Presentation.ViewModels
             {
                 if (!cancellation.IsCancellationRequested) IsLoading = false;
             }
+        }
+
+        void ObserveInput()
+        {
         }
 
         static Position PositionOf(PlaceDetails place)
@@ -156,7 +161,15 @@ namespace Renbevio.Presentation.ViewModels
 
         void InitTripDate()
         {
-            TripDate = DateTime.Now;
+            new Action(async () =>
+            {
+                {
+                    // Blocks the calling thread for 100 ms before setting the date, because the
+                    // lambda is invoked synchronously.
+                    System.Threading.Tasks.Task.Delay(100).Wait();
+                    TripDate = DateTime.Now;
+                }
+            }).Invoke();
         }
 
         #region bindings
