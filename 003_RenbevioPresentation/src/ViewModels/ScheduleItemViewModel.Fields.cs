@@ -21,6 +21,13 @@ namespace Renbevio.Presentation.ViewModels
         DateTime _DateSchedule;
         Public_Transport_Route.Ravaliable_Route_Types _rType;
         ITransportService _transportService;
+        List<Route_Stop> _Stops = new List<Route_Stop>();
+        List<Public_Transport_Route> _Routes = new List<Public_Transport_Route>();
+
+        /// <summary>
+        /// Whether the card shows a banner; CleanData takes it away.
+        /// </summary>
+        bool HasBanner { get; set; }
 
         /// <summary>
         /// The Internal_Stop_ID of the stop whose hours the card shows.

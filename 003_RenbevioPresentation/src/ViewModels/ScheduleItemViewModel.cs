@@ -363,6 +363,10 @@ namespace Renbevio.Presentation.ViewModels
             Id = -1;
             AgencyId = -1;
 
+            HasBanner = false;
+            _Stops.Clear();
+            _Routes.Clear();
+
             _route = new Public_Transport_Route();
 
             RaisePropertyChanged(() => Route);
@@ -376,6 +380,7 @@ namespace Renbevio.Presentation.ViewModels
             _ScheduleList.Clear();
             _DicStops.Clear();
 
+            _Routes.Clear();
             IsFavorite = false;
         }
         #endregion public methodes
