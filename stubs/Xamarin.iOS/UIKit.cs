@@ -37,6 +37,7 @@ namespace UIKit
         private static bool attached;
         private static bool stopRequested;
         private static bool busy;
+        private static SynchronizationContext context;
 
         /// <summary>
         /// The thread the main loop is attached to, or null.
@@ -113,6 +114,22 @@ namespace UIKit
             }
 
             action();
+        }
+
+        /// <summary>
+        /// Queues the action from the main thread's synchronization context; work posted to the
+        /// context of a run that has ended is dropped, as the app that posted it is gone.
+        /// </summary>
+        internal static void PostFrom(SynchronizationContext from, Action action)
+        {
+            lock (Gate)
+            {
+                if (attached && !stopRequested && ReferenceEquals(context, from))
+                {
+                    Queue.Enqueue(new WorkItem { Action = action });
+                    Monitor.PulseAll(Gate);
+                }
+            }
         }
 
         /// <summary>
@@ -273,11 +290,12 @@ namespace UIKit
                 stopRequested = false;
                 busy = false;
                 thread = System.Threading.Thread.CurrentThread;
+                context = new MainLoopSynchronizationContext();
             }
 
             // As on iOS, the main thread has a synchronization context that runs posted work on
             // the main loop.
-            SynchronizationContext.SetSynchronizationContext(new MainLoopSynchronizationContext());
+            SynchronizationContext.SetSynchronizationContext(context);
         }
 
         internal static void Run()
@@ -327,6 +345,7 @@ namespace UIKit
                 attached = false;
                 thread = null;
                 busy = false;
+                context = null;
                 Monitor.PulseAll(Gate);
             }
 
@@ -374,7 +393,7 @@ namespace UIKit
     {
         public override void Post(SendOrPostCallback d, object state)
         {
-            MainLoop.Post(() => d(state));
+            MainLoop.PostFrom(this, () => d(state));
         }
 
         public override void Send(SendOrPostCallback d, object state)
