@@ -162,11 +162,15 @@ namespace Renbevio.Tests
             var home = UIWindow.WaitForShown<Renbevio.IOS.HomeViewController>(Wait);
             var map = Outlets.Get<MKMapView>(home, "mapView");
             AppHost.Until(() => map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Any(m => m.Id == "Market Square"));
+            // A message the home put up first (the favourites' hint) is closed, as the rider would.
+            MainLoop.Invoke(() => (home.NavigationController.PresentedViewController as UIAlertController)?.TapAction("OK"));
 
             MainLoop.Invoke(() => map.TapCalloutAccessory(map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().First(m => m.Id == "Market Square")));
 
             var detail = UIWindow.WaitForShown<Renbevio.IOS.DetailViewController>(Wait);
             Assert.Equal(("Market Square", "BusStop"), MainLoop.Invoke(() => (Outlets.Get<UILabel>(detail, "lblId").Text, Outlets.Get<UILabel>(detail, "lblType").Text)));
+            // The home's last query ends here, not on the map of the next test.
+            AppHost.Until(() => !home.ViewModel.IsQueryRunning);
         }
 
         [Fact]
