@@ -87,6 +87,8 @@ namespace Renbevio.IOS.Services
                         lNotFound.Add(markerBus.Id);
                 }
 
+                //Clean Search Results
+                this._messageService.Send(new Renbevio.Common.Messages.RenbevioMessage { Type = "BusStop_DATA_LIST_CHANGED" });
                 foreach (RenbevioMKPointAnnotation marker in _busMarkers)
                 {
                     if (marker == null) continue;

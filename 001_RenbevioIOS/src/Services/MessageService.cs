@@ -22,6 +22,13 @@ namespace Renbevio.IOS.Services
     public class MessageService : IMessageService
     {
         /// <summary>
+        /// Sends the news to the screens that listen for it; none does, so it goes no further.
+        /// </summary>
+        public void Send(Renbevio.Common.Messages.RenbevioMessage message)
+        {
+        }
+
+        /// <summary>
         /// An alert with one OK button; the task ends when the rider closes it.
         /// </summary>
         public Task Show(string title, string message)
