@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Navigation;
@@ -43,10 +44,28 @@ namespace Renbevio.Tests
             return home.Items.Select(i => i.Title).OrderBy(t => t).ToArray();
         }
 
+        /// <summary>
+        /// A home view model on a context like iOS's main thread: work posted to it runs with the
+        /// context current. Set outside an async method, so the test's own awaits keep it.
+        /// </summary>
+        static HomeViewModel OnMainThread()
+        {
+            SynchronizationContext.SetSynchronizationContext(new MainThreadContext());
+            return Mvx.IoCProvider.IoCConstruct<HomeViewModel>();
+        }
+
+        sealed class MainThreadContext : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state)
+            {
+                base.Post(s => { SetSynchronizationContext(this); d(s); }, state);
+            }
+        }
+
         [Fact]
         public async Task HomeFollowsTheMapToTheRowsAroundItsNewCentre()
         {
-            var home = Mvx.IoCProvider.IoCConstruct<HomeViewModel>();
+            var home = OnMainThread();
             home.ViewAppeared();
             await Until(() => !home.IsQueryRunning && Titles(home).SequenceEqual(AroundMarket));
 

@@ -97,6 +97,7 @@ namespace Renbevio.Tests
         public async Task OpenedTripDrawsItsPathOnTheMap()
         {
             var detail = await OpenFirstTrip();
+            detail.ViewAppearing();
 
             var path = _map.Path.Select(p => (Math.Round(p.Latitude, 4), Math.Round(p.Longitude, 4))).Distinct().ToList();
             Assert.Equal(new[] { (46.1955, 6.1332), (46.196, 6.134), (46.2, 6.14), (46.203, 6.145), (46.206, 6.15), (46.21, 6.156), (46.2112, 6.1571) }, path);
@@ -199,6 +200,8 @@ namespace Renbevio.Tests
             public Task<SettingsModel> GetSettings() => Task.FromResult<SettingsModel>(null);
 
             public string GetTripPlanUrl() => _url;
+
+            public event Action OrientationChanged;
         }
     }
 }
