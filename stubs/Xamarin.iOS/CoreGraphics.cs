@@ -5,9 +5,9 @@ using System.Globalization;
 namespace System
 {
     /// <summary>
-    /// The platform's floating point type for sizes and positions, kept as a double. Ints, longs,
-    /// floats and doubles convert to it implicitly, it converts to double implicitly and to float,
-    /// int and long by an explicit cast.
+    /// The platform's floating point type for sizes and positions, kept as a double. Ints, floats
+    /// and doubles convert to it implicitly, it converts to double implicitly and to float by an
+    /// explicit cast.
     /// </summary>
 #pragma warning disable CS8981 // the platform's own lower-case name
     public readonly struct nfloat : IComparable, IComparable<nfloat>, IEquatable<nfloat>, IFormattable
@@ -24,22 +24,7 @@ namespace System
             this.value = value;
         }
 
-        public static readonly nfloat MaxValue = new nfloat(double.MaxValue);
-
-        public static readonly nfloat MinValue = new nfloat(double.MinValue);
-
-        public static readonly nfloat Epsilon = new nfloat(double.Epsilon);
-
-        public static readonly nfloat NaN = new nfloat(double.NaN);
-
-        public static bool IsNaN(nfloat f)
-        {
-            return double.IsNaN(f.value);
-        }
-
         public static implicit operator nfloat(int value) => new nfloat((double)value);
-
-        public static implicit operator nfloat(long value) => new nfloat((double)value);
 
         public static implicit operator nfloat(float value) => new nfloat(value);
 
@@ -49,17 +34,7 @@ namespace System
 
         public static explicit operator float(nfloat value) => (float)value.value;
 
-        public static explicit operator int(nfloat value) => (int)value.value;
-
-        public static explicit operator long(nfloat value) => (long)value.value;
-
-        public static nfloat operator +(nfloat value) => value;
-
         public static nfloat operator -(nfloat value) => new nfloat(-value.value);
-
-        public static nfloat operator ++(nfloat value) => new nfloat(value.value + 1);
-
-        public static nfloat operator --(nfloat value) => new nfloat(value.value - 1);
 
         public static nfloat operator +(nfloat l, nfloat r) => new nfloat(l.value + r.value);
 
@@ -68,8 +43,6 @@ namespace System
         public static nfloat operator *(nfloat l, nfloat r) => new nfloat(l.value * r.value);
 
         public static nfloat operator /(nfloat l, nfloat r) => new nfloat(l.value / r.value);
-
-        public static nfloat operator %(nfloat l, nfloat r) => new nfloat(l.value % r.value);
 
         public static bool operator ==(nfloat l, nfloat r) => l.value == r.value;
 
@@ -119,8 +92,6 @@ namespace CoreGraphics
 
     public struct CGPoint : IEquatable<CGPoint>
     {
-        public static readonly CGPoint Empty = default(CGPoint);
-
         public CGPoint(nfloat x, nfloat y)
         {
             X = x;
@@ -131,11 +102,7 @@ namespace CoreGraphics
 
         public nfloat Y { get; set; }
 
-        public bool IsEmpty => X == 0 && Y == 0;
-
         public static implicit operator CGPoint(PointF point) => new CGPoint(point.X, point.Y);
-
-        public static explicit operator PointF(CGPoint point) => new PointF((float)point.X, (float)point.Y);
 
         public static bool operator ==(CGPoint l, CGPoint r) => l.Equals(r);
 
@@ -164,16 +131,6 @@ namespace CoreGraphics
 
         public nfloat Height { get; set; }
 
-        public bool IsEmpty => Width == 0 && Height == 0;
-
-        public static implicit operator CGSize(SizeF size) => new CGSize(size.Width, size.Height);
-
-        public static explicit operator SizeF(CGSize size) => new SizeF((float)size.Width, (float)size.Height);
-
-        public static bool operator ==(CGSize l, CGSize r) => l.Equals(r);
-
-        public static bool operator !=(CGSize l, CGSize r) => !l.Equals(r);
-
         public bool Equals(CGSize other) => Width == other.Width && Height == other.Height;
 
         public override bool Equals(object obj) => obj is CGSize other && Equals(other);
@@ -195,11 +152,6 @@ namespace CoreGraphics
             Height = height;
         }
 
-        public CGRect(CGPoint location, CGSize size)
-            : this(location.X, location.Y, size.Width, size.Height)
-        {
-        }
-
         public nfloat X { get; set; }
 
         public nfloat Y { get; set; }
@@ -207,16 +159,6 @@ namespace CoreGraphics
         public nfloat Width { get; set; }
 
         public nfloat Height { get; set; }
-
-        public CGPoint Location
-        {
-            get => new CGPoint(X, Y);
-            set
-            {
-                X = value.X;
-                Y = value.Y;
-            }
-        }
 
         public CGSize Size
         {
@@ -228,31 +170,9 @@ namespace CoreGraphics
             }
         }
 
-        public nfloat Left => X;
-
-        public nfloat Top => Y;
-
-        public nfloat Right => X + Width;
-
         public nfloat Bottom => Y + Height;
 
-        public bool IsEmpty => Width <= 0 || Height <= 0;
-
-        public nfloat GetMidX() => X + Width / 2;
-
-        public nfloat GetMidY() => Y + Height / 2;
-
-        public bool Contains(CGPoint point) => point.X >= X && point.X < Right && point.Y >= Y && point.Y < Bottom;
-
-        public bool IntersectsWith(CGRect rect) => rect.X < Right && X < rect.Right && rect.Y < Bottom && Y < rect.Bottom;
-
         public static implicit operator CGRect(RectangleF rect) => new CGRect(rect.X, rect.Y, rect.Width, rect.Height);
-
-        public static explicit operator RectangleF(CGRect rect) => new RectangleF((float)rect.X, (float)rect.Y, (float)rect.Width, (float)rect.Height);
-
-        public static bool operator ==(CGRect l, CGRect r) => l.Equals(r);
-
-        public static bool operator !=(CGRect l, CGRect r) => !l.Equals(r);
 
         public bool Equals(CGRect other) => X == other.X && Y == other.Y && Width == other.Width && Height == other.Height;
 
@@ -274,8 +194,6 @@ namespace CoreGraphics
         }
 
         public nfloat[] Components { get; }
-
-        public nfloat Alpha => Components[3];
 
         public bool Equals(CGColor other)
         {
