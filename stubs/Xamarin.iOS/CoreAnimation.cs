@@ -16,8 +16,6 @@ namespace CoreAnimation
 
         public CGColor BorderColor { get; set; }
 
-        public CGColor BackgroundColor { get; set; }
-
         public bool MasksToBounds { get; set; }
 
         public CATransform3D Transform { get; set; } = CATransform3D.Identity;
@@ -47,13 +45,6 @@ namespace CoreAnimation
         {
             return new CATransform3D { m11 = sx, m22 = sy, m33 = sz, m44 = 1 };
         }
-
-        public static CATransform3D MakeTranslation(nfloat tx, nfloat ty, nfloat tz)
-        {
-            return new CATransform3D { m11 = 1, m22 = 1, m33 = 1, m44 = 1, m41 = tx, m42 = ty, m43 = tz };
-        }
-
-        public bool IsIdentity => Equals(Identity);
 
         public bool Equals(CATransform3D o)
         {
