@@ -20,11 +20,6 @@ namespace CoreLocation
             Longitude = longitude;
         }
 
-        public bool IsValid()
-        {
-            return Latitude >= -90 && Latitude <= 90 && Longitude >= -180 && Longitude <= 180;
-        }
-
         public bool Equals(CLLocationCoordinate2D other) => Latitude == other.Latitude && Longitude == other.Longitude;
 
         public override bool Equals(object obj) => obj is CLLocationCoordinate2D other && Equals(other);
@@ -35,7 +30,7 @@ namespace CoreLocation
     }
 
     /// <summary>
-    /// A position with its accuracy and time.
+    /// A position with its accuracy.
     /// </summary>
     public class CLLocation : NSObject
     {
@@ -43,41 +38,17 @@ namespace CoreLocation
         /// Mean earth radius in metres, for great-circle distances.
         /// </summary>
         private const double EarthRadius = 6371008.8;
-
-        public const double AccuracyBestForNavigation = -2;
         public const double AccuracyBest = -1;
-        public const double AccuracyNearestTenMeters = 10;
-        public const double AccuracyHundredMeters = 100;
-        public const double AccuracyKilometer = 1000;
-        public const double AccuracyThreeKilometers = 3000;
 
         public CLLocation(double latitude, double longitude)
-            : this(new CLLocationCoordinate2D(latitude, longitude), 0, 5, -1, NSDate.Now)
         {
-        }
-
-        public CLLocation(CLLocationCoordinate2D coordinate, double altitude, double hAccuracy, double vAccuracy, NSDate timestamp)
-        {
-            Coordinate = coordinate;
-            Altitude = altitude;
-            HorizontalAccuracy = hAccuracy;
-            VerticalAccuracy = vAccuracy;
-            Timestamp = timestamp ?? NSDate.Now;
+            Coordinate = new CLLocationCoordinate2D(latitude, longitude);
+            HorizontalAccuracy = 5;
         }
 
         public CLLocationCoordinate2D Coordinate { get; }
 
-        public double Altitude { get; }
-
         public double HorizontalAccuracy { get; }
-
-        public double VerticalAccuracy { get; }
-
-        public NSDate Timestamp { get; }
-
-        public double Speed => -1;
-
-        public double Course => -1;
 
         /// <summary>
         /// Great-circle distance in metres (haversine on the mean earth radius).
@@ -98,40 +69,22 @@ namespace CoreLocation
     public enum CLAuthorizationStatus
     {
         NotDetermined = 0,
-        Restricted,
-        Denied,
+        Denied = 2,
         AuthorizedAlways,
         AuthorizedWhenInUse,
-        Authorized = AuthorizedAlways,
     }
 
     public enum CLActivityType : long
     {
         Other = 1,
-        AutomotiveNavigation,
-        Fitness,
-        OtherNavigation,
-        Airborne,
     }
 
     public class CLLocationsUpdatedEventArgs : EventArgs
     {
-        public CLLocationsUpdatedEventArgs(CLLocation[] locations)
-        {
-            Locations = locations;
-        }
-
-        public CLLocation[] Locations { get; }
     }
 
     public class CLAuthorizationChangedEventArgs : EventArgs
     {
-        public CLAuthorizationChangedEventArgs(CLAuthorizationStatus status)
-        {
-            Status = status;
-        }
-
-        public CLAuthorizationStatus Status { get; }
     }
 
     public class CLLocationManagerDelegate : NSObject
@@ -161,9 +114,9 @@ namespace CoreLocation
 
     /// <summary>
     /// Location updates from the simulated device. The host sets the device's position with
-    /// SetDeviceLocation (or SimulatedLocation); every manager that is updating (or waiting for a
-    /// one-time RequestLocation) then reports it on the main loop, through its LocationsUpdated
-    /// event and its delegate. Authorization starts NotDetermined; a request is granted unless the
+    /// SetDeviceLocation; every manager that is updating (or waiting for a one-time
+    /// RequestLocation) then reports it on the main loop, through its LocationsUpdated event and
+    /// its delegate. Authorization starts NotDetermined; a request is granted unless the
     /// host set UserGrantsAuthorization to false. Updates need location services enabled and the
     /// app authorized.
     /// </summary>
@@ -224,22 +177,6 @@ namespace CoreLocation
             }
         }
 
-        /// <summary>
-        /// For a host: the device's position (null until set). Setting it is SetDeviceLocation.
-        /// </summary>
-        public static CLLocation SimulatedLocation
-        {
-            get
-            {
-                lock (Gate)
-                {
-                    return deviceLocation;
-                }
-            }
-
-            set => SetDeviceLocation(value);
-        }
-
         public static void SetDeviceLocation(double latitude, double longitude)
         {
             SetDeviceLocation(new CLLocation(latitude, longitude));
@@ -257,14 +194,6 @@ namespace CoreLocation
             }
 
             DeliverToAll(false);
-        }
-
-        /// <summary>
-        /// For a host: sets the app's authorization as if the user changed it in Settings.
-        /// </summary>
-        public static void SetAuthorizationStatus(CLAuthorizationStatus newStatus)
-        {
-            SetStatus(newStatus, null);
         }
 
         /// <summary>
@@ -340,19 +269,10 @@ namespace CoreLocation
 
         public bool PausesLocationUpdatesAutomatically { get; set; } = true;
 
-        public bool AllowsBackgroundLocationUpdates { get; set; }
-
-        public CLAuthorizationStatus AuthorizationStatus => Status;
-
         /// <summary>
         /// The device's latest position, when services are on and the app is authorized.
         /// </summary>
         public CLLocation Location => AuthorizedDeviceLocation;
-
-        /// <summary>
-        /// For a host: whether StartUpdatingLocation is in force.
-        /// </summary>
-        public bool IsUpdatingLocation => updating;
 
         public event EventHandler<CLLocationsUpdatedEventArgs> LocationsUpdated;
 
@@ -472,7 +392,7 @@ namespace CoreLocation
 #pragma warning disable CS0618 // UpdatedLocation is the deprecated callback, still called for delegates that only have it
         private void RaiseLocationsUpdated(CLLocation location, CLLocation previous)
         {
-            LocationsUpdated?.Invoke(this, new CLLocationsUpdatedEventArgs(new[] { location }));
+            LocationsUpdated?.Invoke(this, new CLLocationsUpdatedEventArgs());
             var target = Delegate;
             if (target == null)
             {
@@ -492,7 +412,7 @@ namespace CoreLocation
 
         private void RaiseAuthorizationChanged(CLAuthorizationStatus newStatus)
         {
-            AuthorizationChanged?.Invoke(this, new CLAuthorizationChangedEventArgs(newStatus));
+            AuthorizationChanged?.Invoke(this, new CLAuthorizationChangedEventArgs());
             Delegate?.AuthorizationChanged(this, newStatus);
         }
 
@@ -510,8 +430,6 @@ namespace CoreLocation
         public string Name { get; set; }
 
         public string Country { get; set; }
-
-        public string Locality { get; set; }
     }
 
     /// <summary>
@@ -527,10 +445,6 @@ namespace CoreLocation
             }
 
             return Task.FromResult(Array.Empty<CLPlacemark>());
-        }
-
-        public void CancelGeocode()
-        {
         }
     }
 }
