@@ -29,30 +29,7 @@ namespace Foundation
             Name = name;
         }
 
-        public RegisterAttribute(string name, bool isWrapper)
-        {
-            Name = name;
-            IsWrapper = isWrapper;
-        }
-
         public string Name { get; set; }
-
-        public bool IsWrapper { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Method | AttributeTargets.Property | AttributeTargets.Constructor | AttributeTargets.Parameter, AllowMultiple = false)]
-    public class ExportAttribute : Attribute
-    {
-        public ExportAttribute()
-        {
-        }
-
-        public ExportAttribute(string selector)
-        {
-            Selector = selector;
-        }
-
-        public string Selector { get; set; }
     }
 
     /// <summary>
@@ -63,26 +40,6 @@ namespace Foundation
     public sealed class OutletAttribute : Attribute
     {
         public OutletAttribute()
-        {
-        }
-
-        public OutletAttribute(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; set; }
-    }
-
-    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
-    public sealed class ActionAttribute : ExportAttribute
-    {
-        public ActionAttribute()
-        {
-        }
-
-        public ActionAttribute(string selector)
-            : base(selector)
         {
         }
     }
@@ -98,8 +55,6 @@ namespace Foundation
         }
 
         public bool AllMembers;
-
-        public bool Conditional;
     }
 
     /// <summary>
@@ -177,16 +132,12 @@ namespace Foundation
 
     public class NSString : NSObject, IEquatable<NSString>, IComparable<NSString>
     {
-        public static readonly NSString Empty = new NSString(string.Empty);
-
         private readonly string value;
 
         public NSString(string str)
         {
             value = str ?? string.Empty;
         }
-
-        public nint Length => value.Length;
 
         public static explicit operator NSString(string str) => str == null ? null : new NSString(str);
 
@@ -234,15 +185,11 @@ namespace Foundation
             return new NSIndexPath((int[])(indexes ?? Array.Empty<int>()).Clone());
         }
 
-        public nint Length => indexes.Length;
-
         public int Section => indexes.Length > 0 ? indexes[0] : 0;
 
         public int Row => indexes.Length > 1 ? indexes[1] : 0;
 
         public int Item => Row;
-
-        public int[] GetIndexes() => (int[])indexes.Clone();
 
         public bool Equals(NSIndexPath other) => other != null && indexes.SequenceEqual(other.indexes);
 
@@ -289,13 +236,7 @@ namespace Foundation
             return dictionary;
         }
 
-        public nuint Count => (nuint)items.Count;
-
-        public string[] Keys => items.Keys.ToArray();
-
         public object this[string key] => key != null && items.TryGetValue(key, out var value) ? value : null;
-
-        public bool ContainsKey(string key) => key != null && items.ContainsKey(key);
 
         public IEnumerator<KeyValuePair<string, object>> GetEnumerator() => items.GetEnumerator();
 
@@ -314,8 +255,6 @@ namespace Foundation
         public static NSBundle MainBundle => Main;
 
         public string BundlePath { get; }
-
-        public string ResourcePath => BundlePath;
 
         /// <summary>
         /// Loads the nib of that name: creates the class registered under it, connects its
@@ -431,22 +370,6 @@ namespace Foundation
             return AddObserver(aName, notify, null);
         }
 
-        public void RemoveObserver(NSObject observer)
-        {
-            lock (gate)
-            {
-                observers.RemoveAll(o => ReferenceEquals(o, observer));
-            }
-        }
-
-        public void RemoveObservers(IEnumerable<NSObject> keys)
-        {
-            foreach (var key in keys ?? Enumerable.Empty<NSObject>())
-            {
-                RemoveObserver(key);
-            }
-        }
-
         public void PostNotificationName(string aName, NSObject anObject)
         {
             PostNotification(NSNotification.FromName(aName, anObject, null));
@@ -485,10 +408,6 @@ namespace Foundation
 
         public string Scheme => Uri.TryCreate(AbsoluteString, UriKind.Absolute, out var uri) ? uri.Scheme : null;
 
-        public string Host => Uri.TryCreate(AbsoluteString, UriKind.Absolute, out var uri) ? uri.Host : null;
-
-        public string Path => Uri.TryCreate(AbsoluteString, UriKind.Absolute, out var uri) ? uri.AbsolutePath : null;
-
         public override string ToString() => AbsoluteString;
     }
 
@@ -517,18 +436,6 @@ namespace Foundation
             : base(url)
         {
         }
-
-        public new NSUrl Url
-        {
-            get => base.Url;
-            set => base.Url = value;
-        }
-
-        public new string HttpMethod
-        {
-            get => base.HttpMethod;
-            set => base.HttpMethod = value;
-        }
     }
 
     /// <summary>
@@ -537,7 +444,6 @@ namespace Foundation
     public class NSDate : NSObject, IEquatable<NSDate>
     {
         private static readonly DateTime ReferenceDate = new DateTime(2001, 1, 1, 0, 0, 0, DateTimeKind.Utc);
-        private static readonly DateTime UnixEpoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         public NSDate()
             : this((DateTime.UtcNow - ReferenceDate).TotalSeconds)
@@ -551,19 +457,11 @@ namespace Foundation
 
         public double SecondsSinceReferenceDate { get; }
 
-        public double SecondsSince1970 => SecondsSinceReferenceDate + (ReferenceDate - UnixEpoch).TotalSeconds;
-
         public static NSDate Now => new NSDate();
 
         public static NSDate DistantFuture => new NSDate(63113904000.0);
 
-        public static NSDate DistantPast => new NSDate(-63114076800.0);
-
         public static NSDate FromTimeIntervalSinceNow(double secs) => new NSDate(Now.SecondsSinceReferenceDate + secs);
-
-        public static NSDate FromTimeIntervalSinceReferenceDate(double secs) => new NSDate(secs);
-
-        public static NSDate FromTimeIntervalSince1970(double secs) => new NSDate(secs - (ReferenceDate - UnixEpoch).TotalSeconds);
 
         public NSDate AddSeconds(double seconds) => new NSDate(SecondsSinceReferenceDate + seconds);
 
@@ -614,8 +512,6 @@ namespace Foundation
 
         public static NSTimeZone SystemTimeZone => new NSTimeZone(TimeZoneInfo.Local);
 
-        public static NSTimeZone LocalTimeZone => new NSTimeZone(TimeZoneInfo.Local);
-
         public TimeZoneInfo TimeZoneInfo { get; }
 
         public string Name => TimeZoneInfo.Id;
@@ -638,18 +534,11 @@ namespace Foundation
 
         private NSTimer(double seconds, bool repeats, Action<NSTimer> action)
         {
-            TimeInterval = seconds;
             this.repeats = repeats;
             this.action = action ?? throw new ArgumentNullException(nameof(action));
         }
 
         public static NSTimer CreateRepeatingScheduledTimer(double seconds, Action<NSTimer> action) => Schedule(seconds, true, action);
-
-        public static NSTimer CreateRepeatingScheduledTimer(TimeSpan when, Action<NSTimer> action) => Schedule(when.TotalSeconds, true, action);
-
-        public static NSTimer CreateScheduledTimer(double seconds, Action<NSTimer> action) => Schedule(seconds, false, action);
-
-        public static NSTimer CreateScheduledTimer(TimeSpan when, Action<NSTimer> action) => Schedule(when.TotalSeconds, false, action);
 
         private static NSTimer Schedule(double seconds, bool repeats, Action<NSTimer> action)
         {
@@ -663,10 +552,6 @@ namespace Foundation
             nsTimer.timer = new Timer(_ => nsTimer.Tick(), null, period, repeats ? period : Timeout.InfiniteTimeSpan);
             return nsTimer;
         }
-
-        public double TimeInterval { get; }
-
-        public bool IsValid => valid;
 
         private void Tick()
         {
@@ -707,60 +592,6 @@ namespace Foundation
         }
     }
 
-    /// <summary>
-    /// The settings store, kept in memory for the life of the process.
-    /// </summary>
-    public class NSUserDefaults : NSObject
-    {
-        private static readonly NSUserDefaults Standard = new NSUserDefaults();
-
-        private readonly Dictionary<string, object> values = new Dictionary<string, object>();
-
-        public static NSUserDefaults StandardUserDefaults => Standard;
-
-        private void Set(string key, object value)
-        {
-            lock (values)
-            {
-                values[key] = value;
-            }
-        }
-
-        private object Get(string key)
-        {
-            lock (values)
-            {
-                return key != null && values.TryGetValue(key, out var value) ? value : null;
-            }
-        }
-
-        public void SetString(string value, string defaultName) => Set(defaultName, value);
-
-        public string StringForKey(string defaultName) => Get(defaultName) as string;
-
-        public void SetBool(bool value, string defaultName) => Set(defaultName, value);
-
-        public bool BoolForKey(string defaultName) => Get(defaultName) is bool b && b;
-
-        public void SetInt(nint value, string defaultName) => Set(defaultName, (long)value);
-
-        public nint IntForKey(string defaultName) => Get(defaultName) is long l ? (nint)l : 0;
-
-        public void SetDouble(double value, string defaultName) => Set(defaultName, value);
-
-        public double DoubleForKey(string defaultName) => Get(defaultName) is double d ? d : 0;
-
-        public void RemoveObject(string defaultName)
-        {
-            lock (values)
-            {
-                values.Remove(defaultName);
-            }
-        }
-
-        public bool Synchronize() => true;
-    }
-
     public class NSData : NSObject
     {
         private readonly byte[] bytes;
@@ -786,11 +617,6 @@ namespace Foundation
 
         public NSUuid()
             : this(Guid.NewGuid())
-        {
-        }
-
-        public NSUuid(string str)
-            : this(Guid.Parse(str))
         {
         }
 
