@@ -12,15 +12,10 @@ namespace MapKit
     public interface IMKAnnotation
     {
         CLLocationCoordinate2D Coordinate { get; }
-
-        string Title { get; }
-
-        string Subtitle { get; }
     }
 
     public interface IMKOverlay : IMKAnnotation
     {
-        MKMapRect BoundingMapRect { get; }
     }
 
     public struct MKCoordinateSpan
@@ -108,10 +103,6 @@ namespace MapKit
             Size = new MKMapSize(width, height);
         }
 
-        public double Width => Size.Width;
-
-        public double Height => Size.Height;
-
         public double MinX => Math.Min(Origin.X, Origin.X + Size.Width);
 
         public double MaxX => Math.Max(Origin.X, Origin.X + Size.Width);
@@ -129,13 +120,11 @@ namespace MapKit
     {
         None,
         Follow,
-        FollowWithHeading,
     }
 
     public enum MKOverlayLevel : long
     {
-        AboveRoads,
-        AboveLabels,
+        AboveLabels = 1,
     }
 
     public abstract class MKShape : NSObject, IMKAnnotation
@@ -143,8 +132,6 @@ namespace MapKit
         public virtual CLLocationCoordinate2D Coordinate { get; set; }
 
         public virtual string Title { get; set; }
-
-        public virtual string Subtitle { get; set; }
     }
 
     public class MKPointAnnotation : MKShape
@@ -162,8 +149,6 @@ namespace MapKit
         {
             points = (CLLocationCoordinate2D[])(coordinates ?? Array.Empty<CLLocationCoordinate2D>()).Clone();
         }
-
-        public nint PointCount => points.Length;
 
         /// <summary>
         /// A copy of the shape's points.
@@ -220,12 +205,6 @@ namespace MapKit
         public CLLocation Location { get; internal set; }
 
         public CLLocationCoordinate2D Coordinate => Location?.Coordinate ?? default(CLLocationCoordinate2D);
-
-        public string Title { get; set; } = "My Location";
-
-        public string Subtitle { get; set; }
-
-        public bool Updating { get; internal set; }
     }
 
     public class MKAnnotationView : UIView
@@ -264,43 +243,6 @@ namespace MapKit
         }
     }
 
-    public class MKOverlayRenderer : NSObject
-    {
-        public MKOverlayRenderer(IMKOverlay overlay)
-        {
-            Overlay = overlay;
-        }
-
-        public IMKOverlay Overlay { get; }
-
-        public nfloat Alpha { get; set; } = 1;
-    }
-
-    public class MKOverlayPathRenderer : MKOverlayRenderer
-    {
-        public MKOverlayPathRenderer(IMKOverlay overlay)
-            : base(overlay)
-        {
-        }
-
-        public UIColor StrokeColor { get; set; }
-
-        public UIColor FillColor { get; set; }
-
-        public nfloat LineWidth { get; set; }
-    }
-
-    public class MKPolylineRenderer : MKOverlayPathRenderer
-    {
-        public MKPolylineRenderer(MKPolyline polyline)
-            : base(polyline)
-        {
-            Polyline = polyline;
-        }
-
-        public MKPolyline Polyline { get; }
-    }
-
     public class MKMapViewDelegate : NSObject
     {
         public MKMapViewDelegate()
@@ -317,20 +259,7 @@ namespace MapKit
             return null;
         }
 
-        public virtual MKOverlayRenderer OverlayRenderer(MKMapView mapView, IMKOverlay overlay)
-        {
-            return null;
-        }
-
-        public virtual void RegionWillChange(MKMapView mapView, bool animated)
-        {
-        }
-
         public virtual void RegionChanged(MKMapView mapView, bool animated)
-        {
-        }
-
-        public virtual void DidUpdateUserLocation(MKMapView mapView, MKUserLocation userLocation)
         {
         }
 
@@ -349,28 +278,11 @@ namespace MapKit
 
     public class MKUserLocationEventArgs : EventArgs
     {
-        public MKUserLocationEventArgs(MKUserLocation userLocation)
-        {
-            UserLocation = userLocation;
-        }
-
-        public MKUserLocation UserLocation { get; }
-    }
-
-    public class MKMapViewChangeEventArgs : EventArgs
-    {
-        public MKMapViewChangeEventArgs(bool animated)
-        {
-            Animated = animated;
-        }
-
-        public bool Animated { get; }
     }
 
     /// <summary>
     /// A map. Annotations and overlays are kept in order; the delegate is asked for an annotation's
-    /// view and an overlay's renderer when they are added. Region changes call the delegate's
-    /// RegionWillChange / RegionChanged and raise the events of those names. While
+    /// view when it is added. Region changes call the delegate's RegionChanged. While
     /// ShowsUserLocation is on, the simulated device position (CLLocationManager.SetDeviceLocation)
     /// moves UserLocation and raises DidUpdateUserLocation on the main loop.
     /// </summary>
@@ -382,7 +294,6 @@ namespace MapKit
         private readonly List<IMKAnnotation> annotations = new List<IMKAnnotation>();
         private readonly Dictionary<IMKAnnotation, MKAnnotationView> annotationViews = new Dictionary<IMKAnnotation, MKAnnotationView>(ReferenceComparer.Instance);
         private readonly List<IMKOverlay> overlays = new List<IMKOverlay>();
-        private readonly Dictionary<IMKOverlay, MKOverlayRenderer> renderers = new Dictionary<IMKOverlay, MKOverlayRenderer>(ReferenceComparer.Instance);
         private readonly List<IMKAnnotation> selected = new List<IMKAnnotation>();
         private readonly MKUserLocation userLocation = new MKUserLocation();
         private MKCoordinateRegion region = new MKCoordinateRegion(new CLLocationCoordinate2D(0, 0), new MKCoordinateSpan(120, 360));
@@ -420,10 +331,6 @@ namespace MapKit
 
         public event EventHandler<MKUserLocationEventArgs> DidUpdateUserLocation;
 
-        public event EventHandler<MKMapViewChangeEventArgs> RegionWillChange;
-
-        public event EventHandler<MKMapViewChangeEventArgs> RegionChanged;
-
         public IMKAnnotation[] Annotations
         {
             get
@@ -457,14 +364,6 @@ namespace MapKit
             lock (gate)
             {
                 annotationViews[annotation] = view;
-            }
-        }
-
-        public void AddAnnotations(params IMKAnnotation[] annotations)
-        {
-            foreach (var annotation in annotations ?? Array.Empty<IMKAnnotation>())
-            {
-                AddAnnotation(annotation);
             }
         }
 
@@ -591,11 +490,6 @@ namespace MapKit
             }
         }
 
-        public void AddOverlay(IMKOverlay overlay)
-        {
-            AddOverlay(overlay, MKOverlayLevel.AboveLabels);
-        }
-
         public void AddOverlay(IMKOverlay overlay, MKOverlayLevel level)
         {
             if (overlay == null)
@@ -613,14 +507,6 @@ namespace MapKit
                 overlays.Add(overlay);
             }
 
-            var renderer = Delegate?.OverlayRenderer(this, overlay);
-            if (renderer != null)
-            {
-                lock (gate)
-                {
-                    renderers[overlay] = renderer;
-                }
-            }
         }
 
         public void RemoveOverlay(IMKOverlay overlay)
@@ -633,7 +519,6 @@ namespace MapKit
             lock (gate)
             {
                 overlays.RemoveAll(o => ReferenceEquals(o, overlay));
-                renderers.Remove(overlay);
             }
         }
 
@@ -642,14 +527,6 @@ namespace MapKit
             foreach (var overlay in overlays ?? Array.Empty<IMKOverlay>())
             {
                 RemoveOverlay(overlay);
-            }
-        }
-
-        public MKOverlayRenderer RendererForOverlay(IMKOverlay overlay)
-        {
-            lock (gate)
-            {
-                return overlay != null && renderers.TryGetValue(overlay, out var renderer) ? renderer : null;
             }
         }
 
@@ -694,15 +571,12 @@ namespace MapKit
                 }
             }
 
-            Delegate?.RegionWillChange(this, animated);
-            RegionWillChange?.Invoke(this, new MKMapViewChangeEventArgs(animated));
             lock (gate)
             {
                 region = new MKCoordinateRegion(center, span);
             }
 
             Delegate?.RegionChanged(this, animated);
-            RegionChanged?.Invoke(this, new MKMapViewChangeEventArgs(animated));
         }
 
         public CLLocationCoordinate2D CenterCoordinate
@@ -714,19 +588,6 @@ namespace MapKit
         public void SetCenterCoordinate(CLLocationCoordinate2D coordinate, bool animated)
         {
             SetRegion(new MKCoordinateRegion(coordinate, Region.Span), animated);
-        }
-
-        public MKMapRect VisibleMapRect
-        {
-            get
-            {
-                var current = Region;
-                var topLeft = MKMapPoint.FromCoordinate(new CLLocationCoordinate2D(current.Center.Latitude + (current.Span.LatitudeDelta / 2), current.Center.Longitude - (current.Span.LongitudeDelta / 2)));
-                var bottomRight = MKMapPoint.FromCoordinate(new CLLocationCoordinate2D(current.Center.Latitude - (current.Span.LatitudeDelta / 2), current.Center.Longitude + (current.Span.LongitudeDelta / 2)));
-                return new MKMapRect(topLeft.X, topLeft.Y, bottomRight.X - topLeft.X, bottomRight.Y - topLeft.Y);
-            }
-
-            set => SetVisibleMapRect(value, false);
         }
 
         public void SetVisibleMapRect(MKMapRect mapRect, bool animated)
@@ -789,7 +650,6 @@ namespace MapKit
                 }
                 else
                 {
-                    userLocation.Updating = false;
                     RemoveAnnotation(userLocation);
                 }
             }
@@ -837,10 +697,8 @@ namespace MapKit
             }
 
             userLocation.Location = location;
-            userLocation.Updating = true;
             AddAnnotation(userLocation);
-            Delegate?.DidUpdateUserLocation(this, userLocation);
-            DidUpdateUserLocation?.Invoke(this, new MKUserLocationEventArgs(userLocation));
+            DidUpdateUserLocation?.Invoke(this, new MKUserLocationEventArgs());
             if (userTrackingMode != MKUserTrackingMode.None)
             {
                 SetCenterCoordinate(location.Coordinate, true);
