@@ -83,10 +83,6 @@ namespace CoreLocation
     {
     }
 
-    public class CLAuthorizationChangedEventArgs : EventArgs
-    {
-    }
-
     public class CLLocationManagerDelegate : NSObject
     {
         public CLLocationManagerDelegate()
@@ -106,19 +102,14 @@ namespace CoreLocation
         public virtual void UpdatedLocation(CLLocationManager manager, CLLocation newLocation, CLLocation oldLocation)
         {
         }
-
-        public virtual void AuthorizationChanged(CLLocationManager manager, CLAuthorizationStatus status)
-        {
-        }
     }
 
     /// <summary>
     /// Location updates from the simulated device. The host sets the device's position with
     /// SetDeviceLocation; every manager that is updating (or waiting for a one-time
-    /// RequestLocation) then reports it on the main loop, through its LocationsUpdated event and
-    /// its delegate. Authorization starts NotDetermined; a request is granted unless the
-    /// host set UserGrantsAuthorization to false. Updates need location services enabled and the
-    /// app authorized.
+    /// RequestLocation) then reports it on the main loop, through its delegate. Authorization
+    /// starts NotDetermined; a request is granted unless the host set UserGrantsAuthorization to
+    /// false. Updates need location services enabled and the app authorized.
     /// </summary>
     public class CLLocationManager : NSObject
     {
@@ -215,9 +206,8 @@ namespace CoreLocation
             return value == CLAuthorizationStatus.AuthorizedAlways || value == CLAuthorizationStatus.AuthorizedWhenInUse;
         }
 
-        private static void SetStatus(CLAuthorizationStatus newStatus, CLLocationManager asking)
+        private static void SetStatus(CLAuthorizationStatus newStatus)
         {
-            CLLocationManager[] told;
             lock (Gate)
             {
                 if (status == newStatus)
@@ -226,12 +216,6 @@ namespace CoreLocation
                 }
 
                 status = newStatus;
-                told = Active.Concat(asking == null ? Enumerable.Empty<CLLocationManager>() : new[] { asking }).Distinct().ToArray();
-            }
-
-            foreach (var manager in told)
-            {
-                MainLoop.Post(() => manager.RaiseAuthorizationChanged(newStatus));
             }
 
             DeliverToAll(true);
@@ -274,15 +258,11 @@ namespace CoreLocation
         /// </summary>
         public CLLocation Location => AuthorizedDeviceLocation;
 
-        public event EventHandler<CLLocationsUpdatedEventArgs> LocationsUpdated;
-
-        public event EventHandler<CLAuthorizationChangedEventArgs> AuthorizationChanged;
-
         public void RequestWhenInUseAuthorization()
         {
             if (Status == CLAuthorizationStatus.NotDetermined)
             {
-                SetStatus(UserGrantsAuthorization ? CLAuthorizationStatus.AuthorizedWhenInUse : CLAuthorizationStatus.Denied, this);
+                SetStatus(UserGrantsAuthorization ? CLAuthorizationStatus.AuthorizedWhenInUse : CLAuthorizationStatus.Denied);
             }
         }
 
@@ -291,7 +271,7 @@ namespace CoreLocation
             var current = Status;
             if (current == CLAuthorizationStatus.NotDetermined || current == CLAuthorizationStatus.AuthorizedWhenInUse)
             {
-                SetStatus(UserGrantsAuthorization ? CLAuthorizationStatus.AuthorizedAlways : current == CLAuthorizationStatus.NotDetermined ? CLAuthorizationStatus.Denied : current, this);
+                SetStatus(UserGrantsAuthorization ? CLAuthorizationStatus.AuthorizedAlways : current == CLAuthorizationStatus.NotDetermined ? CLAuthorizationStatus.Denied : current);
             }
         }
 
@@ -392,7 +372,6 @@ namespace CoreLocation
 #pragma warning disable CS0618 // UpdatedLocation is the deprecated callback, still called for delegates that only have it
         private void RaiseLocationsUpdated(CLLocation location, CLLocation previous)
         {
-            LocationsUpdated?.Invoke(this, new CLLocationsUpdatedEventArgs());
             var target = Delegate;
             if (target == null)
             {
@@ -409,12 +388,6 @@ namespace CoreLocation
             }
         }
 #pragma warning restore CS0618
-
-        private void RaiseAuthorizationChanged(CLAuthorizationStatus newStatus)
-        {
-            AuthorizationChanged?.Invoke(this, new CLAuthorizationChangedEventArgs());
-            Delegate?.AuthorizationChanged(this, newStatus);
-        }
 
         private static bool Overrides(CLLocationManagerDelegate target, string method)
         {
