@@ -33,21 +33,12 @@ namespace ObjCRuntime
     /// </summary>
     public class Class
     {
-        public Class(string name)
-        {
-            Name = name;
-            Type = Registrar.FindRegistered(name, typeof(NSObject));
-        }
-
         public Class(Type type)
         {
-            Type = type;
             Name = Registrar.RegisteredName(type);
         }
 
         public string Name { get; }
-
-        public Type Type { get; }
 
         public override string ToString()
         {
