@@ -1,5 +1,4 @@
 // Stand-in for Xamarin.iOS WebKit: only the members Renbevio's iOS code uses; the device and its screen are simulated.
-using System;
 using System.Collections.Generic;
 using CoreGraphics;
 using Foundation;
