@@ -39,20 +39,6 @@ namespace UIKit
         private static bool busy;
 
         /// <summary>
-        /// The thread the main loop is attached to, or null.
-        /// </summary>
-        public static Thread Thread
-        {
-            get
-            {
-                lock (Gate)
-                {
-                    return thread;
-                }
-            }
-        }
-
-        /// <summary>
         /// True from the start of UIApplication.Main until it returns.
         /// </summary>
         public static bool IsRunning
@@ -218,19 +204,6 @@ namespace UIKit
         }
 
         /// <summary>
-        /// Asks the main loop to stop; UIApplication.Main then calls WillTerminate and returns.
-        /// Work still queued is dropped (waiting Invoke callers get an exception).
-        /// </summary>
-        public static void Stop()
-        {
-            lock (Gate)
-            {
-                stopRequested = true;
-                Monitor.PulseAll(Gate);
-            }
-        }
-
-        /// <summary>
         /// Stops the main loop and waits until UIApplication.Main has returned.
         /// </summary>
         public static bool Stop(TimeSpan timeout)
@@ -361,17 +334,10 @@ namespace UIKit
         }
     }
 
-    public enum UIApplicationState
-    {
-        Active,
-        Inactive,
-        Background,
-    }
-
     /// <summary>
     /// The running app. UIApplication.Main creates it, creates the delegate class registered under
-    /// the given name, calls WillFinishLaunching, FinishedLaunching and OnActivated, then runs the
-    /// main loop until MainLoop.Stop, and finally calls WillTerminate.
+    /// the given name, calls FinishedLaunching and OnActivated, then runs the main loop until
+    /// MainLoop.Stop, and finally calls WillTerminate.
     /// </summary>
     public class UIApplication : UIResponder
     {
@@ -379,8 +345,6 @@ namespace UIKit
         private static UIApplication shared;
         private static TaskCompletionSource<bool> pendingLaunch;
 
-        private readonly List<UIWindow> windows = new List<UIWindow>();
-        private readonly List<NSUrl> openedUrls = new List<NSUrl>();
         private UIWindow keyWindow;
 
         public UIApplication()
@@ -410,53 +374,21 @@ namespace UIKit
 
         public IUIApplicationDelegate Delegate { get; set; }
 
-        public UIApplicationState ApplicationState { get; private set; } = UIApplicationState.Inactive;
-
         public UIWindow KeyWindow
         {
             get
             {
-                lock (windows)
+                lock (Gate)
                 {
                     return keyWindow;
                 }
             }
         }
 
-        public UIWindow[] Windows
-        {
-            get
-            {
-                lock (windows)
-                {
-                    return windows.ToArray();
-                }
-            }
-        }
-
-        /// <summary>
-        /// The URLs handed to OpenUrl, oldest first.
-        /// </summary>
-        public IReadOnlyList<NSUrl> OpenedUrls
-        {
-            get
-            {
-                lock (openedUrls)
-                {
-                    return openedUrls.ToArray();
-                }
-            }
-        }
-
         internal void SetKeyWindow(UIWindow window)
         {
-            lock (windows)
+            lock (Gate)
             {
-                if (!windows.Contains(window))
-                {
-                    windows.Add(window);
-                }
-
                 keyWindow = window;
             }
         }
@@ -467,21 +399,11 @@ namespace UIKit
         }
 
         /// <summary>
-        /// Records the URL (nothing is opened here) and answers whether it could be opened.
+        /// Nothing is opened here; answers whether the URL could be opened.
         /// </summary>
         public bool OpenUrl(NSUrl url)
         {
-            if (!CanOpenUrl(url))
-            {
-                return false;
-            }
-
-            lock (openedUrls)
-            {
-                openedUrls.Add(url);
-            }
-
-            return true;
+            return CanOpenUrl(url);
         }
 
         public static void Main(string[] args, string principalClassName, string delegateClassName)
@@ -541,11 +463,9 @@ namespace UIKit
                 var appDelegate = app.Delegate as UIApplicationDelegate;
                 if (appDelegate != null)
                 {
-                    appDelegate.WillFinishLaunching(app, null);
                     appDelegate.FinishedLaunching(app, null);
                 }
 
-                app.ApplicationState = UIApplicationState.Active;
                 appDelegate?.OnActivated(app);
                 launch?.TrySetResult(true);
                 launch = null;
@@ -553,7 +473,6 @@ namespace UIKit
                 MainLoop.Run();
 
                 appDelegate?.OnResignActivation(app);
-                app.ApplicationState = UIApplicationState.Background;
                 appDelegate?.WillTerminate(app);
             }
             catch (Exception e)
@@ -612,35 +531,6 @@ namespace UIKit
             launch.Task.GetAwaiter().GetResult();
             return mainThread;
         }
-
-        /// <summary>
-        /// For a host: the user leaves the app (OnResignActivation, DidEnterBackground), on the
-        /// main loop.
-        /// </summary>
-        public void SendToBackground()
-        {
-            MainLoop.Invoke(() =>
-            {
-                var appDelegate = Delegate as UIApplicationDelegate;
-                appDelegate?.OnResignActivation(this);
-                ApplicationState = UIApplicationState.Background;
-                appDelegate?.DidEnterBackground(this);
-            });
-        }
-
-        /// <summary>
-        /// For a host: the user comes back (WillEnterForeground, OnActivated), on the main loop.
-        /// </summary>
-        public void BringToForeground()
-        {
-            MainLoop.Invoke(() =>
-            {
-                var appDelegate = Delegate as UIApplicationDelegate;
-                appDelegate?.WillEnterForeground(this);
-                ApplicationState = UIApplicationState.Active;
-                appDelegate?.OnActivated(this);
-            });
-        }
     }
 
     public interface IUIApplicationDelegate
@@ -668,11 +558,6 @@ namespace UIKit
 
         public virtual UIWindow Window { get; set; }
 
-        public virtual bool WillFinishLaunching(UIApplication application, NSDictionary launchOptions)
-        {
-            return true;
-        }
-
         public virtual bool FinishedLaunching(UIApplication application, NSDictionary launchOptions)
         {
             return true;
@@ -697,16 +582,12 @@ namespace UIKit
         public virtual void WillTerminate(UIApplication application)
         {
         }
-
-        public virtual void ReceiveMemoryWarning(UIApplication application)
-        {
-        }
     }
 
     /// <summary>
     /// A window. Whenever a view controller becomes shown in it (as root, presented, pushed, or as
     /// a child of a shown container) the window writes "screen: &lt;type&gt; &lt;title&gt;" to
-    /// standard output and adds it to ShownControllers.
+    /// standard output and records it for LastShownController and WaitForShown.
     /// </summary>
     public class UIWindow : UIView
     {
@@ -762,8 +643,6 @@ namespace UIKit
                 ShowRoot();
             }
         }
-
-        public bool IsKeyWindow => ReferenceEquals(UIApplication.SharedApplication.KeyWindow, this);
 
         public void MakeKeyAndVisible()
         {
@@ -822,21 +701,6 @@ namespace UIKit
                 }
 
                 return controller;
-            }
-        }
-
-        /// <summary>
-        /// For a host: every controller shown since UIApplication.Main started, oldest first (a
-        /// controller shown again appears again).
-        /// </summary>
-        public static IReadOnlyList<UIViewController> ShownControllers
-        {
-            get
-            {
-                lock (ScreensGate)
-                {
-                    return Shown.ToArray();
-                }
             }
         }
 
@@ -909,8 +773,7 @@ namespace UIKit
 
     public enum UIUserInterfaceStyle
     {
-        Unspecified,
-        Light,
+        Light = 1,
         Dark,
     }
 
@@ -920,8 +783,8 @@ namespace UIKit
     }
 
     /// <summary>
-    /// The simulated screen: 375 x 812 points (an iPhone X-sized phone) at scale 3. A host may
-    /// change Bounds and TraitCollection.
+    /// The simulated screen: 375 x 812 points (an iPhone X-sized phone). A host may change Bounds
+    /// and TraitCollection.
     /// </summary>
     public class UIScreen : NSObject
     {
@@ -930,8 +793,6 @@ namespace UIKit
         public static UIScreen MainScreen => Main;
 
         public CGRect Bounds { get; set; } = new CGRect(0, 0, 375, 812);
-
-        public nfloat Scale { get; set; } = 3;
 
         public UITraitCollection TraitCollection { get; set; } = new UITraitCollection();
     }
@@ -942,23 +803,7 @@ namespace UIKit
 
         public static UIDevice CurrentDevice => Current;
 
-        public string Name { get; set; } = "Simulated iPhone";
-
-        public string Model { get; set; } = "iPhone";
-
-        public string SystemName { get; set; } = "iOS";
-
-        public string SystemVersion { get; set; } = "14.0";
-
         public NSUuid IdentifierForVendor { get; set; } = new NSUuid(new Guid("6f1c3a52-9d0e-4b7a-8c21-3e5d7a9b0c14"));
-
-        public bool CheckSystemVersion(int major, int minor)
-        {
-            var parts = SystemVersion.Split('.');
-            var currentMajor = parts.Length > 0 && int.TryParse(parts[0], out var a) ? a : 0;
-            var currentMinor = parts.Length > 1 && int.TryParse(parts[1], out var b) ? b : 0;
-            return currentMajor > major || (currentMajor == major && currentMinor >= minor);
-        }
     }
 
     /// <summary>
@@ -1054,8 +899,6 @@ namespace UIKit
 
     public struct UIEdgeInsets : IEquatable<UIEdgeInsets>
     {
-        public static readonly UIEdgeInsets Zero = default(UIEdgeInsets);
-
         public nfloat Top;
         public nfloat Left;
         public nfloat Bottom;
@@ -1075,77 +918,42 @@ namespace UIKit
 
         public override int GetHashCode() => HashCode.Combine(Top, Left, Bottom, Right);
 
-        public static bool operator ==(UIEdgeInsets l, UIEdgeInsets r) => l.Equals(r);
-
-        public static bool operator !=(UIEdgeInsets l, UIEdgeInsets r) => !l.Equals(r);
-
         public override string ToString() => $"{{{Top}, {Left}, {Bottom}, {Right}}}";
     }
 
     [Flags]
     public enum UIViewAutoresizing : ulong
     {
-        None = 0,
         FlexibleLeftMargin = 1,
-        FlexibleWidth = 2,
         FlexibleRightMargin = 4,
         FlexibleTopMargin = 8,
-        FlexibleHeight = 16,
         FlexibleBottomMargin = 32,
         FlexibleMargins = FlexibleLeftMargin | FlexibleRightMargin | FlexibleTopMargin | FlexibleBottomMargin,
-        FlexibleDimensions = FlexibleWidth | FlexibleHeight,
-        All = FlexibleMargins | FlexibleDimensions,
     }
 
     public enum UIViewAnimationCurve : long
     {
         EaseInOut,
-        EaseIn,
-        EaseOut,
-        Linear,
     }
 
     [Flags]
     public enum UIViewAnimationOptions : ulong
     {
-        LayoutSubviews = 1,
-        AllowUserInteraction = 2,
-        BeginFromCurrentState = 4,
-        Repeat = 8,
-        Autoreverse = 16,
-        CurveEaseInOut = 0,
-        CurveEaseIn = 1 << 16,
-        CurveEaseOut = 2 << 16,
-        CurveLinear = 3 << 16,
         TransitionNone = 0,
-        TransitionFlipFromLeft = 1 << 20,
-        TransitionFlipFromRight = 2 << 20,
-        TransitionCrossDissolve = 5 << 20,
-    }
-
-    public enum UIViewContentMode : long
-    {
-        ScaleToFill,
-        ScaleAspectFit,
-        ScaleAspectFill,
-        Redraw,
-        Center,
     }
 
     /// <summary>
-    /// A view: frame, subviews, colours, layer, constraints and gesture recognizers are kept as
-    /// set. Animations apply their changes at once and then run their completion.
+    /// A view: frame, subviews, colours, layer and gesture recognizers are kept as set;
+    /// constraints are not applied. Animations apply their changes at once and then run their completion.
     /// </summary>
     public class UIView : UIResponder
     {
         private readonly List<UIView> subviews = new List<UIView>();
-        private readonly List<NSLayoutConstraint> constraints = new List<NSLayoutConstraint>();
         private readonly List<UIGestureRecognizer> gestureRecognizers = new List<UIGestureRecognizer>();
         private UIView superview;
         private CALayer layer;
         private CGRect frame;
         private UIColor tintColor;
-        private bool needsLayout = true;
 
         public UIView()
         {
@@ -1167,7 +975,6 @@ namespace UIKit
             set
             {
                 frame = value;
-                SetNeedsLayout();
             }
         }
 
@@ -1178,7 +985,6 @@ namespace UIKit
             {
                 var center = Center;
                 frame = new CGRect(center.X - (value.Width / 2), center.Y - (value.Height / 2), value.Width, value.Height);
-                SetNeedsLayout();
             }
         }
 
@@ -1202,19 +1008,13 @@ namespace UIKit
 
         public virtual bool Opaque { get; set; } = true;
 
-        public virtual bool ClipsToBounds { get; set; }
-
         public virtual bool UserInteractionEnabled { get; set; } = true;
 
         public virtual nint Tag { get; set; }
 
-        public virtual UIViewContentMode ContentMode { get; set; }
-
         public virtual UIEdgeInsets LayoutMargins { get; set; } = new UIEdgeInsets(8, 8, 8, 8);
 
         public virtual UIViewAutoresizing AutoresizingMask { get; set; }
-
-        public virtual bool TranslatesAutoresizingMaskIntoConstraints { get; set; } = true;
 
         public CALayer Layer => layer ??= new CALayer();
 
@@ -1261,20 +1061,11 @@ namespace UIKit
             }
 
             view.superview = this;
-            SetNeedsLayout();
         }
 
         public void Add(UIView view)
         {
             AddSubview(view);
-        }
-
-        public void AddSubviews(params UIView[] views)
-        {
-            foreach (var view in views ?? Array.Empty<UIView>())
-            {
-                AddSubview(view);
-            }
         }
 
         public virtual void RemoveFromSuperview()
@@ -1291,29 +1082,6 @@ namespace UIKit
             }
 
             superview = null;
-            parent.SetNeedsLayout();
-        }
-
-        /// <summary>
-        /// This view or the first descendant (depth first) with that tag.
-        /// </summary>
-        public UIView ViewWithTag(nint tag)
-        {
-            if (Tag == tag)
-            {
-                return this;
-            }
-
-            foreach (var child in Subviews)
-            {
-                var found = child.ViewWithTag(tag);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-
-            return null;
         }
 
         /// <summary>
@@ -1353,58 +1121,10 @@ namespace UIKit
 
         public virtual void SetNeedsLayout()
         {
-            needsLayout = true;
         }
 
         public virtual void SetNeedsDisplay()
         {
-        }
-
-        public virtual void LayoutIfNeeded()
-        {
-            if (needsLayout)
-            {
-                needsLayout = false;
-                LayoutSubviews();
-            }
-
-            foreach (var child in Subviews)
-            {
-                child.LayoutIfNeeded();
-            }
-        }
-
-        public virtual void LayoutSubviews()
-        {
-        }
-
-        public virtual bool EndEditing(bool force)
-        {
-            if (IsFirstResponder)
-            {
-                return ResignFirstResponder();
-            }
-
-            foreach (var view in GetDescendants())
-            {
-                if (view.IsFirstResponder)
-                {
-                    return view.ResignFirstResponder();
-                }
-            }
-
-            return true;
-        }
-
-        public NSLayoutConstraint[] Constraints
-        {
-            get
-            {
-                lock (constraints)
-                {
-                    return constraints.ToArray();
-                }
-            }
         }
 
         public virtual void AddConstraint(NSLayoutConstraint constraint)
@@ -1413,13 +1133,6 @@ namespace UIKit
             {
                 throw new ArgumentNullException(nameof(constraint));
             }
-
-            lock (constraints)
-            {
-                constraints.Add(constraint);
-            }
-
-            constraint.Active = true;
         }
 
         public virtual void AddConstraints(NSLayoutConstraint[] constraints)
@@ -1427,27 +1140,6 @@ namespace UIKit
             foreach (var constraint in constraints ?? Array.Empty<NSLayoutConstraint>())
             {
                 AddConstraint(constraint);
-            }
-        }
-
-        public virtual void RemoveConstraint(NSLayoutConstraint constraint)
-        {
-            lock (constraints)
-            {
-                constraints.Remove(constraint);
-            }
-
-            if (constraint != null)
-            {
-                constraint.Active = false;
-            }
-        }
-
-        public virtual void RemoveConstraints(NSLayoutConstraint[] constraints)
-        {
-            foreach (var constraint in constraints ?? Array.Empty<NSLayoutConstraint>())
-            {
-                RemoveConstraint(constraint);
             }
         }
 
@@ -1478,19 +1170,6 @@ namespace UIKit
             }
 
             gestureRecognizer.View = this;
-        }
-
-        public virtual void RemoveGestureRecognizer(UIGestureRecognizer gestureRecognizer)
-        {
-            lock (gestureRecognizers)
-            {
-                gestureRecognizers.Remove(gestureRecognizer);
-            }
-
-            if (gestureRecognizer != null && ReferenceEquals(gestureRecognizer.View, this))
-            {
-                gestureRecognizer.View = null;
-            }
         }
 
         // Animations: the changes are applied at once; a completion runs right after.
@@ -1547,9 +1226,7 @@ namespace UIKit
     public enum NSLayoutAttribute : long
     {
         NoAttribute = 0,
-        Left = 1,
-        Right,
-        Top,
+        Top = 3,
         Bottom,
         Leading,
         Trailing,
@@ -1557,16 +1234,7 @@ namespace UIKit
         Height,
         CenterX,
         CenterY,
-        LastBaseline,
-        FirstBaseline,
-        LeftMargin,
-        RightMargin,
-        TopMargin,
-        BottomMargin,
-        LeadingMargin,
-        TrailingMargin,
-        CenterXWithinMargins,
-        CenterYWithinMargins,
+        CenterYWithinMargins = 20,
     }
 
     public enum NSLayoutRelation : long
@@ -1589,12 +1257,6 @@ namespace UIKit
         {
             return new NSLayoutConstraint
             {
-                FirstItem = view1,
-                FirstAttribute = attribute1,
-                Relation = relation,
-                SecondItem = view2,
-                SecondAttribute = attribute2,
-                Multiplier = multiplier,
                 Constant = constant,
             };
         }
@@ -1604,32 +1266,7 @@ namespace UIKit
             return Create(view1, attribute1, relation, null, NSLayoutAttribute.NoAttribute, multiplier, constant);
         }
 
-        public NSObject FirstItem { get; private set; }
-
-        public NSLayoutAttribute FirstAttribute { get; private set; }
-
-        public NSLayoutRelation Relation { get; private set; }
-
-        public NSObject SecondItem { get; private set; }
-
-        public NSLayoutAttribute SecondAttribute { get; private set; }
-
-        public nfloat Multiplier { get; private set; } = 1;
-
         public nfloat Constant { get; set; }
-
-        public bool Active { get; set; }
-    }
-
-    public enum UIGestureRecognizerState : long
-    {
-        Possible,
-        Began,
-        Changed,
-        Ended,
-        Cancelled,
-        Failed,
-        Recognized = Ended,
     }
 
     /// <summary>
@@ -1664,8 +1301,6 @@ namespace UIKit
         public UIView View { get; internal set; }
 
         public bool Enabled { get; set; } = true;
-
-        public UIGestureRecognizerState State { get; protected set; } = UIGestureRecognizerState.Possible;
 
         /// <summary>
         /// Asked before a touch reaches the recognizer; false keeps the touch away.
@@ -1705,7 +1340,6 @@ namespace UIKit
                 return false;
             }
 
-            State = UIGestureRecognizerState.Recognized;
             Action[] actions;
             lock (targets)
             {
@@ -1717,7 +1351,6 @@ namespace UIKit
                 action();
             }
 
-            State = UIGestureRecognizerState.Possible;
             return true;
         }
     }
@@ -1732,8 +1365,6 @@ namespace UIKit
             : base(action)
         {
         }
-
-        public nuint NumberOfTapsRequired { get; set; } = 1;
     }
 
     public class UIPanGestureRecognizer : UIGestureRecognizer
@@ -1776,13 +1407,7 @@ namespace UIKit
 
         public static UIColor FromRGB(int red, int green, int blue) => new UIColor(red / 255.0, green / 255.0, blue / 255.0, 1);
 
-        public static UIColor FromRGB(nfloat red, nfloat green, nfloat blue) => new UIColor(red, green, blue, 1);
-
         public static UIColor FromRGBA(int red, int green, int blue, int alpha) => new UIColor(red / 255.0, green / 255.0, blue / 255.0, alpha / 255.0);
-
-        public static UIColor FromRGBA(nfloat red, nfloat green, nfloat blue, nfloat alpha) => new UIColor(red, green, blue, alpha);
-
-        public static UIColor FromWhiteAlpha(nfloat white, nfloat alpha) => new UIColor(white, alpha);
 
         public static UIColor Clear => new UIColor(0, 0, 0, 0);
 
@@ -1792,29 +1417,11 @@ namespace UIKit
 
         public static UIColor LightGray => new UIColor(2.0 / 3.0, 2.0 / 3.0, 2.0 / 3.0, 1);
 
-        public static UIColor Gray => new UIColor(0.5, 0.5, 0.5, 1);
-
-        public static UIColor DarkGray => new UIColor(1.0 / 3.0, 1.0 / 3.0, 1.0 / 3.0, 1);
-
-        public static UIColor Red => new UIColor(1, 0, 0, 1);
-
-        public static UIColor Green => new UIColor(0, 1, 0, 1);
-
-        public static UIColor Blue => new UIColor(0, 0, 1, 1);
-
         public static UIColor SystemBlue => new UIColor(0, 122 / 255.0, 1, 1);
 
         public UIColor ColorWithAlpha(nfloat alpha) => new UIColor(red, green, blue, alpha);
 
         public CGColor CGColor => new CGColor(red, green, blue, alpha);
-
-        public void GetRGBA(out nfloat red, out nfloat green, out nfloat blue, out nfloat alpha)
-        {
-            red = this.red;
-            green = this.green;
-            blue = this.blue;
-            alpha = this.alpha;
-        }
 
         public bool Equals(UIColor other) => other != null && red == other.red && green == other.green && blue == other.blue && alpha == other.alpha;
 
@@ -1825,34 +1432,9 @@ namespace UIKit
         public override string ToString() => $"UIColor({red:0.###}, {green:0.###}, {blue:0.###}, {alpha:0.###})";
     }
 
-    public class UIFont : NSObject
-    {
-        private UIFont(string name, nfloat size)
-        {
-            Name = name;
-            PointSize = size;
-        }
-
-        public static UIFont SystemFontOfSize(nfloat size) => new UIFont(".SFUI-Regular", size);
-
-        public static UIFont BoldSystemFontOfSize(nfloat size) => new UIFont(".SFUI-Semibold", size);
-
-        public static UIFont FromName(string name, nfloat size) => new UIFont(name, size);
-
-        public string Name { get; }
-
-        public nfloat PointSize { get; }
-
-        public UIFont WithSize(nfloat size) => new UIFont(Name, size);
-
-        public override string ToString() => $"{Name} {PointSize}";
-    }
-
     public enum UIImageRenderingMode : long
     {
-        Automatic,
-        AlwaysOriginal,
-        AlwaysTemplate,
+        AlwaysTemplate = 2,
     }
 
     /// <summary>
@@ -1872,16 +1454,6 @@ namespace UIKit
         {
         }
 
-        public static UIImage FromBundle(string name)
-        {
-            return string.IsNullOrEmpty(name) ? null : new UIImage { Name = name };
-        }
-
-        public static UIImage FromFile(string filename)
-        {
-            return filename != null && System.IO.File.Exists(filename) ? new UIImage { Name = filename } : null;
-        }
-
         public static UIImage LoadFromData(NSData data)
         {
             return data == null || data.Length == 0 ? null : new UIImage { Data = data.ToArray() };
@@ -1891,15 +1463,11 @@ namespace UIKit
 
         public byte[] Data { get; private set; }
 
-        public UIImageRenderingMode RenderingMode { get; private set; }
-
-        public CGSize Size => cgImage == null ? CGSize.Empty : new CGSize((double)cgImage.Width, (double)cgImage.Height);
-
         public CGImage CGImage => cgImage ??= new CGImage(0, 0);
 
         public UIImage ImageWithRenderingMode(UIImageRenderingMode renderingMode)
         {
-            return new UIImage { cgImage = cgImage, Name = Name, Data = Data, RenderingMode = renderingMode };
+            return new UIImage { cgImage = cgImage, Name = Name, Data = Data };
         }
 
         public override string ToString() => Name != null ? $"UIImage({Name})" : Data != null ? $"UIImage({Data.Length} bytes)" : "UIImage";
@@ -1907,24 +1475,14 @@ namespace UIKit
 
     public enum UIModalPresentationStyle : long
     {
-        None = -1,
         FullScreen = 0,
-        PageSheet,
-        FormSheet,
-        CurrentContext,
-        Custom,
-        OverFullScreen,
-        OverCurrentContext,
-        Popover,
         Automatic = -2,
     }
 
     public enum UIInterfaceOrientation : long
     {
-        Unknown,
-        Portrait,
-        PortraitUpsideDown,
-        LandscapeRight,
+        Portrait = 1,
+        LandscapeRight = 3,
         LandscapeLeft,
     }
 
@@ -1958,13 +1516,7 @@ namespace UIKit
 
         public UIViewController(string nibName, NSBundle bundle)
         {
-            NibName = nibName;
-            NibBundle = bundle;
         }
-
-        public string NibName { get; }
-
-        public NSBundle NibBundle { get; }
 
         public virtual UIView View
         {
@@ -2010,7 +1562,6 @@ namespace UIKit
             set
             {
                 title = value;
-                NavigationItem.Title = value;
             }
         }
 
@@ -2096,14 +1647,6 @@ namespace UIKit
         }
 
         public virtual void ViewDidDisappear(bool animated)
-        {
-        }
-
-        public virtual void ViewWillLayoutSubviews()
-        {
-        }
-
-        public virtual void ViewDidLayoutSubviews()
         {
         }
 
@@ -2278,9 +1821,6 @@ namespace UIKit
             var loaded = View;
             ViewWillAppear(false);
             shown = true;
-            ViewWillLayoutSubviews();
-            loaded.LayoutIfNeeded();
-            ViewDidLayoutSubviews();
             if (!(this is UINavigationController) && !(this is UITabBarController))
             {
                 UIWindow.RecordShown(this);
@@ -2344,17 +1884,11 @@ namespace UIKit
 
     public class UINavigationItem : NSObject
     {
-        public string Title { get; set; }
-
         public UIBarButtonItem BackBarButtonItem { get; set; }
 
         public UIBarButtonItem LeftBarButtonItem { get; set; }
 
         public UIBarButtonItem RightBarButtonItem { get; set; }
-
-        public UIView TitleView { get; set; }
-
-        public bool HidesBackButton { get; set; }
     }
 
     public class UINavigationBar : UIView
@@ -2362,8 +1896,6 @@ namespace UIKit
         public UINavigationBar()
         {
         }
-
-        public UIColor BarTintColor { get; set; }
     }
 
     /// <summary>
@@ -2389,17 +1921,6 @@ namespace UIKit
 
         public UINavigationBar NavigationBar => navigationBar;
 
-        public bool NavigationBarHidden
-        {
-            get => navigationBar.Hidden;
-            set => navigationBar.Hidden = value;
-        }
-
-        public void SetNavigationBarHidden(bool hidden, bool animated)
-        {
-            navigationBar.Hidden = hidden;
-        }
-
         public UIViewController TopViewController
         {
             get
@@ -2410,8 +1931,6 @@ namespace UIKit
                 }
             }
         }
-
-        public UIViewController VisibleViewController => PresentedViewController ?? TopViewController;
 
         public UIViewController[] ViewControllers
         {
@@ -2562,19 +2081,6 @@ namespace UIKit
             }
         }
 
-        public nint SelectedIndex
-        {
-            get => Array.IndexOf(ChildViewControllers, selected);
-            set
-            {
-                var all = ChildViewControllers;
-                if (value >= 0 && value < all.Length)
-                {
-                    SelectedViewController = all[(int)value];
-                }
-            }
-        }
-
         internal override bool IsChildVisible(UIViewController child)
         {
             return ReferenceEquals(child, selected);
@@ -2695,83 +2201,17 @@ namespace UIKit
     }
 
     /// <summary>
-    /// The older alert view: Show records it as visible until a button index is clicked.
+    /// The older alert view: nothing is shown here.
     /// </summary>
     public class UIAlertView : UIView
     {
-        private static readonly List<UIAlertView> Visible = new List<UIAlertView>();
-
         public UIAlertView(string title, string message, IUIAlertViewDelegate del, string cancelButtonTitle, params string[] otherButtons)
         {
-            Title = title;
-            Message = message;
-            var buttons = new List<string>();
-            if (cancelButtonTitle != null)
-            {
-                buttons.Add(cancelButtonTitle);
-            }
-
-            buttons.AddRange((otherButtons ?? Array.Empty<string>()).Where(b => b != null));
-            ButtonTitles = buttons.ToArray();
         }
-
-        public string Title { get; set; }
-
-        public string Message { get; set; }
-
-        public string[] ButtonTitles { get; }
-
-        public static UIAlertView[] VisibleAlerts
-        {
-            get
-            {
-                lock (Visible)
-                {
-                    return Visible.ToArray();
-                }
-            }
-        }
-
-        public bool IsVisible
-        {
-            get
-            {
-                lock (Visible)
-                {
-                    return Visible.Contains(this);
-                }
-            }
-        }
-
-        public event EventHandler<UIButtonEventArgs> Clicked;
 
         public void Show()
         {
-            lock (Visible)
-            {
-                Visible.Add(this);
-            }
         }
-
-        public void DismissWithClickedButtonIndex(nint index, bool animated)
-        {
-            lock (Visible)
-            {
-                Visible.Remove(this);
-            }
-
-            Clicked?.Invoke(this, new UIButtonEventArgs(index));
-        }
-    }
-
-    public class UIButtonEventArgs : EventArgs
-    {
-        public UIButtonEventArgs(nint buttonIndex)
-        {
-            ButtonIndex = buttonIndex;
-        }
-
-        public nint ButtonIndex { get; }
     }
 
     public interface IUIAlertViewDelegate
@@ -2785,20 +2225,17 @@ namespace UIKit
     /// </summary>
     public class UINib : NSObject
     {
-        private UINib(string name, NSBundle bundle)
+        private UINib(string name)
         {
             Name = name;
-            Bundle = bundle;
         }
 
         public static UINib FromName(string name, NSBundle bundle)
         {
-            return new UINib(name, bundle ?? NSBundle.MainBundle);
+            return new UINib(name);
         }
 
         public string Name { get; }
-
-        public NSBundle Bundle { get; }
 
         public NSObject[] Instantiate(NSObject ownerOrNil, NSDictionary optionsOrNil)
         {
@@ -2839,14 +2276,6 @@ namespace UIKit
             var member = MembersOf(owner.GetType()).FirstOrDefault(m => m.Name == name)
                 ?? throw new ArgumentException($"{owner.GetType().Name} has no outlet named '{name}'.");
             return (T)member.Get(owner);
-        }
-
-        /// <summary>
-        /// For a host: the names of the owner's outlets.
-        /// </summary>
-        public static string[] Names(NSObject owner)
-        {
-            return MembersOf(owner.GetType()).Select(m => m.Name).ToArray();
         }
 
         internal static void AwakeFromNib(UIView top)
@@ -3150,11 +2579,8 @@ namespace UIKit
 
     public enum UITextAlignment : long
     {
-        Left,
-        Center,
-        Right,
-        Justified,
-        Natural,
+        Center = 1,
+        Natural = 4,
     }
 
     public class UILabel : UIView
@@ -3177,36 +2603,15 @@ namespace UIKit
 
         public virtual UIColor TextColor { get; set; } = UIColor.Black;
 
-        public virtual UIFont Font { get; set; } = UIFont.SystemFontOfSize(17);
-
-        public virtual nint Lines { get; set; } = 1;
-
         public virtual UITextAlignment TextAlignment { get; set; } = UITextAlignment.Natural;
     }
 
     public class UITextPosition : NSObject
     {
-        public UITextPosition(int offset)
-        {
-            Offset = offset;
-        }
-
-        public int Offset { get; }
     }
 
     public class UITextRange : NSObject
     {
-        public UITextRange(UITextPosition start, UITextPosition end)
-        {
-            Start = start;
-            End = end;
-        }
-
-        public UITextPosition Start { get; }
-
-        public UITextPosition End { get; }
-
-        public bool IsEmpty => Start.Offset == End.Offset;
     }
 
     public interface IUITextFieldDelegate
@@ -3243,13 +2648,7 @@ namespace UIKit
 
         public virtual string Placeholder { get; set; }
 
-        public virtual UIColor TextColor { get; set; } = UIColor.Black;
-
-        public virtual UIFont Font { get; set; } = UIFont.SystemFontOfSize(17);
-
         public virtual bool SecureTextEntry { get; set; }
-
-        public virtual UITextAlignment TextAlignment { get; set; } = UITextAlignment.Natural;
 
         /// <summary>
         /// Asked when return is pressed.
@@ -3258,13 +2657,11 @@ namespace UIKit
 
         public UITextRange SelectedTextRange { get; set; }
 
-        public UITextPosition BeginningOfDocument => new UITextPosition(0);
-
-        public UITextPosition EndOfDocument => new UITextPosition(Text.Length);
+        public UITextPosition EndOfDocument => new UITextPosition();
 
         public UITextRange GetTextRange(UITextPosition fromPosition, UITextPosition toPosition)
         {
-            return new UITextRange(fromPosition, toPosition);
+            return new UITextRange();
         }
 
         public override bool CanBecomeFirstResponder => Enabled;
@@ -3346,27 +2743,13 @@ namespace UIKit
 
         public virtual UIEdgeInsets ContentInset { get; set; }
 
-        public virtual bool ScrollEnabled { get; set; } = true;
-
         public virtual CGPoint ContentOffset
         {
             get => contentOffset;
             set
             {
-                var changed = contentOffset != value;
                 contentOffset = value;
-                if (changed)
-                {
-                    Scrolled?.Invoke(this, EventArgs.Empty);
-                }
             }
-        }
-
-        public event EventHandler Scrolled;
-
-        public virtual void SetContentOffset(CGPoint contentOffset, bool animated)
-        {
-            ContentOffset = contentOffset;
         }
     }
 
@@ -3410,8 +2793,6 @@ namespace UIKit
 
         public virtual UIColor TextColor { get; set; } = UIColor.Black;
 
-        public virtual UIFont Font { get; set; } = UIFont.SystemFontOfSize(12);
-
         public virtual bool Editable { get; set; } = true;
 
         public NSTextStorage TextStorage => textStorage;
@@ -3420,13 +2801,13 @@ namespace UIKit
 
         public UITextRange SelectedTextRange { get; set; }
 
-        public UITextPosition BeginningOfDocument => new UITextPosition(0);
+        public UITextPosition BeginningOfDocument => new UITextPosition();
 
-        public UITextPosition EndOfDocument => new UITextPosition(Text.Length);
+        public UITextPosition EndOfDocument => new UITextPosition();
 
         public UITextRange GetTextRange(UITextPosition fromPosition, UITextPosition toPosition)
         {
-            return new UITextRange(fromPosition, toPosition);
+            return new UITextRange();
         }
 
         public override bool CanBecomeFirstResponder => Editable;
@@ -3566,11 +2947,6 @@ namespace UIKit
         {
         }
 
-        public UIImageView(UIImage image)
-        {
-            Image = image;
-        }
-
         public UIImageView(IntPtr handle)
             : base(handle)
         {
@@ -3600,11 +2976,6 @@ namespace UIKit
 
         public virtual bool On { get; set; }
 
-        public virtual void SetState(bool newState, bool animated)
-        {
-            On = newState;
-        }
-
         public override bool Tap()
         {
             if (!Enabled || !IsReachable)
@@ -3630,10 +3001,6 @@ namespace UIKit
         }
 
         public virtual float Value { get; set; }
-
-        public virtual float MinValue { get; set; }
-
-        public virtual float MaxValue { get; set; } = 1;
     }
 
     public class UIStepper : UIControl
@@ -3648,12 +3015,6 @@ namespace UIKit
         }
 
         public virtual double Value { get; set; }
-
-        public virtual double MinimumValue { get; set; }
-
-        public virtual double MaximumValue { get; set; } = 100;
-
-        public virtual double StepValue { get; set; } = 1;
     }
 
     public class UIPageControl : UIControl
@@ -3668,8 +3029,6 @@ namespace UIKit
         }
 
         public virtual nint Pages { get; set; }
-
-        public virtual nint CurrentPage { get; set; }
     }
 
     public class UIProgressView : UIView
@@ -3691,7 +3050,6 @@ namespace UIKit
         Time,
         Date,
         DateAndTime,
-        CountDownTimer,
     }
 
     /// <summary>
@@ -3752,10 +3110,6 @@ namespace UIKit
     public enum UIActivityIndicatorViewStyle : long
     {
         WhiteLarge,
-        White,
-        Gray,
-        Medium = 100,
-        Large = 101,
     }
 
     public class UIActivityIndicatorView : UIView
@@ -3771,12 +3125,7 @@ namespace UIKit
 
         public UIActivityIndicatorView(UIActivityIndicatorViewStyle style)
         {
-            ActivityIndicatorViewStyle = style;
         }
-
-        public UIActivityIndicatorViewStyle ActivityIndicatorViewStyle { get; set; }
-
-        public UIColor Color { get; set; }
 
         public bool HidesWhenStopped { get; set; } = true;
 
@@ -3788,15 +3137,6 @@ namespace UIKit
             if (HidesWhenStopped)
             {
                 Hidden = false;
-            }
-        }
-
-        public void StopAnimating()
-        {
-            IsAnimating = false;
-            if (HidesWhenStopped)
-            {
-                Hidden = true;
             }
         }
     }
@@ -3814,77 +3154,51 @@ namespace UIKit
 
         public string Title { get; set; }
 
-        public bool Enabled { get; set; } = true;
-
         public UIView CustomView { get; set; }
 
-        public event EventHandler Clicked;
-
         /// <summary>
-        /// For a host: the user taps the item (a custom view takes its own touches instead).
+        /// Nothing taps a bar button item here, so it is never raised.
         /// </summary>
-        public bool Click()
+        public event EventHandler Clicked
         {
-            if (!Enabled)
-            {
-                return false;
-            }
-
-            Clicked?.Invoke(this, EventArgs.Empty);
-            return true;
+            add { }
+            remove { }
         }
     }
 
     public class UIImagePickerMediaPickedEventArgs : EventArgs
     {
-        public UIImagePickerMediaPickedEventArgs(NSDictionary info)
-        {
-            Info = info;
-        }
-
-        public NSDictionary Info { get; }
     }
 
     public class UIImagePickerImagePickedEventArgs : EventArgs
     {
-        public UIImagePickerImagePickedEventArgs(UIImage image, NSDictionary editingInfo)
-        {
-            Image = image;
-            EditingInfo = editingInfo;
-        }
-
-        public UIImage Image { get; }
-
-        public NSDictionary EditingInfo { get; }
     }
 
+    /// <summary>
+    /// Nothing is picked here: its events are never raised.
+    /// </summary>
     public class UIImagePickerController : UINavigationController
     {
         public UIImagePickerController()
         {
         }
 
-        public event EventHandler<UIImagePickerMediaPickedEventArgs> FinishedPickingMedia;
-
-        public event EventHandler<UIImagePickerImagePickedEventArgs> FinishedPickingImage;
-
-        public event EventHandler Canceled;
-
-        /// <summary>
-        /// For a host: the user picks an image.
-        /// </summary>
-        public void PickImage(UIImage image)
+        public event EventHandler<UIImagePickerMediaPickedEventArgs> FinishedPickingMedia
         {
-            FinishedPickingImage?.Invoke(this, new UIImagePickerImagePickedEventArgs(image, new NSDictionary()));
-            FinishedPickingMedia?.Invoke(this, new UIImagePickerMediaPickedEventArgs(NSDictionary.FromObjectsAndKeys(new object[] { image }, new object[] { "UIImagePickerControllerOriginalImage" })));
+            add { }
+            remove { }
         }
 
-        /// <summary>
-        /// For a host: the user cancels.
-        /// </summary>
-        public void Cancel()
+        public event EventHandler<UIImagePickerImagePickedEventArgs> FinishedPickingImage
         {
-            Canceled?.Invoke(this, EventArgs.Empty);
+            add { }
+            remove { }
+        }
+
+        public event EventHandler Canceled
+        {
+            add { }
+            remove { }
         }
     }
 
@@ -3911,12 +3225,8 @@ namespace UIKit
 
         public bool ScalesPageToFit { get; set; }
 
-        public NSUrlRequest Request { get; private set; }
-
-        public bool IsLoading => false;
-
         /// <summary>
-        /// For a host: every request loaded (a reload adds the current one again), oldest first.
+        /// For a host: every request loaded, oldest first.
         /// </summary>
         public IReadOnlyList<NSUrlRequest> LoadedRequests
         {
@@ -3931,52 +3241,22 @@ namespace UIKit
 
         public void LoadRequest(NSUrlRequest r)
         {
-            Request = r;
             lock (loadedRequests)
             {
                 loadedRequests.Add(r);
             }
         }
-
-        public void Reload()
-        {
-            if (Request != null)
-            {
-                LoadRequest(Request);
-            }
-        }
-    }
-
-    public enum UITableViewStyle : long
-    {
-        Plain,
-        Grouped,
-        InsetGrouped,
     }
 
     public enum UITableViewCellStyle : long
     {
         Default,
-        Value1,
-        Value2,
-        Subtitle,
     }
 
     public enum UITableViewCellSelectionStyle : long
     {
         None,
-        Blue,
-        Gray,
-        Default,
-    }
-
-    public enum UITableViewCellAccessory : long
-    {
-        None,
-        DisclosureIndicator,
-        DetailDisclosureButton,
-        Checkmark,
-        DetailButton,
+        Default = 3,
     }
 
     /// <summary>
@@ -4013,15 +3293,7 @@ namespace UIKit
         {
         }
 
-        public virtual void RowDeselected(UITableView tableView, NSIndexPath indexPath)
-        {
-        }
-
         public virtual void WillDisplay(UITableView tableView, UITableViewCell cell, NSIndexPath indexPath)
-        {
-        }
-
-        public virtual void CellDisplayingEnded(UITableView tableView, UITableViewCell cell, NSIndexPath indexPath)
         {
         }
 
@@ -4029,23 +3301,12 @@ namespace UIKit
         {
             return tableView.RowHeight;
         }
-
-        public virtual string TitleForHeader(UITableView tableView, nint section)
-        {
-            return null;
-        }
-
-        public virtual UIView GetViewForHeader(UITableView tableView, nint section)
-        {
-            return null;
-        }
     }
 
     public class UITableViewCell : UIView
     {
         private UILabel textLabel;
         private UILabel detailTextLabel;
-        private UIImageView imageView;
 
         public UITableViewCell()
             : this(new CGRect(0, 0, UIScreen.MainScreen.Bounds.Width, 44))
@@ -4061,14 +3322,12 @@ namespace UIKit
         public UITableViewCell(UITableViewCellStyle style, string reuseIdentifier)
             : this()
         {
-            Style = style;
             ReuseIdentifier = reuseIdentifier == null ? null : new NSString(reuseIdentifier);
         }
 
         public UITableViewCell(UITableViewCellStyle style, NSString reuseIdentifier)
             : this()
         {
-            Style = style;
             ReuseIdentifier = reuseIdentifier;
         }
 
@@ -4086,8 +3345,6 @@ namespace UIKit
             return content;
         }
 
-        public UITableViewCellStyle Style { get; }
-
         public NSString ReuseIdentifier { get; internal set; }
 
         public UIView ContentView { get; }
@@ -4096,18 +3353,12 @@ namespace UIKit
 
         public UILabel DetailTextLabel => detailTextLabel ??= AddToContent(new UILabel());
 
-        public UIImageView ImageView => imageView ??= AddToContent(new UIImageView());
-
         private T AddToContent<T>(T view)
             where T : UIView
         {
             ContentView.AddSubview(view);
             return view;
         }
-
-        public UITableViewCellAccessory Accessory { get; set; }
-
-        public UIView AccessoryView { get; set; }
 
         public UITableViewCellSelectionStyle SelectionStyle { get; set; } = UITableViewCellSelectionStyle.Default;
 
@@ -4125,10 +3376,6 @@ namespace UIKit
         {
             Selected = selected;
         }
-
-        public virtual void PrepareForReuse()
-        {
-        }
     }
 
     /// <summary>
@@ -4141,7 +3388,6 @@ namespace UIKit
     {
         private readonly Dictionary<string, UINib> cellNibs = new Dictionary<string, UINib>();
         private readonly Dictionary<string, Type> cellClasses = new Dictionary<string, Type>();
-        private readonly Dictionary<string, UINib> headerFooterNibs = new Dictionary<string, UINib>();
         private readonly Dictionary<string, Stack<UITableViewCell>> reusable = new Dictionary<string, Stack<UITableViewCell>>();
         private readonly object cellsGate = new object();
         private List<KeyValuePair<NSIndexPath, UITableViewCell>> cells = new List<KeyValuePair<NSIndexPath, UITableViewCell>>();
@@ -4154,14 +3400,8 @@ namespace UIKit
         }
 
         public UITableView(CGRect frame)
-            : this(frame, UITableViewStyle.Plain)
-        {
-        }
-
-        public UITableView(CGRect frame, UITableViewStyle style)
             : base(frame)
         {
-            Style = style;
         }
 
         public UITableView(IntPtr handle)
@@ -4170,8 +3410,6 @@ namespace UIKit
         }
 
         public static nfloat AutomaticDimension => -1;
-
-        public UITableViewStyle Style { get; }
 
         public virtual UITableViewSource Source { get; set; }
 
@@ -4218,19 +3456,6 @@ namespace UIKit
             RegisterNibForCellReuse(nib, (string)reuseIdentifier);
         }
 
-        public void RegisterNibForHeaderFooterViewReuse(UINib nib, string reuseIdentifier)
-        {
-            lock (reusable)
-            {
-                headerFooterNibs[reuseIdentifier] = nib;
-            }
-        }
-
-        public void RegisterNibForHeaderFooterViewReuse(UINib nib, NSString reuseIdentifier)
-        {
-            RegisterNibForHeaderFooterViewReuse(nib, (string)reuseIdentifier);
-        }
-
         /// <summary>
         /// A reusable cell, or a new one from the registered class or nib (or the cell class
         /// registered under the identifier); null when there is none.
@@ -4256,20 +3481,16 @@ namespace UIKit
                 cellClasses.TryGetValue(identifier, out cellClass);
             }
 
-            if (cell != null)
-            {
-                cell.PrepareForReuse();
-            }
-            else if (nib != null)
+            if (cell == null && nib != null)
             {
                 cell = nib.Instantiate(null, null).OfType<UITableViewCell>().FirstOrDefault();
             }
-            else if (cellClass != null)
+            else if (cell == null && cellClass != null)
             {
                 cell = (UITableViewCell)Registrar.Create(cellClass);
                 Outlets.Connect(cell, cell.ContentView);
             }
-            else
+            else if (cell == null)
             {
                 var prototype = Registrar.FindRegistered(identifier, typeof(UITableViewCell));
                 if (prototype != null)
@@ -4286,11 +3507,6 @@ namespace UIKit
             }
 
             return cell;
-        }
-
-        public UITableViewCell DequeueReusableCell(NSString identifier)
-        {
-            return DequeueReusableCell((string)identifier);
         }
 
         /// <summary>
@@ -4322,7 +3538,6 @@ namespace UIKit
             HasLoadedData = true;
             foreach (var old in previous)
             {
-                source?.CellDisplayingEnded(this, old.Value, old.Key);
                 old.Value.RemoveFromSuperview();
                 old.Value.Selected = false;
                 if (old.Value.ReuseIdentifier != null)
@@ -4439,13 +3654,11 @@ namespace UIKit
             }
         }
 
-        public NSIndexPath IndexPathForSelectedRow => selectedRow;
-
         /// <summary>
         /// For a host: the user taps the row. The table loads its rows first if it never did; the
-        /// row must exist. The source's RowSelected is called (after RowDeselected for a row
-        /// selected before). False, and nothing happens, when selection is off or the table
-        /// cannot be reached (it or a view above it is hidden).
+        /// row must exist. The source's RowSelected is called (a row selected before is deselected
+        /// first). False, and nothing happens, when selection is off or the table cannot be
+        /// reached (it or a view above it is hidden).
         /// </summary>
         public bool SelectRow(NSIndexPath indexPath)
         {
@@ -4473,7 +3686,6 @@ namespace UIKit
             if (previous != null && !previous.Equals(indexPath))
             {
                 DeselectRow(previous, false);
-                Source?.RowDeselected(this, previous);
             }
 
             selectedRow = indexPath;
@@ -4497,7 +3709,6 @@ namespace UIKit
     /// </summary>
     public class UITableViewController : UIViewController
     {
-        private readonly UITableViewStyle style;
         private UITableView tableView;
 
         public UITableViewController()
@@ -4509,19 +3720,9 @@ namespace UIKit
         {
         }
 
-        public UITableViewController(string nibName, NSBundle bundle)
-            : base(nibName, bundle)
-        {
-        }
-
-        public UITableViewController(UITableViewStyle withStyle)
-        {
-            style = withStyle;
-        }
-
         public virtual UITableView TableView
         {
-            get => tableView ??= new UITableView(UIScreen.MainScreen.Bounds, style);
+            get => tableView ??= new UITableView(UIScreen.MainScreen.Bounds);
             set => tableView = value;
         }
 
@@ -4534,19 +3735,12 @@ namespace UIKit
     public enum UICollectionViewScrollDirection : long
     {
         Vertical,
-        Horizontal,
     }
 
     [Flags]
     public enum UICollectionViewScrollPosition : ulong
     {
-        None = 0,
-        Top = 1 << 0,
-        CenteredVertically = 1 << 1,
-        Bottom = 1 << 2,
         Left = 1 << 3,
-        CenteredHorizontally = 1 << 4,
-        Right = 1 << 5,
     }
 
     public class UICollectionViewLayout : NSObject
@@ -4560,10 +3754,6 @@ namespace UIKit
         public nfloat MinimumInteritemSpacing { get; set; } = 10;
 
         public nfloat MinimumLineSpacing { get; set; } = 10;
-
-        public CGSize ItemSize { get; set; } = new CGSize(50, 50);
-
-        public UIEdgeInsets SectionInset { get; set; }
     }
 
     public class UICollectionViewSource : NSObject
@@ -4595,18 +3785,6 @@ namespace UIKit
         public virtual void ItemSelected(UICollectionView collectionView, NSIndexPath indexPath)
         {
         }
-
-        public virtual void ItemDeselected(UICollectionView collectionView, NSIndexPath indexPath)
-        {
-        }
-
-        public virtual void WillDisplayCell(UICollectionView collectionView, UICollectionViewCell cell, NSIndexPath indexPath)
-        {
-        }
-
-        public virtual void CellDisplayingEnded(UICollectionView collectionView, UICollectionViewCell cell, NSIndexPath indexPath)
-        {
-        }
     }
 
     public class UICollectionViewCell : UIView
@@ -4634,12 +3812,6 @@ namespace UIKit
         public UIView ContentView { get; }
 
         public NSString ReuseIdentifier { get; internal set; }
-
-        public bool Selected { get; set; }
-
-        public virtual void PrepareForReuse()
-        {
-        }
     }
 
     /// <summary>
@@ -4648,7 +3820,6 @@ namespace UIKit
     /// </summary>
     public class UICollectionView : UIScrollView
     {
-        private readonly Dictionary<string, UINib> cellNibs = new Dictionary<string, UINib>();
         private readonly Dictionary<string, Type> cellClasses = new Dictionary<string, Type>();
         private readonly Dictionary<string, Stack<UICollectionViewCell>> reusable = new Dictionary<string, Stack<UICollectionViewCell>>();
         private readonly object cellsGate = new object();
@@ -4656,38 +3827,28 @@ namespace UIKit
         private int[] itemsPerSection = Array.Empty<int>();
 
         public UICollectionView()
-            : this(CGRect.Empty, new UICollectionViewFlowLayout())
+            : this(CGRect.Empty, null)
         {
         }
 
         public UICollectionView(CGRect frame, UICollectionViewLayout layout)
             : base(frame)
         {
-            CollectionViewLayout = layout;
         }
 
         public UICollectionView(IntPtr handle)
             : base(handle)
         {
-            CollectionViewLayout = new UICollectionViewFlowLayout();
         }
-
-        public UICollectionViewLayout CollectionViewLayout { get; set; }
 
         public virtual UICollectionViewSource Source { get; set; }
 
         public bool HasLoadedData { get; private set; }
 
-        /// <summary>
-        /// For a host: the index path last scrolled to with ScrollToItem.
-        /// </summary>
-        public NSIndexPath ScrolledToItem { get; private set; }
-
         public void RegisterClassForCell(Type cellType, string reuseIdentifier)
         {
             lock (reusable)
             {
-                cellNibs.Remove(reuseIdentifier);
                 cellClasses[reuseIdentifier] = cellType;
             }
         }
@@ -4697,24 +3858,9 @@ namespace UIKit
             RegisterClassForCell(cellType, (string)reuseIdentifier);
         }
 
-        public void RegisterNibForCell(UINib nib, string reuseIdentifier)
-        {
-            lock (reusable)
-            {
-                cellClasses.Remove(reuseIdentifier);
-                cellNibs[reuseIdentifier] = nib;
-            }
-        }
-
-        public void RegisterNibForCell(UINib nib, NSString reuseIdentifier)
-        {
-            RegisterNibForCell(nib, (string)reuseIdentifier);
-        }
-
         public UICollectionViewCell DequeueReusableCell(string reuseIdentifier, NSIndexPath indexPath)
         {
             UICollectionViewCell cell = null;
-            UINib nib;
             Type cellClass;
             lock (reusable)
             {
@@ -4723,24 +3869,15 @@ namespace UIKit
                     cell = pool.Pop();
                 }
 
-                cellNibs.TryGetValue(reuseIdentifier, out nib);
                 cellClasses.TryGetValue(reuseIdentifier, out cellClass);
             }
 
-            if (cell != null)
-            {
-                cell.PrepareForReuse();
-            }
-            else if (nib != null)
-            {
-                cell = nib.Instantiate(null, null).OfType<UICollectionViewCell>().FirstOrDefault();
-            }
-            else if (cellClass != null)
+            if (cell == null && cellClass != null)
             {
                 cell = (UICollectionViewCell)Registrar.Create(cellClass);
                 Outlets.Connect(cell, cell.ContentView);
             }
-            else
+            else if (cell == null)
             {
                 var prototype = Registrar.FindRegistered(reuseIdentifier, typeof(UICollectionViewCell));
                 if (prototype != null)
@@ -4778,9 +3915,7 @@ namespace UIKit
             HasLoadedData = true;
             foreach (var old in previous)
             {
-                source?.CellDisplayingEnded(this, old.Value, old.Key);
                 old.Value.RemoveFromSuperview();
-                old.Value.Selected = false;
                 if (old.Value.ReuseIdentifier != null)
                 {
                     lock (reusable)
@@ -4825,8 +3960,6 @@ namespace UIKit
                     {
                         cells.Add(new KeyValuePair<NSIndexPath, UICollectionViewCell>(indexPath, cell));
                     }
-
-                    source.WillDisplayCell(this, cell, indexPath);
                 }
             }
         }
@@ -4863,14 +3996,6 @@ namespace UIKit
         /// </summary>
         public IReadOnlyList<UICollectionViewCell> Cells => VisibleCells;
 
-        public UICollectionViewCell CellForItem(NSIndexPath indexPath)
-        {
-            lock (cellsGate)
-            {
-                return cells.FirstOrDefault(c => c.Key.Equals(indexPath)).Value;
-            }
-        }
-
         /// <summary>
         /// Scrolls to the item, which must exist (as in UIKit, an invalid index path throws).
         /// </summary>
@@ -4885,8 +4010,6 @@ namespace UIKit
             {
                 throw new ArgumentOutOfRangeException(nameof(indexPath), $"attempt to scroll to invalid index path: {indexPath}");
             }
-
-            ScrolledToItem = indexPath;
         }
 
         /// <summary>
@@ -4908,12 +4031,6 @@ namespace UIKit
             if (!IsReachable)
             {
                 return false;
-            }
-
-            var cell = CellForItem(indexPath);
-            if (cell != null)
-            {
-                cell.Selected = true;
             }
 
             Source?.ItemSelected(this, indexPath);
