@@ -506,7 +506,6 @@ namespace MapKit
 
                 overlays.Add(overlay);
             }
-
         }
 
         public void RemoveOverlay(IMKOverlay overlay)
