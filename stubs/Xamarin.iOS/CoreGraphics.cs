@@ -104,10 +104,6 @@ namespace CoreGraphics
 
         public static implicit operator CGPoint(PointF point) => new CGPoint(point.X, point.Y);
 
-        public static bool operator ==(CGPoint l, CGPoint r) => l.Equals(r);
-
-        public static bool operator !=(CGPoint l, CGPoint r) => !l.Equals(r);
-
         public bool Equals(CGPoint other) => X == other.X && Y == other.Y;
 
         public override bool Equals(object obj) => obj is CGPoint other && Equals(other);
@@ -119,8 +115,6 @@ namespace CoreGraphics
 
     public struct CGSize : IEquatable<CGSize>
     {
-        public static readonly CGSize Empty = default(CGSize);
-
         public CGSize(nfloat width, nfloat height)
         {
             Width = width;
@@ -221,18 +215,9 @@ namespace CoreGraphics
     }
 
     /// <summary>
-    /// A bitmap. Only its size is kept; the pixels are not simulated.
+    /// A bitmap; neither its size nor its pixels are simulated.
     /// </summary>
     public class CGImage
     {
-        public CGImage(nint width, nint height)
-        {
-            Width = width;
-            Height = height;
-        }
-
-        public nint Width { get; }
-
-        public nint Height { get; }
     }
 }

@@ -1463,7 +1463,7 @@ namespace UIKit
 
         public byte[] Data { get; private set; }
 
-        public CGImage CGImage => cgImage ??= new CGImage(0, 0);
+        public CGImage CGImage => cgImage ??= new CGImage();
 
         public UIImage ImageWithRenderingMode(UIImageRenderingMode renderingMode)
         {
