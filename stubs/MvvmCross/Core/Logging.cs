@@ -35,30 +35,6 @@ namespace MvvmCross.Logging
 
     public static class MvxLogExtensions
     {
-        public static void Trace(this IMvxLog log, string message, params object[] args)
-        {
-            log.Log(MvxLogLevel.Trace, () => message, null, args);
-        }
-
-        public static void Debug(this IMvxLog log, string message, params object[] args)
-        {
-            log.Log(MvxLogLevel.Debug, () => message, null, args);
-        }
-
-        public static void Info(this IMvxLog log, string message, params object[] args)
-        {
-            log.Log(MvxLogLevel.Info, () => message, null, args);
-        }
-
-        public static void Warn(this IMvxLog log, string message, params object[] args)
-        {
-            log.Log(MvxLogLevel.Warn, () => message, null, args);
-        }
-
-        public static void Error(this IMvxLog log, string message, params object[] args)
-        {
-            log.Log(MvxLogLevel.Error, () => message, null, args);
-        }
 
         public static void ErrorException(this IMvxLog log, string message, Exception exception, params object[] args)
         {
