@@ -17,11 +17,6 @@ namespace MvvmCross.Navigation
         /// </summary>
         IReadOnlyList<IMvxViewModel> OpenViewModels { get; }
 
-        /// <summary>
-        /// Every view model navigated to, oldest first, closed or not.
-        /// </summary>
-        IReadOnlyList<IMvxViewModel> History { get; }
-
         Task Navigate<TViewModel>() where TViewModel : IMvxViewModel;
 
         Task Navigate<TViewModel, TParameter>(TParameter param) where TViewModel : IMvxViewModel<TParameter>;
@@ -44,7 +39,6 @@ namespace MvvmCross.Navigation
     {
         private readonly object _gate = new object();
         private readonly List<IMvxViewModel> _open = new List<IMvxViewModel>();
-        private readonly List<IMvxViewModel> _history = new List<IMvxViewModel>();
         private readonly IMvxViewPresenter _presenter;
         private readonly IMvxViewModelLoader _viewModelLoader;
 
@@ -61,17 +55,6 @@ namespace MvvmCross.Navigation
                 lock (_gate)
                 {
                     return _open.ToArray();
-                }
-            }
-        }
-
-        public IReadOnlyList<IMvxViewModel> History
-        {
-            get
-            {
-                lock (_gate)
-                {
-                    return _history.ToArray();
                 }
             }
         }
@@ -128,7 +111,6 @@ namespace MvvmCross.Navigation
             lock (_gate)
             {
                 _open.Add(viewModel);
-                _history.Add(viewModel);
             }
 
             var presenter = Presenter;

@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using MvvmCross.Base;
 using MvvmCross.IoC;
-using MvvmCross.Logging;
 using MvvmCross.Navigation;
 
 namespace MvvmCross.ViewModels
@@ -47,14 +46,6 @@ namespace MvvmCross.ViewModels
         public Task RaisePropertyChanged(PropertyChangedEventArgs changedArgs)
         {
             return InvokeOnMainThreadAsync(() => PropertyChanged?.Invoke(this, changedArgs));
-        }
-
-        /// <summary>
-        /// Raises PropertyChanged with an empty property name, which means "all properties".
-        /// </summary>
-        public Task RaiseAllPropertiesChanged()
-        {
-            return RaisePropertyChanged(new PropertyChangedEventArgs(string.Empty));
         }
 
         /// <summary>
@@ -137,29 +128,16 @@ namespace MvvmCross.ViewModels
         }
     }
 
-    public abstract class MvxViewModel<TParameter> : MvxViewModel, IMvxViewModel<TParameter>
-    {
-        public abstract void Prepare(TParameter parameter);
-    }
-
     /// <summary>
-    /// A view model that can navigate. Built without arguments, it takes the navigation service
-    /// and the log provider from the IoC container on first use.
+    /// A view model that can navigate. It takes the navigation service from the IoC container on
+    /// first use.
     /// </summary>
     public abstract class MvxNavigationViewModel : MvxViewModel
     {
         private IMvxNavigationService _navigationService;
-        private IMvxLogProvider _logProvider;
-        private IMvxLog _log;
 
         protected MvxNavigationViewModel()
         {
-        }
-
-        protected MvxNavigationViewModel(IMvxLogProvider logProvider, IMvxNavigationService navigationService)
-        {
-            _logProvider = logProvider;
-            _navigationService = navigationService;
         }
 
         protected IMvxNavigationService NavigationService
@@ -167,22 +145,6 @@ namespace MvvmCross.ViewModels
             get
             {
                 return _navigationService ??= Mvx.IoCProvider.Resolve<IMvxNavigationService>();
-            }
-        }
-
-        protected IMvxLogProvider LogProvider
-        {
-            get
-            {
-                return _logProvider ??= Mvx.IoCProvider.TryResolve<IMvxLogProvider>(out var provider) ? provider : new MvxConsoleLogProvider();
-            }
-        }
-
-        protected IMvxLog Log
-        {
-            get
-            {
-                return _log ??= LogProvider.GetLogFor(GetType());
             }
         }
     }
@@ -244,8 +206,6 @@ namespace MvvmCross.ViewModels
     /// </summary>
     public interface IMvxAppStart
     {
-        bool IsStarted { get; }
-
         /// <summary>
         /// Navigates to the first view model; later calls do nothing.
         /// </summary>
@@ -256,8 +216,6 @@ namespace MvvmCross.ViewModels
         where TViewModel : IMvxViewModel
     {
         private int _started;
-
-        public bool IsStarted => _started != 0;
 
         public Task StartAsync(object hint = null)
         {
@@ -299,12 +257,6 @@ namespace MvvmCross.ViewModels
             where TViewModel : IMvxViewModel
         {
             Mvx.IoCProvider.RegisterSingleton<IMvxAppStart>(new MvxAppStart<TViewModel>());
-        }
-
-        protected void RegisterAppStart<TViewModel>()
-            where TViewModel : IMvxViewModel
-        {
-            RegisterNavigationServiceAppStart<TViewModel>();
         }
     }
 }
