@@ -81,8 +81,6 @@ namespace MvvmCross.Base
         string SerializeObject(object toSerialise);
 
         T DeserializeObject<T>(string inputText);
-
-        object DeserializeObject(Type type, string inputText);
     }
 
     public interface IMvxJsonConverter : IMvxTextSerializer
@@ -102,11 +100,6 @@ namespace MvvmCross.Base
         public T DeserializeObject<T>(string inputText)
         {
             return JsonConvert.DeserializeObject<T>(inputText);
-        }
-
-        public object DeserializeObject(Type type, string inputText)
-        {
-            return JsonConvert.DeserializeObject(inputText, type);
         }
     }
 }

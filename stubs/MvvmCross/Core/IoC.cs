@@ -72,15 +72,7 @@ namespace MvvmCross.IoC
             where TInterface : class
             where TType : class, TInterface;
 
-        void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class;
-
-        bool CanResolve<T>() where T : class;
-
-        bool CanResolve(Type type);
-
         T Resolve<T>() where T : class;
-
-        object Resolve(Type type);
 
         bool TryResolve<T>(out T resolved) where T : class;
 
@@ -153,21 +145,6 @@ namespace MvvmCross.IoC
             where TType : class, TInterface
         {
             Add(typeof(TInterface), Registration.ForFactory(() => IoCConstruct(typeof(TType)), false));
-        }
-
-        public void RegisterType<TInterface>(Func<TInterface> constructor) where TInterface : class
-        {
-            if (constructor == null)
-            {
-                throw new ArgumentNullException(nameof(constructor));
-            }
-
-            Add(typeof(TInterface), Registration.ForFactory(constructor, false));
-        }
-
-        public bool CanResolve<T>() where T : class
-        {
-            return CanResolve(typeof(T));
         }
 
         public bool CanResolve(Type type)
