@@ -3,7 +3,6 @@
 // subscription is disposed: callers pass lambdas that nothing else keeps alive.
 
 using System;
-using System.ComponentModel;
 using System.Reflection;
 
 namespace MvvmCross.WeakSubscription
@@ -48,27 +47,6 @@ namespace MvvmCross.WeakSubscription
             var bridge = Delegate.CreateDelegate(eventInfo.EventHandlerType, eventHandler, invoke);
             eventInfo.AddEventHandler(source, bridge);
             return new MvxEventSubscription(() => eventInfo.RemoveEventHandler(source, bridge));
-        }
-
-        public static MvxEventSubscription WeakSubscribe(this INotifyPropertyChanged source, EventHandler<PropertyChangedEventArgs> eventHandler)
-        {
-            PropertyChangedEventHandler handler = (sender, args) => eventHandler(sender, args);
-            source.PropertyChanged += handler;
-            return new MvxEventSubscription(() => source.PropertyChanged -= handler);
-        }
-
-        /// <summary>
-        /// Only changes of propertyName (or of all properties: empty or null name) reach the handler.
-        /// </summary>
-        public static MvxEventSubscription WeakSubscribe(this INotifyPropertyChanged source, string propertyName, EventHandler<PropertyChangedEventArgs> eventHandler)
-        {
-            return source.WeakSubscribe((sender, args) =>
-            {
-                if (string.IsNullOrEmpty(args.PropertyName) || args.PropertyName == propertyName)
-                {
-                    eventHandler(sender, args);
-                }
-            });
         }
     }
 }
