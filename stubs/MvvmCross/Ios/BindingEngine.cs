@@ -4,7 +4,6 @@
 // Our own small replacement, not the real library: only what Renbevio's bindings need.
 
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Globalization;
