@@ -25,7 +25,6 @@ using ObjCRuntime;
 using Foundation;
 using Newtonsoft.Json;
 using AVFoundation;
-using AudioToolbox;
 using WebKit;
 using System.Timers;
 

@@ -4,7 +4,6 @@ using Renbevio.Client.User;
 using Renbevio.Common;
 using Renbevio.Common.Helper;
 using CommonCS;
-using CoreFoundation;
 using CoreGraphics;
 using CoreLocation;
 using Foundation;

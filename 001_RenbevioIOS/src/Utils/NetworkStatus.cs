@@ -5,8 +5,6 @@ namespace Renbevio.IOS.Utils
     using Foundation;
     using UIKit;
     using ObjCRuntime;
-    using SystemConfiguration;
-    using CoreFoundation;
 
     /// <summary>
     /// Network status.

@@ -11,7 +11,6 @@ using MvvmCross.Platforms.Ios.Binding.Views;
 using MapKit;
 using MvvmCross;
 using MvvmCross.Converters;
-using CoreFoundation;
 using Renbevio.Common.Infrastructure;
 
 namespace Renbevio.IOS.Views

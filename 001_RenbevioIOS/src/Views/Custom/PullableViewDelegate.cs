@@ -1,4 +1,3 @@
-using SystemConfiguration;
 using System.Net.Sockets;
 using ObjCRuntime;
 using CoreGraphics;
@@ -10,7 +9,6 @@ using Renbevio.Presentation.Services;
 using Renbevio.Presentation.Framework;
 using Renbevio.Presentation.ViewModels;
 using System.Timers;
-using AudioToolbox;
 using TripPlanner;
 using Renbevio.Common;
 using System.Reactive.Concurrency;
