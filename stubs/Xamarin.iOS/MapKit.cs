@@ -674,17 +674,21 @@ namespace MapKit
         }
 
         /// <summary>
-        /// Maps of a run that has ended (no main loop) are dropped: their app is gone.
+        /// The maps of a run that has ended hear the device no more: their app is gone.
         /// </summary>
+        internal static void EndRun()
+        {
+            lock (Tracking)
+            {
+                Tracking.Clear();
+            }
+        }
+
         internal static void DeviceLocationChanged(CLLocation location)
         {
             MKMapView[] maps;
             lock (Tracking)
             {
-                if (!MainLoop.IsRunning)
-                {
-                    Tracking.Clear();
-                }
 
                 Tracking.RemoveAll(w => !w.TryGetTarget(out _));
                 maps = Tracking.Select(w => w.TryGetTarget(out var map) ? map : null).Where(m => m != null).ToArray();

@@ -319,6 +319,7 @@ namespace UIKit
                 thread = null;
                 busy = false;
                 context = null;
+                MapKit.MKMapView.EndRun();
                 Monitor.PulseAll(Gate);
             }
 

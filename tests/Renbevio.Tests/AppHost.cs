@@ -23,6 +23,11 @@ namespace Renbevio.Tests
         {
             Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "renbevio-app", Guid.NewGuid().ToString("N"))).FullName);
             Environment.SetEnvironmentVariable(App.APP_TYPE_SETTING, appType);
+            // The screens of an earlier run are gone with it, and so is the news they listened for.
+            foreach (var reaction in new object[] { Renbevio.Presentation.Reactions.UserClientState.Async, Renbevio.Presentation.Reactions.AroundLocations.Async, Renbevio.Presentation.Reactions.AroundLines.Async })
+            {
+                reaction.GetType().GetField("_handlers", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(reaction, null);
+            }
             UIApplication.MainInBackground(null, null, "AppDelegate", Wait);
         }
 

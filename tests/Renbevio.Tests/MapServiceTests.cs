@@ -162,8 +162,6 @@ namespace Renbevio.Tests
             var home = UIWindow.WaitForShown<Renbevio.IOS.HomeViewController>(Wait);
             var map = Outlets.Get<MKMapView>(home, "mapView");
             AppHost.Until(() => map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Any(m => m.Id == "Market Square"));
-            // A message the home put up first (the favourites' hint) is closed, as the rider would.
-            MainLoop.Invoke(() => (home.NavigationController.PresentedViewController as UIAlertController)?.TapAction("OK"));
 
             MainLoop.Invoke(() => map.TapCalloutAccessory(map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().First(m => m.Id == "Market Square")));
 
