@@ -83,21 +83,22 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public void MonitoringScreenShowsEachCheckOfTheServer()
+        public void MonitoringScreenShowsTheLastCheckOfTheServerInItsFirstLabel()
         {
             Start(App.AppType.Monitoring.ToString());
             var monitoring = UIWindow.WaitForShown<MonitoringViewController>(Wait);
 
             MainLoop.Invoke(() => Outlets.Get<UIButton>(monitoring, "btnTest").Tap());
 
-            var reports = Outlets.Get<UILabel>(monitoring, "lblReports");
-            for (int i = 0; i < 100 && MainLoop.Invoke(() => reports.Text) == null; i++)
+            var serverOK = Outlets.Get<UILabel>(monitoring, "lblServerOK");
+            for (int i = 0; i < 100 && MainLoop.Invoke(() => serverOK.Text) == null; i++)
             {
                 System.Threading.Thread.Sleep(100);
             }
-            foreach (var label in new[] { "lblServerOK", "lblLogin", "lblFlattenRoutes", "lblReports" })
+            Assert.Equal("Set_Questions_Answers OK<br/>", MainLoop.Invoke(() => serverOK.Text));
+            foreach (var label in new[] { "lblLogin", "lblFlattenRoutes", "lblReports" })
             {
-                Assert.StartsWith("OK<br/>", MainLoop.Invoke(() => Outlets.Get<UILabel>(monitoring, label).Text));
+                Assert.Null(MainLoop.Invoke(() => Outlets.Get<UILabel>(monitoring, label).Text));
             }
         }
 

@@ -6,6 +6,7 @@ using System.Reactive.Disposables;
 using Renbevio.Common;
 using Renbevio.Business;
 using Renbevio.Business.Monitoring;
+using Renbevio.Presentation.Reactions;
 using Renbevio.Presentation.Framework;
 
 using Renbevio.Client;
@@ -15,62 +16,64 @@ namespace Renbevio.Presentation.ViewModels
 {
     public partial class MonitoringViewModel : PageViewModel
     {
-        readonly MonitoringGateway _gateway = new MonitoringGateway();
-        readonly Renbevio.Common.Infrastructure.IEnvironmentService _environment;
-        int _maxTries = 3;
-        string _serverOK, _login, _setUserPos, _flattenRoutes, _reports;
-
-        public MonitoringViewModel(Renbevio.Common.Infrastructure.IEnvironmentService environment)
-        {
-            _environment = environment;
-        }
-
         public void TestServer()
         {
             RunServerTests();
         }
 
         /// <summary>
-        /// One check's outcome as the screen shows it: state, time it ran and how long it took;
-        /// lines are joined with HTML line breaks, so the view must render HTML.
+        /// Each call overwrites ServerOK, so after the test run only the last request's results
+        /// remain.
         /// </summary>
-        string ProcessResult(MonitoringResult res)
+        void ProcessResult(MonitoringResult res)
         {
-            string result = (res.Success ? "OK" : "FAILED " + res.ErrorMsg) + "<br/>";
-            result += res.MonitoringTime.ToString("HH:mm:ss") + " (" + (int)res.Duration.TotalMilliseconds + " ms)<br/>";
-            if (res.MaxFailureReached)
+            string result = "";
+
+            foreach(MonitoringRequestResult r in res.Results)
             {
-                result += res.FailCount + " failures in a row<br/>";
+                result += r.Result;
+                // Results are joined with HTML line breaks, so the view must render HTML.
+                result += "<br/>";
             }
-            return result;
+
+            ServerOK = result;
         }
 
-        public int MaxTries { get => _maxTries; set => SetProperty(ref _maxTries, value); }
-        public string ServerOK { get => _serverOK; set => SetProperty(ref _serverOK, value); }
-        public string Login { get => _login; set => SetProperty(ref _login, value); }
-        public string SetUserPos { get => _setUserPos; set => SetProperty(ref _setUserPos, value); }
-        public string FlattenRoutes { get => _flattenRoutes; set => SetProperty(ref _flattenRoutes, value); }
-        public string Reports { get => _reports; set => SetProperty(ref _reports, value); }
+        public int MaxTries { set => _maxTries = value; }
+
+        public string ServerOK { get => _serverOK; set => _serverOK = value; }
+        public string Login { get => _login; set => _login = value; }
+        public string SetUserPos { set => _setUserPos = value; }
+        public string FlattenRoutes { get => _flattenRoutes; set => _flattenRoutes = value; }
+        public string Reports { get => _reports; set => _reports= value; }
 
         /// <summary>
-        /// Checks are run one after another, each result in its own property.
+        /// Requests are sent one after another; an exception from one stops the rest and skips
+        /// UpdateIndicators.
         /// </summary>
         async void RunServerTests()
         {
             ClearIndicators();
-            _gateway.SetMaxTries(_maxTries);
-            var imei = _environment.GetIMEI();
-            var version = _environment.GetVersion();
 
-            ServerOK = ProcessResult(await _gateway.MonitoringServicesAvailableAsync(imei, version));
-            Login = ProcessResult(await _gateway.MonitoringLoginAsync(imei, version));
-            FlattenRoutes = ProcessResult(await _gateway.MonitoringGetAsync());
-            Reports = ProcessResult(await _gateway.MonitoringPostAsync());
-        }
+            MonitoringRequest request = new MonitoringRequest("Login", "","IV");
 
-        void ClearIndicators()
-        {
-            ServerOK = Login = SetUserPos = FlattenRoutes = Reports = null;
+            MonitoringRequest flatten = new MonitoringRequest("Get Flatten Datas", "powercar", "IV");
+
+            MonitoringRequest reports = new MonitoringRequest("Report Count", "", "IV");
+
+            MonitoringResult result = (MonitoringResult) (await Server.SendAsync(request));
+            ProcessResult(result);
+
+            MonitoringResult result_flatten = (MonitoringResult)(await Server.SendAsync(flatten));
+            ProcessResult(result_flatten);
+
+            MonitoringResult result_reports = (MonitoringResult)(await Server.SendAsync(reports));
+            ProcessResult(result_reports);
+
+            // Only the login result's start value is logged.
+            EvmeRel.Runtime.Debug.Channel.WriteLine("SERVER TEST", result.MonitoringTime, "before end");
+
+            UpdateIndicators();
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Threading.Tasks;
+using MvvmCross;
 using Renbevio.Common;
 using Renbevio.Common.Infrastructure;
 using Renbevio.Client;
@@ -81,6 +82,25 @@ namespace Renbevio.Business.Monitoring
         {
             return _resReports = await Check(_resReports, "Set_Questions_Answers", _transportClient, () =>
                 _transportClient.PostQuestionnaireResponseAsync(_login, new Questionnaire_Response[0]));
+        }
+
+        /// <summary>
+        /// Runs the check the request names; the login goes with this device's IMEI and version.
+        /// </summary>
+        public async Task<MonitoringResult> SendAsync(MonitoringRequest request)
+        {
+            var environment = Mvx.IoCProvider.Resolve<IEnvironmentService>();
+            switch (request.Name)
+            {
+                case "Login":
+                    return await MonitoringLoginAsync(environment.GetIMEI(), environment.GetVersion());
+                case "Get Flatten Datas":
+                    return await MonitoringGetAsync();
+                case "Report Count":
+                    return await MonitoringPostAsync();
+                default:
+                    throw new ArgumentException("No monitoring check is named " + request.Name);
+            }
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.Threading.Tasks;
 
 namespace Renbevio.Business.Monitoring
@@ -30,17 +29,16 @@ namespace Renbevio.Business.Monitoring
         public DateTime MonitoringTime { private set; get; }
 
         /// <summary>
-        /// How long the check took.
+        /// The check's outcome as one line: its method, then OK or why it failed.
         /// </summary>
-        public TimeSpan Duration { get; private set; }
+        public MonitoringRequestResult[] Results => new[] { new MonitoringRequestResult { Result = Method + " " + (Success ? "OK" : "FAILED " + ErrorMsg) } };
 
         /// <summary>
-        /// Runs check, timing it, and records whether it succeeded or why it failed.
+        /// Runs check and records when, and whether it succeeded or why it failed.
         /// </summary>
         public async Task Run(Func<Task<bool>> check)
         {
             MonitoringTime = DateTime.Now;
-            var watch = Stopwatch.StartNew();
             try
             {
                 Success = await check();
@@ -50,7 +48,6 @@ namespace Renbevio.Business.Monitoring
                 Success = false;
                 ErrorMsg = ex.Message;
             }
-            Duration = watch.Elapsed;
         }
         public bool IsInFailure { get; set; }
         public bool BackToNormal { get; set; }
