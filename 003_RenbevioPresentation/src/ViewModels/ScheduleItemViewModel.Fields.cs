@@ -22,6 +22,8 @@ namespace Renbevio.Presentation.ViewModels
         Public_Transport_Route.Ravaliable_Route_Types _rType;
         ITransportService _transportService;
         List<Route_Stop> _Stops = new List<Route_Stop>();
+        Route_Stop _stop;
+        List<Route_Stop> _stops = new List<Route_Stop>();
         List<Public_Transport_Route> _Routes = new List<Public_Transport_Route>();
 
         /// <summary>

@@ -371,7 +371,8 @@ namespace Renbevio.Presentation.ViewModels
 
             RaisePropertyChanged(() => Route);
 
-            CurrentStopId = 0;
+            _stop = new Route_Stop();
+            _stops.Clear();
 
             _lstStops.Clear();
             _lstStopHours.Clear();
