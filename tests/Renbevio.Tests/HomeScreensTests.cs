@@ -31,6 +31,8 @@ namespace Renbevio.Tests
 
         static readonly string[] AroundMarket = { "12 Harbour - Hill Park", "Car share Market", "Market Square", "T3 University - Market Tram" };
 
+        static readonly string[] AroundHillPark = { "12 Harbour - Hill Park", "Hill Park", "Hill Park bikes" };
+
         readonly TransitServerFixture _server;
 
         public HomeScreensTests(TransitServerFixture server)
@@ -170,6 +172,14 @@ namespace Renbevio.Tests
             Assert.Equal(server, seen);
         }
    
+        /// <summary>
+        /// The ids of the stop markers on the home's map.
+        /// </summary>
+        internal static string[] StopMarkers(HomeViewController home)
+        {
+            return Outlets.Get<MKMapView>(home, "mapView").Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Where(m => m.Type == "BusStop").Select(m => m.Id).ToArray();
+        }
+
         static string[] RouteNumbers(HomeRouteViewController routes)
         {
             return routes.TableView.Cells.OfType<HomeRouteCellRController>().Select(c => Outlets.Get<UILabel>(c, "lblNumber").Text).ToArray();
@@ -178,7 +188,7 @@ namespace Renbevio.Tests
         [Fact]
         public void RouteButtonShowsTheRoutesAroundWithTheirNextTimesAndARowOpensItsTimetable()
         {
-            LogInHome();
+            AroundList(LogInHome());
             var home = UIWindow.WaitForShown<HomeContainerViewController>(Wait);
 
             var routes = AppHost.Show<HomeRouteViewController>(home, "btnHomeRoute");
@@ -188,10 +198,14 @@ namespace Renbevio.Tests
             AppHost.Until(() => routes.TableView.Cells.OfType<HomeRouteCellRController>().All(c =>
                 Outlets.Get<UITableView>(c, "busTableView").Cells.Any(s => System.Text.RegularExpressions.Regex.IsMatch(Outlets.Get<UILabel>(s, "lblHour1").Text ?? "", "^[0-9]{2}:[0-9]{2}$"))));
 
-            // Search brings the map back in the place of the routes.
+            // The rider walks to Hill Park meanwhile; Search brings the map back in the place of
+            // the routes, with the rows and stop markers around Hill Park.
+            CLLocationManager.SetDeviceLocation(46.2100, 6.1560);
             var map = AppHost.Show<HomeViewController>(home, "btnHomeSearch");
             Assert.Same(home, map.ParentViewController);
             Assert.Null(routes.ParentViewController);
+            AppHost.Until(() => Titles(Outlets.Get<UITableView>(map, "aroundTableView")).SequenceEqual(AroundHillPark) && !map.ViewModel.IsQueryRunning);
+            Assert.Equal(new[] { "Hill Park" }, MainLoop.Invoke(() => StopMarkers(map)));
 
             routes = AppHost.Show<HomeRouteViewController>(home, "btnHomeRoute");
             AppHost.Until(() => RouteNumbers(routes).Contains("12"));

@@ -42,8 +42,8 @@ namespace Renbevio.Presentation.ViewModels
         public bool DisplayFavorites { set { _showFavorite = value; ApplyFilter(_lfQuery); } }
 
         /// <summary>
-        /// The first start brings the tickers and the rows around; each move of the map brings
-        /// the rows around its new centre.
+        /// The first start brings the tickers and the rows around; each later start, and each move
+        /// of the map, brings the rows around its centre, which may have moved meanwhile.
         /// </summary>
         public override void OnViewStarted(bool firstTime)
         {
@@ -52,6 +52,10 @@ namespace Renbevio.Presentation.ViewModels
             if (firstTime)
             {
                 Start();
+            }
+            else
+            {
+                SearchAround();
             }
         }
 
