@@ -65,7 +65,7 @@ namespace Renbevio.Tests
         /// <summary>
         /// Waits, checking on the main loop, until the condition holds.
         /// </summary>
-        static string[] Titles(UITableView table)
+        internal static string[] Titles(UITableView table)
         {
             return table.Cells.Select(c => Outlets.Get<UILabel>(c, "lblTitle").Text).OrderBy(t => t).ToArray();
         }

@@ -27,6 +27,8 @@ namespace Renbevio.Tests
 
         public PlannerScreensTests(TransitServerFixture server)
         {
+            // The rider starts at Market Square; the home's map follows the rider.
+            CoreLocation.CLLocationManager.SetDeviceLocation(46.2030, 6.1450);
             _home = AppHost.Home();
         }
 
@@ -161,12 +163,22 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public void OpenedItineraryDrawsItsPathOnTheDetailScreensOwnMap()
+        public void OpenedItineraryDrawsItsPathOnTheDetailScreensOwnMapAndTheHomeFollowsAMoveMadeMeanwhile()
         {
             var detail = OpenFirstTrip(PlanTrip());
 
             var map = Outlets.Get<MapKit.MKMapView>(detail, "mapview");
             Until(() => map.Overlays.OfType<MapKit.MKPolyline>().Count(p => p.Coordinates.Length > 1) == 1);
+
+            // The rider walks to Lakeside meanwhile, goes back and taps Search: the home shows
+            // the rows and stop markers around Lakeside.
+            CoreLocation.CLLocationManager.SetDeviceLocation(46.2080, 6.1380);
+            MainLoop.RunUntilIdle(Wait);
+            Assert.Empty(MainLoop.UnhandledExceptions);
+            MainLoop.Invoke(() => detail.NavigationController.PopViewController(true));
+            var home = AppHost.Show<Renbevio.IOS.HomeViewController>(_home, "btnHomeSearch");
+            Until(() => HomeScreensTests.Titles(Outlets.Get<UITableView>(home, "aroundTableView")).SequenceEqual(new[] { "7 Lakeside - Hospital", "Lakeside" }) && !home.ViewModel.IsQueryRunning);
+            Assert.Equal(new[] { "Lakeside" }, MainLoop.Invoke(() => HomeScreensTests.StopMarkers(home)));
         }
 
         [Fact]

@@ -248,9 +248,11 @@ namespace Renbevio.IOS.Services
             mapdelegate.MapPosition = new General_Position { Lat = _mapView.CenterCoordinate.Latitude, Lon = _mapView.CenterCoordinate.Longitude };
 
             // A reading with a zero or NaN coordinate hides the user dot; a valid one is stored as
-            // the delegate's position and recenters the map.
+            // the delegate's position and recenters the map. A map the service no longer draws on
+            // (the home's while a trip detail shows) is left to follow the rider by itself.
             _mapView.DidUpdateUserLocation += (s, e) =>
             {
+                if (s != _mapView) return;
                 double maxD = Math.Max(_mapView.UserLocation.Location.Coordinate.Latitude,
                                        _mapView.UserLocation.Location.Coordinate.Longitude);
                 if (maxD == 0 || double.IsNaN(maxD))
