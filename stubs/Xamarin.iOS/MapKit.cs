@@ -243,6 +243,17 @@ namespace MapKit
         }
     }
 
+    /// <summary>
+    /// The map's pin marker.
+    /// </summary>
+    public class MKPinAnnotationView : MKAnnotationView
+    {
+        public MKPinAnnotationView(IMKAnnotation annotation, string reuseIdentifier)
+            : base(annotation, reuseIdentifier)
+        {
+        }
+    }
+
     public class MKMapViewDelegate : NSObject
     {
         public MKMapViewDelegate()
@@ -469,13 +480,15 @@ namespace MapKit
         }
 
         /// <summary>
-        /// For a host: the user taps the callout accessory of the annotation's view (its right
-        /// accessory control, or a plain button); the delegate is told.
+        /// For a host: the user taps the callout accessory control of the annotation's view (its
+        /// right one, else its left one); the delegate is told. A view without a callout or
+        /// without an accessory control has nothing to tap.
         /// </summary>
         public void TapCalloutAccessory(IMKAnnotation annotation)
         {
             var view = ViewForAnnotation(annotation) ?? throw new ArgumentException("The annotation is not on the map.", nameof(annotation));
-            var control = view.RightCalloutAccessoryView as UIControl ?? view.LeftCalloutAccessoryView as UIControl ?? new UIButton();
+            var control = (view.CanShowCallout ? view.RightCalloutAccessoryView as UIControl ?? view.LeftCalloutAccessoryView as UIControl : null)
+                ?? throw new InvalidOperationException("The annotation's view has no callout accessory control.");
             Delegate?.CalloutAccessoryControlTapped(this, view, control);
         }
 

@@ -803,6 +803,17 @@ namespace Renbevio.IOS.Services
                 _service = service;
             }
 
+            /// <summary>
+            /// A stop's marker shows a callout whose right button opens the stop's detail screen;
+            /// the other markers keep the map's own view.
+            /// </summary>
+            public override MKAnnotationView GetViewForAnnotation(MKMapView mapView, IMKAnnotation annotation)
+            {
+                if ((annotation as RenbevioMKPointAnnotation)?.Type != "BusStop")
+                    return null;
+                return new MKPinAnnotationView(annotation, "BusStop") { CanShowCallout = true, RightCalloutAccessoryView = new UIButton(UIButtonType.DetailDisclosure) };
+            }
+
             public override void CalloutAccessoryControlTapped(MKMapView mapView, MKAnnotationView view, UIControl control)
             {
                 var userMarker = view.Annotation as RenbevioMKPointAnnotation;
