@@ -92,7 +92,7 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public void AnswersGivenOnTheScreenAreSubmittedAndStoredOnTheServer()
+        public void AnswersGivenOnTheScreenAreSubmittedAndStoredOnTheServerAndFeedbackSentMeanwhileLeavesThem()
         {
             var survey = OpenSurvey();
             var stored = _server.Service.Answers.Count;
@@ -100,9 +100,6 @@ namespace Renbevio.Tests
             MainLoop.Invoke(() =>
             {
                 var ride = Questions(Questionnaires(survey)[0]);
-                Outlets.Get<RatingStarsView>(ride[1], "viewStars").Stars[3].Tap();
-                Outlets.Get<UISwitch>(ride[2], "switchYesNo").Tap();
-                Assert.Equal("Yes", Outlets.Get<UILabel>(ride[2], "lblYesNo").Text);
                 Outlets.Get<UITableView>(ride[3], "tableOptions").SelectRow(NSIndexPath.FromRowSection(1, 0));
                 Outlets.Get<UITextField>(ride[4], "txtContent").TypeText("Clean and quick");
                 var improve = Outlets.Get<UITableView>(Questions(Questionnaires(survey)[1])[0], "tableOptions");
@@ -111,8 +108,32 @@ namespace Renbevio.Tests
                 Outlets.Get<UIButton>(survey, "btnSubmit").Tap();
             });
 
+            // The ride's rating is required: the answers are refused and kept for the next try.
+            var refused = (UIAlertController)UIWindow.WaitForShown(c => c is UIAlertController a && a.Message == Renbevio.Constants.Resources.QText_Refused, Wait);
+            MainLoop.Invoke(() => refused.TapAction("OK"));
+
+            // Feedback sent meanwhile from the menu holds only its own category.
+            AppHost.Menu(UIWindow.WaitForShown<HomeContainerViewController>(Wait), "Feedback");
+            var popUp = UIWindow.WaitForShown<SurveyPopUpViewController>(Wait);
+            MainLoop.Invoke(() =>
+            {
+                Outlets.Get<UIView>(popUp, "feedbackPopUpView").Subviews.OfType<UICollectionView>().Single().SelectItem(NSIndexPath.FromItemSection(1, 0));
+                Outlets.Get<UIButton>(popUp, "btnSubmit").Tap();
+            });
             AppHost.Until(() => _server.Service.Answers.Count == stored + 1);
-            var answers = _server.Service.Answers.Skip(stored).Single().Items.ToDictionary(i => i.Item_ID);
+            Assert.Equal(new[] { 2 }, _server.Service.Answers.Last().Items.Select(i => i.Item_ID));
+
+            MainLoop.Invoke(() =>
+            {
+                var ride = Questions(Questionnaires(survey)[0]);
+                Outlets.Get<RatingStarsView>(ride[1], "viewStars").Stars[3].Tap();
+                Outlets.Get<UISwitch>(ride[2], "switchYesNo").Tap();
+                Assert.Equal("Yes", Outlets.Get<UILabel>(ride[2], "lblYesNo").Text);
+                Outlets.Get<UIButton>(survey, "btnSubmit").Tap();
+            });
+
+            AppHost.Until(() => _server.Service.Answers.Count == stored + 2);
+            var answers = _server.Service.Answers.Last().Items.ToDictionary(i => i.Item_ID);
             Assert.Equal(new[] { 12, 13, 14, 15, 21 }, answers.Keys.OrderBy(k => k));
             Assert.Equal(new[] { 4 }, answers[12].Int_Values);
             Assert.Equal(new[] { 1 }, answers[13].Int_Values);

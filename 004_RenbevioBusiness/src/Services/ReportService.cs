@@ -30,15 +30,19 @@ namespace Renbevio.Business.Services
         }
 
         /// <summary>
-        /// Sends the response with its own items (the feedback pop-up's category) and the items
-        /// added so far; the added ones are kept for another try when the server refuses them.
+        /// A response with items of its own (the feedback pop-up's category) is sent as it is; one
+        /// without (the survey's) takes the items added so far, which are kept for another try
+        /// when the server refuses them.
         /// </summary>
         public async Task<bool> SendReport(Questionnaire_Response qr)
         {
-            qr.Items = new List<User_Feedback_Item>(qr.Items ?? new List<User_Feedback_Item>());
-            qr.Items.AddRange(_items);
+            var pending = qr.Items == null;
+            if (pending)
+            {
+                qr.Items = new List<User_Feedback_Item>(_items);
+            }
             var sent = await _transportService.SendSurveys(new[] { qr });
-            if (sent)
+            if (sent && pending)
             {
                 _items.Clear();
             }
