@@ -83,7 +83,7 @@ namespace Renbevio.Tests
         }
 
         [Fact]
-        public void MonitoringScreenShowsTheLastCheckOfTheServerInItsFirstLabel()
+        public void MonitoringScreenListsTheResultOfEveryCheckOfTheServer()
         {
             Start(App.AppType.Monitoring.ToString());
             var monitoring = UIWindow.WaitForShown<MonitoringViewController>(Wait);
@@ -95,11 +95,7 @@ namespace Renbevio.Tests
             {
                 System.Threading.Thread.Sleep(100);
             }
-            Assert.Equal("Set_Questions_Answers OK<br/>", MainLoop.Invoke(() => serverOK.Text));
-            foreach (var label in new[] { "lblLogin", "lblFlattenRoutes", "lblReports" })
-            {
-                Assert.Null(MainLoop.Invoke(() => Outlets.Get<UILabel>(monitoring, label).Text));
-            }
+            Assert.Equal("M_User_Login OK<br/>Get_Full_Flat_Routes_List OK<br/>Set_Questions_Answers OK<br/>", MainLoop.Invoke(() => serverOK.Text));
         }
 
         [Fact]

@@ -7,7 +7,8 @@ using UIKit;
 namespace Renbevio.IOS.Views
 {
     /// <summary>
-    /// Server monitoring: a label per check and the button that runs them.
+    /// Server monitoring: the label that lists the result of every check, and the button that
+    /// runs them.
     /// </summary>
     [Register("MonitoringViewController")]
     public class MonitoringViewController : MvxViewController<MonitoringViewModel>
@@ -22,23 +23,11 @@ namespace Renbevio.IOS.Views
 
             var set = this.CreateBindingSet<MonitoringViewController, MonitoringViewModel>();
             set.Bind(lblServerOK).For(v => v.Text).To(vm => vm.ServerOK);
-            set.Bind(lblLogin).For(v => v.Text).To(vm => vm.Login);
-            set.Bind(lblFlattenRoutes).For(v => v.Text).To(vm => vm.FlattenRoutes);
-            set.Bind(lblReports).For(v => v.Text).To(vm => vm.Reports);
             set.Apply();
         }
 
         [Outlet]
         UILabel lblServerOK { get; set; }
-
-        [Outlet]
-        UILabel lblLogin { get; set; }
-
-        [Outlet]
-        UILabel lblFlattenRoutes { get; set; }
-
-        [Outlet]
-        UILabel lblReports { get; set; }
 
         [Outlet]
         UIButton btnTest { get; set; }

@@ -22,8 +22,8 @@ namespace Renbevio.Presentation.ViewModels
         }
 
         /// <summary>
-        /// Each call overwrites ServerOK, so after the test run only the last request's results
-        /// remain.
+        /// Each call adds the request's results to ServerOK, so after the test run every
+        /// request's results stand there, in order.
         /// </summary>
         void ProcessResult(MonitoringResult res)
         {
@@ -36,16 +36,16 @@ namespace Renbevio.Presentation.ViewModels
                 result += "<br/>";
             }
 
-            ServerOK = result;
+            ServerOK += result;
         }
 
         public int MaxTries { set => _maxTries = value; }
 
         public string ServerOK { get => _serverOK; set => _serverOK = value; }
-        public string Login { get => _login; set => _login = value; }
+        public string Login { set => _login = value; }
         public string SetUserPos { set => _setUserPos = value; }
-        public string FlattenRoutes { get => _flattenRoutes; set => _flattenRoutes = value; }
-        public string Reports { get => _reports; set => _reports= value; }
+        public string FlattenRoutes { set => _flattenRoutes = value; }
+        public string Reports { set => _reports= value; }
 
         /// <summary>
         /// Requests are sent one after another; an exception from one stops the rest and skips
