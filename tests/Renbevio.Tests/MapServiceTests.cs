@@ -161,11 +161,12 @@ namespace Renbevio.Tests
             MainLoop.Invoke(() => Outlets.Get<UIButton>(login, "btnSkip").Tap());
             var home = UIWindow.WaitForShown<Renbevio.IOS.HomeViewController>(Wait);
             var map = Outlets.Get<MKMapView>(home, "mapView");
-            AppHost.Until(() => map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Any(m => m.Id == "Market Square") && map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Any(m => m.Type != "BusStop"));
+            Func<Renbevio.IOS.Services.RenbevioMKPointAnnotation[]> markers = () => map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().ToArray();
+            AppHost.Until(() => markers().Any(m => m.Id == "Market Square") && markers().Any(m => m.Type != "BusStop"));
 
             // A place's marker has no callout accessory to tap; a stop's has its right one.
-            Assert.Throws<InvalidOperationException>(() => MainLoop.Invoke(() => map.TapCalloutAccessory(map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().First(m => m.Type != "BusStop"))));
-            MainLoop.Invoke(() => map.TapCalloutAccessory(map.Annotations.OfType<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().First(m => m.Id == "Market Square")));
+            Assert.Throws<InvalidOperationException>(() => MainLoop.Invoke(() => map.TapCalloutAccessory(markers().First(m => m.Type != "BusStop"))));
+            MainLoop.Invoke(() => map.TapCalloutAccessory(markers().First(m => m.Id == "Market Square")));
 
             var detail = UIWindow.WaitForShown<Renbevio.IOS.DetailViewController>(Wait);
             Assert.Equal(("Market Square", "BusStop"), MainLoop.Invoke(() => (Outlets.Get<UILabel>(detail, "lblId").Text, Outlets.Get<UILabel>(detail, "lblType").Text)));
