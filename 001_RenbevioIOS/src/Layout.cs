@@ -41,6 +41,7 @@ namespace Renbevio.IOS
             //recursive search
             if (expr is LambdaExpression) FindConstraints((expr as LambdaExpression).Body, constraintExprs);
             if (expr is BinaryExpression) FindConstraints((expr as BinaryExpression).Left, constraintExprs);
+            if (expr is BinaryExpression) FindConstraints((expr as BinaryExpression).Right, constraintExprs);
         }
     }
 }

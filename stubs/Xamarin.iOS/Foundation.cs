@@ -45,6 +45,18 @@ namespace Foundation
     }
 
     /// <summary>
+    /// Makes a method known to the Objective-C side under a selector. Nothing calls selectors
+    /// here, so it has no effect.
+    /// </summary>
+    [AttributeUsage(AttributeTargets.Method, AllowMultiple = false)]
+    public sealed class ExportAttribute : Attribute
+    {
+        public ExportAttribute(string selector)
+        {
+        }
+    }
+
+    /// <summary>
     /// Tells the linker to keep a member. Nothing is linked here, so it has no effect.
     /// </summary>
     [AttributeUsage(AttributeTargets.All, AllowMultiple = false)]
@@ -368,6 +380,14 @@ namespace Foundation
         public NSObject AddObserver(NSString aName, Action<NSNotification> notify)
         {
             return AddObserver(aName, notify, null);
+        }
+
+        public void RemoveObserver(NSObject observer)
+        {
+            lock (gate)
+            {
+                observers.Remove(observer as Observer);
+            }
         }
 
         public void PostNotificationName(string aName, NSObject anObject)

@@ -1067,6 +1067,19 @@ namespace UIKit
 
         public UIView Superview => superview;
 
+        public bool IsDescendantOfView(UIView view)
+        {
+            for (var v = this; v != null; v = v.superview)
+            {
+                if (ReferenceEquals(v, view))
+                {
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
         public UIView[] Subviews
         {
             get
@@ -2245,24 +2258,6 @@ namespace UIKit
             DismissViewController(false, null);
             action.Handler?.Invoke(action);
         }
-    }
-
-    /// <summary>
-    /// The older alert view: nothing is shown here.
-    /// </summary>
-    public class UIAlertView : UIView
-    {
-        public UIAlertView(string title, string message, IUIAlertViewDelegate del, string cancelButtonTitle, params string[] otherButtons)
-        {
-        }
-
-        public void Show()
-        {
-        }
-    }
-
-    public interface IUIAlertViewDelegate
-    {
     }
 
     /// <summary>

@@ -130,11 +130,40 @@ namespace Renbevio.Tests
             MainLoop.RunUntilIdle(Wait);
             var popUp = MainLoop.Invoke(() => login.ChildViewControllers.OfType<StopsPopUpViewController>().Single());
             var table = Outlets.Get<UITableView>(popUp, "stopTableView");
+            var background = MainLoop.Invoke(() => popUp.View.GestureRecognizers.Single());
+            // The touch on the row is the table's, not the background's.
+            Assert.False(MainLoop.Invoke(() => background.Recognize(table.Cells[1])));
             MainLoop.Invoke(() => table.SelectRow(NSIndexPath.FromRowSection(1, 0)));
 
             Assert.Equal(new[] { "Market Square", "City Hall" }, MainLoop.Invoke(() => table.Cells.Select(c => c.TextLabel.Text).ToArray()));
             Assert.Equal("12", MainLoop.Invoke(() => Outlets.Get<UILabel>(popUp, "lblTitle").Text));
             Assert.Equal("City Hall", picked);
+            Assert.True(MainLoop.Invoke(() => background.Recognize()));
+            Assert.Null(MainLoop.Invoke(() => popUp.View.Superview));
+        }
+
+        [Fact]
+        public void AlertOfTwoButtonsRunsTheTappedOneAndADatePickerAskedMeanwhileShowsOverIt()
+        {
+            Start();
+            UIWindow.WaitForShown<LoginViewController>(Wait);
+            string tapped = null;
+            var buttons = new System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<string, Action>>
+            {
+                new("North", () => tapped = "North"),
+                new("South", () => tapped = "South")
+            };
+
+            MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<Renbevio.Business.Services.IMessageService>().Show("Line 12", "Which way?", buttons));
+            var alert = (UIAlertController)UIWindow.WaitForShown(c => c is UIAlertController, Wait);
+            var date = MainLoop.Invoke(() => Mvx.IoCProvider.Resolve<Renbevio.Common.Infrastructure.IPickerService>().GetDate(new DateTime(2026, 3, 2), Renbevio.Common.Infrastructure.DateType.Default));
+            var picker = (UIAlertController)UIWindow.WaitForShown(c => c is UIAlertController a && a.Title == "Select date:", Wait);
+            MainLoop.Invoke(() => picker.TapAction("Ok"));
+            Assert.True(date.Wait(Wait));
+            Assert.Equal(new DateTime(2026, 3, 2), date.Result);
+
+            MainLoop.Invoke(() => alert.TapAction("South"));
+            Assert.Equal("South", tapped);
         }
     }
 }

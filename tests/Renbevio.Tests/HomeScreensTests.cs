@@ -148,6 +148,12 @@ namespace Renbevio.Tests
             MainLoop.Invoke(() => edit.Tap());
             AppHost.Until(() => Titles(favorites.TableView).SequenceEqual(new[] { "12 Harbour - Hill Park" }));
             Assert.Contains(_server.Service.Favorites.Values.SelectMany(f => f), f => f.Route_Stop != null && f.Route_Stop.Internal_Route_ID == 12);
+
+            // Once the rider has gone back, the favourites no longer redo their bar on a change of mode.
+            MainLoop.Invoke(() => favorites.NavigationController.PopViewController(true));
+            var bar = favorites.NavigationItem.LeftBarButtonItem;
+            MainLoop.Invoke(() => NSNotificationCenter.DefaultCenter.PostNotificationName(Renbevio.IOS.Resources.Translations.MyshareLanguage.notiChangeMode, null));
+            Assert.Same(bar, favorites.NavigationItem.LeftBarButtonItem);
         }
 
         [Fact]
@@ -190,9 +196,12 @@ namespace Renbevio.Tests
         {
             AroundList(LogInHome());
             var home = UIWindow.WaitForShown<HomeContainerViewController>(Wait);
+            // The container sits below the home's buttons; what it shows fills it.
+            MainLoop.Invoke(() => Outlets.Get<UIView>(home, "viewContainer").Frame = new CoreGraphics.CGRect(0, 120, 375, 600));
 
             var routes = AppHost.Show<HomeRouteViewController>(home, "btnHomeRoute");
             Assert.Same(home, routes.ParentViewController);
+            Assert.Equal(new CoreGraphics.CGRect(0, 0, 375, 600), MainLoop.Invoke(() => routes.View.Frame));
             AppHost.Until(() => RouteNumbers(routes).Contains("12"));
             // Each route row lists its stops around, each with its next time.
             AppHost.Until(() => routes.TableView.Cells.OfType<HomeRouteCellRController>().All(c =>

@@ -168,5 +168,24 @@ namespace Renbevio.Tests
             Assert.Equal("The sign says line 7", sent.Comments);
             Assert.Null(MainLoop.Invoke(() => popUp.View.Superview));
         }
+
+        [Fact]
+        public void FeedbackCategoryPickedAfterAMemoryWarningIsSent()
+        {
+            var home = AppHost.Home();
+            var stored = _server.Service.Answers.Count;
+            AppHost.Menu(home, "Feedback");
+            var popUp = UIWindow.WaitForShown<SurveyPopUpViewController>(Wait);
+
+            MainLoop.Invoke(() =>
+            {
+                popUp.DidReceiveMemoryWarning();
+                Outlets.Get<UIView>(popUp, "feedbackPopUpView").Subviews.OfType<UICollectionView>().Single().SelectItem(NSIndexPath.FromItemSection(1, 0));
+                Outlets.Get<UIButton>(popUp, "btnSubmit").Tap();
+            });
+
+            AppHost.Until(() => _server.Service.Answers.Count == stored + 1);
+            Assert.Equal(2, _server.Service.Answers.Last().Items.Single().Item_ID);
+        }
     }
 }

@@ -106,8 +106,7 @@ namespace Renbevio.IOS.Services
         }
 
 		/// <summary>
-		/// Every button uses the Cancel style. UIKit allows only one Cancel action per alert and
-		/// throws when a second is added, so this overload is only usable with at most one entry.
+		/// Every button uses the Default style, so any number of entries can be given.
 		/// </summary>
 		public void Show(string title, string message, List<KeyValuePair<string, Action>> additionalButton)
 		{
@@ -119,7 +118,7 @@ namespace Renbevio.IOS.Services
                 // than the loop variable.
                 var current = additionalButton[i];
 				UIAlertAction okAction = UIAlertAction.Create(current.Key, 
-				                                              UIAlertActionStyle.Cancel, 
+				                                              UIAlertActionStyle.Default, 
 				                                              (obj) => current.Value());
 				alert.AddAction(okAction);
             }

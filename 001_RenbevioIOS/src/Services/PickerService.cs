@@ -4,6 +4,7 @@ using UIKit;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using Renbevio.Common.Infrastructure;
+using Renbevio.IOS.Utils;
 
 namespace Renbevio.IOS.Services
 {
@@ -21,15 +22,17 @@ namespace Renbevio.IOS.Services
         public async Task<DateTime?> ShowTimePicker()
         {
             var tcs = new TaskCompletionSource<DateTime?>();
+            UIDatePicker picker = null;
 
             Input(obj =>
             {
-                // The picker is read from the field, so a newer picker presented before Ok is
-                // tapped would supply the value.
-                var nsDate = datePicker.Date;
+                // The picker is this call's own, even when a newer one is presented before Ok is
+                // tapped.
+                var nsDate = picker.Date;
                 var dDate = DateExtensions.NSDateToDateTime(nsDate);
                 tcs.TrySetResult(dDate);
             }, obj => tcs.TrySetResult(default(DateTime?)), false);
+            picker = datePicker;
 
             return await tcs.Task;
         }
@@ -42,8 +45,10 @@ namespace Renbevio.IOS.Services
         {
             var tcs = new TaskCompletionSource<DateTime?>();
             var time = dateType == DateType.Time || dateType == DateType.Time24;
+            UIDatePicker picker = null;
 
-            Input(obj => tcs.TrySetResult(((DateTime)datePicker.Date).ToLocalTime()), obj => tcs.TrySetResult(default(DateTime?)), !time);
+            Input(obj => tcs.TrySetResult(((DateTime)picker.Date).ToLocalTime()), obj => tcs.TrySetResult(default(DateTime?)), !time);
+            picker = datePicker;
             datePicker.MaximumDate = null;
             datePicker.SetDate((NSDate)startDate, false);
 
@@ -71,7 +76,7 @@ namespace Renbevio.IOS.Services
             foreach (var item in pickFrom)
                 sheet.AddAction(UIAlertAction.Create(item?.ToString(), UIAlertActionStyle.Default, obj => tcs.TrySetResult(item)));
             sheet.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Cancel, obj => tcs.TrySetResult(default(T))));
-            UIApplication.SharedApplication.KeyWindow.RootViewController.PresentViewController(sheet, false, null);
+            UIApplication.SharedApplication.KeyWindow.RootViewController.GetCurrentTopViewController().PresentViewController(sheet, false, null);
             return tcs.Task;
         }
 
@@ -101,23 +106,22 @@ namespace Renbevio.IOS.Services
 
             dobAlert.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Cancel, CancelClicked));
 
-            // The picker is presented on the root controller, not the topmost one, and without
-            // animation.
-            UIApplication.SharedApplication.KeyWindow.RootViewController.PresentViewController(dobAlert, false, null);
+            // The picker is presented on the topmost controller, without animation.
+            UIApplication.SharedApplication.KeyWindow.RootViewController.GetCurrentTopViewController().PresentViewController(dobAlert, false, null);
         }
     }
 
     public static class DateExtensions
     {
         /// <summary>
-        /// NSDate counts seconds from 1 Jan 2001, so 86400 seconds gives 2 Jan 2001. The kind is
-        /// Unspecified and the seconds are treated as UTC.
+        /// NSDate counts seconds from 1 Jan 2001 UTC, so 86400 seconds gives 2 Jan 2001 UTC. The
+        /// result is that moment in local time, as the picker shows it.
         /// </summary>
-        static DateTime _nsRef = new DateTime(2001, 1, 1);
+        static DateTime _nsRef = new DateTime(2001, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         public static DateTime NSDateToDateTime(NSDate date)
         {
-            return _nsRef.AddSeconds(date.SecondsSinceReferenceDate);
+            return _nsRef.AddSeconds(date.SecondsSinceReferenceDate).ToLocalTime();
         }
     }
 }

@@ -199,7 +199,7 @@ namespace Renbevio.IOS.Views
                 // Child containment order: add the child controller, size and insert its view,
                 // then call DidMoveToParentViewController last.
                 AddChildViewController(vc);
-                vc.View.Frame = viewContainer.Frame;
+                vc.View.Frame = viewContainer.Bounds;
                 viewContainer.Add(vc.View);
                 vc.DidMoveToParentViewController(this);
             }

@@ -52,8 +52,8 @@ namespace Renbevio.IOS.Views
                 this.NavigationController.NavigationBar.Hidden = false;
                 this.ResetTitleBarFavList();
 
-                // set notification
-                NSNotificationCenter.DefaultCenter.AddObserver((NSString)MyshareLanguage.notiChangeMode, (c) => { ResetUIForChangedMode(); });
+                // set notification, heard until the screen leaves its parent
+                _modeObserver = NSNotificationCenter.DefaultCenter.AddObserver((NSString)MyshareLanguage.notiChangeMode, (c) => { ResetUIForChangedMode(); });
 
                 // Redraws once after setup. The data is reloaded again in ViewDidAppear.
                 this.TableView.ReloadData();
@@ -61,6 +61,17 @@ namespace Renbevio.IOS.Views
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+            }
+        }
+
+        NSObject _modeObserver;
+
+        public override void DidMoveToParentViewController(UIViewController parent)
+        {
+            base.DidMoveToParentViewController(parent);
+            if (parent == null && _modeObserver != null)
+            {
+                NSNotificationCenter.DefaultCenter.RemoveObserver(_modeObserver);
             }
         }
 

@@ -57,12 +57,12 @@ namespace Renbevio.IOS.Views
                 View.RemoveFromSuperview();
             });
 
-            // Touches that land on a control (buttons and similar) are not given to the
-            // recognizer, so a tap on Close does not also dismiss.
+            // Touches that land on a control (buttons and similar) or on the table's rows are not
+            // given to the recognizer, so a tap on Close or on a row does not also dismiss.
             touchGesture.ShouldReceiveTouch = (recognizer, touch) =>
             {
                 var sv = touch.View as UIControl;
-                if (sv != null) return false;
+                if (sv != null || touch.View.IsDescendantOfView(stopTableView)) return false;
 
                 return true;
             };
@@ -85,10 +85,9 @@ namespace Renbevio.IOS.Views
 
             if (!hasStops)
             {
-                // With null or empty stops, the pop-up and table get a fixed 180×95 box. The x
-                // offset subtracts 80 (half of 160), not 90, so on a 375-point-wide screen x =
-                // 107.5.
-                popUpView.Frame = stopTableView.Frame = new CoreGraphics.CGRect(UIScreen.MainScreen.Bounds.Width / 2 - 160 / 2, UIScreen.MainScreen.Bounds.Height / 2 - 50 / 2, 180, 95);
+                // With null or empty stops, the pop-up and table get a fixed 180×95 box, centred
+                // on the screen.
+                popUpView.Frame = stopTableView.Frame = new CoreGraphics.CGRect(UIScreen.MainScreen.Bounds.Width / 2 - 180 / 2, UIScreen.MainScreen.Bounds.Height / 2 - 95 / 2, 180, 95);
             }
         }
 
@@ -114,7 +113,7 @@ namespace Renbevio.IOS.Views
             touchGesture.ShouldReceiveTouch = (recognizer, touch) =>
             {
                 var sv = touch.View as UIControl;
-                if (sv != null) return false;
+                if (sv != null || touch.View.IsDescendantOfView(stopTableView)) return false;
 
                 return true;
             };
@@ -133,7 +132,7 @@ namespace Renbevio.IOS.Views
 
             if (!hasStops)
             {
-                popUpView.Frame = stopTableView.Frame = new CoreGraphics.CGRect(UIScreen.MainScreen.Bounds.Width / 2 - 160 / 2, UIScreen.MainScreen.Bounds.Height / 2 - 50 / 2, 180, 95);
+                popUpView.Frame = stopTableView.Frame = new CoreGraphics.CGRect(UIScreen.MainScreen.Bounds.Width / 2 - 180 / 2, UIScreen.MainScreen.Bounds.Height / 2 - 95 / 2, 180, 95);
             }
         }
 

@@ -47,9 +47,9 @@ namespace Renbevio.IOS.Views
             // Custom for cell bottom border line.
             var viewLineLeft = new UIView();
             viewLineLeft.BackgroundColor = UIColor.LightGray;
-            // Frame values come from the nib size at wake time. The line starts at y = height, so
+            // Frame values come from the nib size at wake time. The line ends at y = height, so
             // it is drawn on the bottom edge.
-            viewLineLeft.Frame = new CGRect(0, Frame.Size.Height, Frame.Size.Width, 0.2f);
+            viewLineLeft.Frame = new CGRect(0, Frame.Size.Height - 0.2f, Frame.Size.Width, 0.2f);
             this.ContentView.Add(viewLineLeft);
         }
 

@@ -74,8 +74,7 @@ namespace Renbevio.IOS.Views
         /// </summary>
         public void ShowInView(UIView aView, bool animated, EventHandler _btnCancelTouchUpInside, EventHandler _btnSubmitTouchUpInside)
         {
-            // Fills every label from the translation resources first, then overwrites the title
-            // below with a fixed string.
+            // Fills every label from the translation resources.
             this.lblTitle.Text = MyshareLanguage.feedback_popup_header;
             this.lblQuestion.Text = MyshareLanguage.feedback_popup_question;
 
@@ -83,9 +82,6 @@ namespace Renbevio.IOS.Views
             this.lblRoute.Text = MetaText.txtroute;
             this.lblTime.Text = MetaText.txttime;
             this.lblDirection.Text = MetaText.txtdirection;
-
-            // add title
-            lblTitle.Text = "フィードバック";
 
             // The placeholder is faked with grey text in the text view itself. Whatever handles
             // editing has to clear it and change the colour back.
@@ -115,15 +111,17 @@ namespace Renbevio.IOS.Views
                 btnSubmit.TouchUpInside += _btnSubmitTouchUpInside;
             }
 
-            // The controller's view is laid over the view passed in. It only appears if animated
-            // is false or showAnimate runs, because InitiateControls leaves alpha at 0.
+            // The controller's view is laid over the view passed in. InitiateControls leaves
+            // alpha at 0, so it fades in with showAnimate, or shows at once without animation.
             aView.AddSubview(this.View);
 
             if (animated)
             {
-                // Without animation the alpha stays at 0 from InitiateControls, so the overlay is
-                // added but cannot be seen.
                 this.showAnimate();
+            }
+            else
+            {
+                this.View.Alpha = (nfloat)1.0;
             }
 
         }
@@ -151,10 +149,10 @@ namespace Renbevio.IOS.Views
             // Side margin: 28 on screens wider than 320 points and 32 on 320-point ones, so narrow
             // screens get the larger inset.
             var newWidth = UIScreen.MainScreen.Bounds.Width > 320 ? 28 : 32;
-            // The title and question are both centred and pinned to the leading edge. Their width
-            // limits have to leave room for that, or Auto Layout breaks some of the constraints.
+            // The title and question are both centred horizontally and pinned to the leading
+            // edge. Their width limits have to leave room for that, or Auto Layout breaks some of
+            // the constraints. Vertically they hang from the top of the card, one below the other.
             var cons = new NSLayoutConstraint[] {
-                NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.CenterY, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.CenterY, 1.0f, 0.0f),
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.CenterX, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.CenterX, 1.0f, 0.0f),
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth),
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Top, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Top, 1.0f, 20),
@@ -162,7 +160,6 @@ namespace Renbevio.IOS.Views
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Width, NSLayoutRelation.GreaterThanOrEqual, 1, 120),
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Height, NSLayoutRelation.LessThanOrEqual, 1, 60),
 
-                NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.CenterY, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.CenterY, 1.0f, 0.0f),
                 NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.CenterX, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.CenterX, 1.0f, 0.0f),
                 NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth),
                 NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.Top, NSLayoutRelation.Equal, lblTitle, NSLayoutAttribute.Bottom, 1.0f, 32),
@@ -310,13 +307,13 @@ namespace Renbevio.IOS.Views
             this.QuestionListView = new SurveyQuestionListView(CollectionView, kvForQuestion, this.txtRoute.SelectedTextRange);
 
             // Picking an entry writes its value into the route field, or empty when the result is
-            // null, and then closes the list.
+            // null, and then closes the list, unless a memory warning or removeAnimate dropped it.
             this.QuestionListView.OnPopulateListVoice =
             (selectedResult) =>
             {
                 this.txtRoute.Text = selectedResult?.Value ?? string.Empty;
 
-                this.QuestionListView.DismissListView();
+                this.QuestionListView?.DismissListView();
             };
 
             feedbackPopUpView.AddSubview(QuestionListView.BaseView);

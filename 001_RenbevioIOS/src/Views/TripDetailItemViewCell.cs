@@ -24,14 +24,16 @@ namespace Renbevio.IOS.Views
 
         #region --Properties --
         /// <summary>
-        /// Write-only. Every assignment adds another weak subscription, so a reused cell that is
-        /// given the command again runs it once for each time it was set.
+        /// Write-only. Each assignment replaces the subscription of the one before, so a reused
+        /// cell runs only the command it was given last.
         /// </summary>
+        IDisposable _commandSubscription;
         public ICommand Command
         {
             set
             {
-                this.btnSlide.WeakSubscribe<UIButton, EventArgs>(
+                _commandSubscription?.Dispose();
+                _commandSubscription = this.btnSlide.WeakSubscribe<UIButton, EventArgs>(
                     nameof(UIButton.TouchUpInside),
                     (sender, args) =>
                     {

@@ -108,12 +108,13 @@ namespace Renbevio.IOS.Views
                 // The ticker scroll view is reset to the origin with a content height of 85.
                 tickerView.ContentOffset = new CGPoint(0, 0);
                 tickerView.ContentSize = new CGSize(0, 85);
-                CGRect frame = new CGRect(0, 0, 0, 0);
-                tickerView.Frame = frame;
+                // The frame keeps its height and is as wide as the tickers in it, 5 points apart.
+                CGRect frame = new CGRect(0, 0, 0, tickerView.Frame.Height);
                 foreach (var item in tickerView.Subviews)
                 {
                     frame.Width += item.Frame.Width + 5;
                 }
+                tickerView.Frame = frame;
 
 
                 View.SetNeedsDisplay();

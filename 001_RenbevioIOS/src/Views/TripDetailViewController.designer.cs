@@ -48,6 +48,11 @@ namespace Renbevio.IOS.Views
 				lblTitle.Dispose ();
 				lblTitle = null;
 			}
+
+			if (tableViewList != null) {
+				tableViewList.Dispose ();
+				tableViewList = null;
+			}
 		}
 	}
 }

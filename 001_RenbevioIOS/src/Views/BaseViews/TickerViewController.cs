@@ -25,10 +25,9 @@ namespace Renbevio.IOS.Views.BaseViews
             // Zero, the default, means no scroll; any positive value scrolls.
             if (_tickerIndex > 0)
             {
-                // The index is incremented before use, so TickerIndex 3 scrolls to item 4; an
-                // index past the item count makes ScrollToItem fail.
-                _tickerIndex++;
-                var index = NSIndexPath.Create(_tickerIndex, 0);
+                // TickerIndex 3 scrolls to item 3 of the only section; an index past the item
+                // count makes ScrollToItem fail.
+                var index = NSIndexPath.FromItemSection(_tickerIndex, 0);
                 // lc must have been set through LstTickers before the view appears, or this
                 // throws.
                 lc.ScrollToItem(index,UICollectionViewScrollPosition.Left,true);

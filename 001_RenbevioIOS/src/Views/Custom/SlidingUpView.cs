@@ -137,7 +137,7 @@ namespace Renbevio.IOS.Views.Custom
                 UIView.BeginAnimations(null);
                 
                 UIView.SetAnimationDelegate(this);
-                UIView.SetAnimationDidStopSelector(new ObjCRuntime.Selector("ObjCRuntime.Selector"));
+                UIView.SetAnimationDidStopSelector(new ObjCRuntime.Selector("AnimationDidStopFinishedContext"));
                 UIView.SetAnimationDelegate(this);
                 UIView.SetAnimationDuration(animationDuration);
                 SetOpenedNoAnim(op);
@@ -160,6 +160,7 @@ namespace Renbevio.IOS.Views.Custom
             startPos = op ? openedCenter : closedCenter;
         }
 
+        [Foundation.Export("AnimationDidStopFinishedContext")]
         private void AnimationDidStopFinishedContext()
         {
 
