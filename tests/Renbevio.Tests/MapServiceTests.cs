@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using CoreLocation;
 using MapKit;
@@ -125,6 +126,25 @@ namespace Renbevio.Tests
             _service.SetMovingBusesValues(new List<TransportItem>());
 
             Assert.Empty(Markers<Renbevio.IOS.Services.RenbevioMKPointAnnotation>());
+        }
+
+        [Fact]
+        public async Task MovingBusesAreDrawnOnTheMainThread()
+        {
+            var busy = new ManualResetEventSlim();
+            MainLoop.Post(() => busy.Wait());
+            _service.SetMovingBusesValues(new List<TransportItem> { new TransportItem { Item_ID = 7, Item_Type = TransportItem.Item_Types.Bus, Position = new TransportPosition { Lat = 46.2000, Lon = 6.1400 } } });
+            var refreshed = _service.RefreshMovingBuses();
+
+            // While the main thread is busy the bus waits for it.
+            var first = await Task.WhenAny(refreshed, Task.Delay(TimeSpan.FromSeconds(1)));
+            var drawn = _map.Annotations.Length;
+            busy.Set();
+            Assert.NotSame(refreshed, first);
+            Assert.Equal(0, drawn);
+
+            await refreshed;
+            Assert.Equal("7", Markers<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Single().Id);
         }
 
         [Fact]

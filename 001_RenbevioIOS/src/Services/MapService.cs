@@ -514,8 +514,8 @@ namespace Renbevio.IOS.Services
         }
 
         /// <summary>
-        /// One task handles the items in turn, and RefreshMovingBuses waits for it. An empty or null
-        /// list removes all bus markers.
+        /// One task handles the items in turn on the main thread, and RefreshMovingBuses waits for
+        /// it. An empty or null list removes all bus markers.
         /// </summary>
         public void SetMovingBusesValues(List<Renbevio.Client.Transport.General_Arround_Object> lstBuses)
         {
@@ -526,7 +526,7 @@ namespace Renbevio.IOS.Services
             {
                 _movingBusesTask = System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
-                    InvokeMovingValue();
+                    UIApplication.SharedApplication.InvokeOnMainThread(InvokeMovingValue);
                 });
             }
             else
