@@ -239,7 +239,9 @@ namespace Renbevio.IOS.Services
         public void SetMapView(object mapView)
         {
             _mapView = mapView as MKMapView;
+            _locationManager?.StopUpdatingLocation();
             _locationManager = new CLLocationManager();
+            _locationManager.StartUpdatingLocation();
             _mapView.Delegate = new BuspassMapDelegate(this);
             
             mapdelegate = (BuspassMapDelegate)_mapView.Delegate;
