@@ -112,9 +112,11 @@ namespace Renbevio.Tests
         public async Task MovingBusesAreOnTheMapOnceRefreshedAndFollowTheirBus()
         {
             var bus = new TransportItem { Item_ID = 7, Item_Type = TransportItem.Item_Types.Bus, Position = new TransportPosition { Lat = 46.2000, Lon = 6.1400 } };
-            _service.SetMovingBusesValues(new List<TransportItem> { bus });
+            var other = new TransportItem { Item_ID = 8, Item_Type = TransportItem.Item_Types.Bus, Position = new TransportPosition { Lat = 46.2030, Lon = 6.1450 } };
+            _service.SetMovingBusesValues(new List<TransportItem> { bus, other });
             await _service.RefreshMovingBuses();
 
+            // Bus 8 drops out of the next list, and bus 7 moves.
             bus.Position = new TransportPosition { Lat = 46.2100, Lon = 6.1400 };
             _service.SetMovingBusesValues(new List<TransportItem> { bus });
             await _service.RefreshMovingBuses();

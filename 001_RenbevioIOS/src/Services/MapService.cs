@@ -543,6 +543,10 @@ namespace Renbevio.IOS.Services
             bool moreLeft = false;
             // Each pass takes the item at the index and then moves the index forward.
             if (index >= this._movingBusesPos.Count) { return; }
+            // Markers of buses no longer in the list are taken off the map.
+            var gone = _movingBusesMarkers.FindAll(x => !this._movingBusesPos.Any(p => p.Item_ID.ToString() == x.Id));
+            _mapView.RemoveAnnotations(gone.ToArray());
+            _movingBusesMarkers.RemoveAll(x => gone.Contains(x));
             do
             {
                 int c;
