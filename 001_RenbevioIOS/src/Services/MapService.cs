@@ -436,13 +436,13 @@ namespace Renbevio.IOS.Services
                         {
                             if (RenbevioHTTPMethods.zoomLowerRight != null && RenbevioHTTPMethods.zoomUpperLeft != null && withZoom)
                             {
-                                // The rectangle starts at the lower-right point and is sized by
-                                // the upper-left point minus the lower-right point.
+                                // The rectangle starts at the upper-left point and is sized by
+                                // the lower-right point minus the upper-left point.
                                 MKMapRect zoom = new MKMapRect(
-                                    RenbevioHTTPMethods.zoomLowerRight.X,
-                                    RenbevioHTTPMethods.zoomLowerRight.Y,
-                                    RenbevioHTTPMethods.zoomUpperLeft.X - RenbevioHTTPMethods.zoomLowerRight.X,
-                                    RenbevioHTTPMethods.zoomUpperLeft.Y - RenbevioHTTPMethods.zoomLowerRight.Y);
+                                    RenbevioHTTPMethods.zoomUpperLeft.X,
+                                    RenbevioHTTPMethods.zoomUpperLeft.Y,
+                                    RenbevioHTTPMethods.zoomLowerRight.X - RenbevioHTTPMethods.zoomUpperLeft.X,
+                                    RenbevioHTTPMethods.zoomLowerRight.Y - RenbevioHTTPMethods.zoomUpperLeft.Y);
                                 _mapView.SetVisibleMapRect(zoom, false);
                             }
                             
