@@ -177,9 +177,9 @@ namespace Renbevio.IOS.Services
         }
 
         /// <summary>
-        /// Counts p as on the edge from p1 to p2 if it equals an end, lies within the edge's X
-        /// range on a vertical edge or at an end's Y, or its angle from p1 is within 0.1 radian of
-        /// the edge's angle.
+        /// Counts p as on the edge from p1 to p2 if it equals an end, or lies within the edge's X
+        /// and Y range and the edge is vertical or horizontal or p's angle from p1 is within 0.1
+        /// radian of the edge's angle.
         /// </summary>
         private bool isPoint(CGPoint p, CGPoint p1, CGPoint p2)
         {
@@ -191,10 +191,10 @@ namespace Renbevio.IOS.Services
             {
                 return true;
             }
-            if (p.X >= Math.Min(p1.X, p2.X) && p.X <= Math.Max(p1.X, p2.X))
+            if (p.X >= Math.Min(p1.X, p2.X) && p.X <= Math.Max(p1.X, p2.X) && p.Y >= Math.Min(p1.Y, p2.Y) && p.Y <= Math.Max(p1.Y, p2.Y))
             {
 
-                if (p1.X == p2.X || p.Y == p1.Y || p.Y == p2.Y)
+                if (p1.X == p2.X || p1.Y == p2.Y)
                 {
                     return true;
                 }
