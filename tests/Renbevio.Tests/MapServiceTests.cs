@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using CoreLocation;
 using MapKit;
@@ -111,9 +112,11 @@ namespace Renbevio.Tests
         public async Task MovingBusesAreOnTheMapOnceRefreshedAndFollowTheirBus()
         {
             var bus = new TransportItem { Item_ID = 7, Item_Type = TransportItem.Item_Types.Bus, Position = new TransportPosition { Lat = 46.2000, Lon = 6.1400 } };
-            _service.SetMovingBusesValues(new List<TransportItem> { bus });
+            var other = new TransportItem { Item_ID = 8, Item_Type = TransportItem.Item_Types.Bus, Position = new TransportPosition { Lat = 46.2030, Lon = 6.1450 } };
+            _service.SetMovingBusesValues(new List<TransportItem> { bus, other });
             await _service.RefreshMovingBuses();
 
+            // Bus 8 drops out of the next list, and bus 7 moves.
             bus.Position = new TransportPosition { Lat = 46.2100, Lon = 6.1400 };
             _service.SetMovingBusesValues(new List<TransportItem> { bus });
             await _service.RefreshMovingBuses();
@@ -125,6 +128,25 @@ namespace Renbevio.Tests
             _service.SetMovingBusesValues(new List<TransportItem>());
 
             Assert.Empty(Markers<Renbevio.IOS.Services.RenbevioMKPointAnnotation>());
+        }
+
+        [Fact]
+        public async Task MovingBusesAreDrawnOnTheMainThread()
+        {
+            var busy = new ManualResetEventSlim();
+            MainLoop.Post(() => busy.Wait());
+            _service.SetMovingBusesValues(new List<TransportItem> { new TransportItem { Item_ID = 7, Item_Type = TransportItem.Item_Types.Bus, Position = new TransportPosition { Lat = 46.2000, Lon = 6.1400 } } });
+            var refreshed = _service.RefreshMovingBuses();
+
+            // While the main thread is busy the bus waits for it.
+            var first = await Task.WhenAny(refreshed, Task.Delay(TimeSpan.FromSeconds(1)));
+            var drawn = _map.Annotations.Length;
+            busy.Set();
+            Assert.NotSame(refreshed, first);
+            Assert.Equal(0, drawn);
+
+            await refreshed;
+            Assert.Equal("7", Markers<Renbevio.IOS.Services.RenbevioMKPointAnnotation>().Single().Id);
         }
 
         [Fact]

@@ -177,9 +177,9 @@ namespace Renbevio.IOS.Services
         }
 
         /// <summary>
-        /// Counts p as on the edge from p1 to p2 if it equals an end, lies within the edge's X
-        /// range on a vertical edge or at an end's Y, or its angle from p1 is within 0.1 radian of
-        /// the edge's angle.
+        /// Counts p as on the edge from p1 to p2 if it equals an end, or lies within the edge's X
+        /// and Y range and the edge is vertical or horizontal or p's angle from p1 is within 0.1
+        /// radian of the edge's angle.
         /// </summary>
         private bool isPoint(CGPoint p, CGPoint p1, CGPoint p2)
         {
@@ -191,10 +191,10 @@ namespace Renbevio.IOS.Services
             {
                 return true;
             }
-            if (p.X >= Math.Min(p1.X, p2.X) && p.X <= Math.Max(p1.X, p2.X))
+            if (p.X >= Math.Min(p1.X, p2.X) && p.X <= Math.Max(p1.X, p2.X) && p.Y >= Math.Min(p1.Y, p2.Y) && p.Y <= Math.Max(p1.Y, p2.Y))
             {
 
-                if (p1.X == p2.X || p.Y == p1.Y || p.Y == p2.Y)
+                if (p1.X == p2.X || p1.Y == p2.Y)
                 {
                     return true;
                 }
@@ -239,7 +239,9 @@ namespace Renbevio.IOS.Services
         public void SetMapView(object mapView)
         {
             _mapView = mapView as MKMapView;
+            _locationManager?.StopUpdatingLocation();
             _locationManager = new CLLocationManager();
+            _locationManager.StartUpdatingLocation();
             _mapView.Delegate = new BuspassMapDelegate(this);
             
             mapdelegate = (BuspassMapDelegate)_mapView.Delegate;
@@ -434,13 +436,13 @@ namespace Renbevio.IOS.Services
                         {
                             if (RenbevioHTTPMethods.zoomLowerRight != null && RenbevioHTTPMethods.zoomUpperLeft != null && withZoom)
                             {
-                                // The rectangle starts at the lower-right point and is sized by
-                                // the upper-left point minus the lower-right point.
+                                // The rectangle starts at the upper-left point and is sized by
+                                // the lower-right point minus the upper-left point.
                                 MKMapRect zoom = new MKMapRect(
-                                    RenbevioHTTPMethods.zoomLowerRight.X,
-                                    RenbevioHTTPMethods.zoomLowerRight.Y,
-                                    RenbevioHTTPMethods.zoomUpperLeft.X - RenbevioHTTPMethods.zoomLowerRight.X,
-                                    RenbevioHTTPMethods.zoomUpperLeft.Y - RenbevioHTTPMethods.zoomLowerRight.Y);
+                                    RenbevioHTTPMethods.zoomUpperLeft.X,
+                                    RenbevioHTTPMethods.zoomUpperLeft.Y,
+                                    RenbevioHTTPMethods.zoomLowerRight.X - RenbevioHTTPMethods.zoomUpperLeft.X,
+                                    RenbevioHTTPMethods.zoomLowerRight.Y - RenbevioHTTPMethods.zoomUpperLeft.Y);
                                 _mapView.SetVisibleMapRect(zoom, false);
                             }
                             
@@ -514,8 +516,8 @@ namespace Renbevio.IOS.Services
         }
 
         /// <summary>
-        /// One task handles the items in turn, and RefreshMovingBuses waits for it. An empty or null
-        /// list removes all bus markers.
+        /// One task handles the items in turn on the main thread, and RefreshMovingBuses waits for
+        /// it. An empty or null list removes all bus markers.
         /// </summary>
         public void SetMovingBusesValues(List<Renbevio.Client.Transport.General_Arround_Object> lstBuses)
         {
@@ -526,7 +528,7 @@ namespace Renbevio.IOS.Services
             {
                 _movingBusesTask = System.Threading.Tasks.Task.Factory.StartNew(() =>
                 {
-                    InvokeMovingValue();
+                    UIApplication.SharedApplication.InvokeOnMainThread(InvokeMovingValue);
                 });
             }
             else
@@ -541,6 +543,10 @@ namespace Renbevio.IOS.Services
             bool moreLeft = false;
             // Each pass takes the item at the index and then moves the index forward.
             if (index >= this._movingBusesPos.Count) { return; }
+            // Markers of buses no longer in the list are taken off the map.
+            var gone = _movingBusesMarkers.FindAll(x => !this._movingBusesPos.Any(p => p.Item_ID.ToString() == x.Id));
+            _mapView.RemoveAnnotations(gone.ToArray());
+            _movingBusesMarkers.RemoveAll(x => gone.Contains(x));
             do
             {
                 int c;
