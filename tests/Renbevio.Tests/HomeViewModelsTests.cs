@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Navigation;
 using Renbevio.Client.User;
+using Renbevio.Presentation.Framework;
 using Renbevio.Presentation.ViewModels;
 using Xunit;
 
@@ -72,6 +73,24 @@ namespace Renbevio.Tests
             _fixture.Map.Move(46.2100, 6.1560);
 
             await Until(() => !home.IsQueryRunning && Titles(home).SequenceEqual(new[] { "12 Harbour - Hill Park", "Hill Park", "Hill Park bikes" }));
+        }
+
+        [Fact]
+        public async Task FavouritesSearchAgainAfterASearchThatFailed()
+        {
+            foreach (var favorites in new BaseViewModel[] { Mvx.IoCProvider.IoCConstruct<FavV2ViewModel>(), Mvx.IoCProvider.IoCConstruct<FavViewModel>() })
+            {
+                // The map has no centre yet, so the rows around cannot be asked for.
+                _fixture.Map.Center = null;
+                favorites.ViewAppeared();
+                await Until(() => !favorites.IsQueryRunning);
+                favorites.ViewDisappeared();
+
+                _fixture.Map.Center = new General_Position { Lat = MarketLat, Lon = MarketLon };
+                favorites.ViewAppeared();
+                await Until(() => !favorites.IsQueryRunning && favorites.Items.Any(i => i.Title == "Market Square"));
+                favorites.ViewDisappeared();
+            }
         }
     }
 }

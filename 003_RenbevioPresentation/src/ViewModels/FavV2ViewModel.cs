@@ -185,11 +185,11 @@ namespace Renbevio.Presentation.ViewModels
                 new AroundTransportersQuery(_searchString, _searchMap, QueryRequests.DEFAULT_DISTANCE)),
                 cancellation.Token);
 
-            await result;
+            try { await result; } catch { }
 
-            // When the run is cancelled, the busy flag is cleared and the partial list stays as it
-            // is.
-            if (cancellation.IsCancellationRequested )
+            // When the run is cancelled or fails, the busy flag is cleared and the partial list stays
+            // as it is.
+            if (cancellation.IsCancellationRequested || result.Status != TaskStatus.RanToCompletion)
             {
                 IsQueryRunning = false;
                 
@@ -234,8 +234,7 @@ namespace Renbevio.Presentation.ViewModels
                 Debug.WriteLine("NOTHING!");
             }
 
-            // The busy flag is cleared only when the run reaches this point, so an exception from
-            // the query leaves it set and blocks every later search.
+            // The busy flag is cleared here, or above when the query failed or was cancelled.
             IsQueryRunning = false; 
             cts = null;
         }

@@ -118,9 +118,9 @@ namespace Renbevio.Presentation.ViewModels
                 new AroundTransportersQuery(_searchString, _searchMap, QueryRequests.DEFAULT_DISTANCE)),
                 cancellation.Token);
 
-            await result;
+            try { await result; } catch { }
 
-            if (cancellation.IsCancellationRequested)
+            if (cancellation.IsCancellationRequested || result.Status != TaskStatus.RanToCompletion)
             {
                 IsQueryRunning = false;
 
