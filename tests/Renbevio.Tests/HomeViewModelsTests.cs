@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
@@ -91,6 +92,22 @@ namespace Renbevio.Tests
                 await Until(() => !favorites.IsQueryRunning && favorites.Items.Any(i => i.Title == "Market Square"));
                 favorites.ViewDisappeared();
             }
+        }
+
+        [Fact]
+        public void RouteRowShowsItsNearestStopAndEverySavedOneAndSaysSo()
+        {
+            // The row names each stop's heading in the app's language.
+            new Renbevio.Presentation.App();
+            var stops = new[] { 120, 250, 400 }.Select(d => new BusStopViewModel { Name = d + " m", NumDistance = d, IsFavorite = d == 400 }).ToList();
+            var route = new RouteItemViewModel { LstStops = stops };
+            var told = new List<EventArgs>();
+            route.Published += (s, e) => told.Add(e);
+
+            route.LoadItems();
+
+            Assert.Equal(new[] { "120 m", "400 m" }, route.DisplayStops.Select(s => s.Name));
+            Assert.IsType<TransportsChangedEventArgs>(told.Last());
         }
     }
 }

@@ -108,23 +108,22 @@ namespace Renbevio.Presentation.ViewModels
                         else
                         {
                             // The first unsaved stop sets both bounds; once min is non-zero and
-                            // equals max, the action returns and skips the remaining stops.
+                            // equals max, the other unsaved stops are skipped.
                             if (max == min)
                             {
                                 if (!(min == 0.0))
                                 {
                                     max = min;
-                                    return;
+                                    continue;
                                 }
                                 max = s.NumDistance;
                                 min = s.NumDistance;
                             }
                             else
                             {
-                                // A stop farther than the current maximum ends the whole pass, not
-                                // just that stop, and the final change event is then not sent.
+                                // A stop farther than the current maximum is skipped.
                                 if (s.NumDistance > max)
-                                    return;
+                                    continue;
                                 if (s.NumDistance < min)
                                     min = s.NumDistance;
                             }
