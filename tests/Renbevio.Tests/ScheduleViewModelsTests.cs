@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Navigation;
@@ -47,6 +48,17 @@ namespace Renbevio.Tests
             Assert.Empty(schedule.FilteredItems);
             favorites.SetFilter("");
             Assert.Equal(schedule.AllItems, schedule.FilteredItems);
+        }
+
+        [Fact]
+        public async Task LineDetailNamesEachHourOfItsFirstStopOnce()
+        {
+            var detail = Mvx.IoCProvider.IoCConstruct<ScheduleDetailViewModel>();
+
+            await detail.Init(12, 1);
+
+            // Line 12 leaves Harbour every quarter of an hour from 06:00 to 23:00.
+            Assert.Equal(Enumerable.Range(6, 18).Select(h => h.ToString("00")), detail.Stops[0].LstStopHours.Select(h => h.Hour));
         }
     }
 }

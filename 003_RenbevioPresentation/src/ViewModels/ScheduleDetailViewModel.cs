@@ -125,13 +125,12 @@ namespace Renbevio.Presentation.ViewModels
         public partial class StopHoursModel : MvxViewModel
         {
             /// <summary>
-            /// Keeps only the 12-hour hour of the key and the minutes of each time. For example, a
-            /// key at 14:00 shows "02" and a time at 14:35 shows "35", so am and pm hours look
-            /// alike.
+            /// Keeps only the 24-hour hour of the key and the minutes of each time. For example, a
+            /// key at 14:00 shows "14" and a time at 14:35 shows "35".
             /// </summary>
             public StopHoursModel(KeyValuePair<DateTime, List<DateTime>> y)
             {
-                Hour = y.Key.ToString(@"hh");
+                Hour = y.Key.ToString(@"HH");
 
                 var hl = new List<string>();
                 foreach (var item in y.Value)
