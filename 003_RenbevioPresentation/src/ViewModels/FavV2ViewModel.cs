@@ -163,12 +163,11 @@ namespace Renbevio.Presentation.ViewModels
 
                 int n = 0;
 
-                // A code that does not parse leaves n at 0, so the app is shown as a general item
-                // unless its code is null.
+                // A code that does not parse, or no code, leaves n at 0, so the app is shown as a
+                // general item.
                 try {  n = int.Parse(app.Code); } catch { }
 
-                // A null code also takes the stop branch and looks up stop 0.
-                if(n>0 || app.Code == null)
+                if(n>0)
                 {
                     Stop stop = (Stop)(this.Cache.Get(Stop.TableID, n));
 

@@ -101,7 +101,7 @@ namespace Renbevio.Presentation.ViewModels
 
                 try { n = int.Parse(app.Code); } catch { }
 
-                if (n > 0 || app.Code == null)
+                if (n > 0)
                 {
                     Stop stop = (Stop)(this.Cache.Get(Stop.TableID, n));
 
