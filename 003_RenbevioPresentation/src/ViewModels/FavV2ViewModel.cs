@@ -42,13 +42,13 @@ namespace Renbevio.Presentation.ViewModels
         public bool DisplayFavorites { set => _favoritedisplayed = _showFavorite = value; }
 
         /// <summary>
-        /// The user-state subscription is not lifetime-tracked because OnUserClientState removes it
-        /// itself after the first true value.
+        /// OnUserClientState removes its subscription itself after the first true value; until
+        /// then it ends when the view stops, as the others do.
         /// </summary>
         public override void OnViewStarted(bool firstTime)
         {
 
-            Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState);
+            AddLifetimeSubscription(Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState));
 
             AddLifetimeSubscription(Reactions.AroundLocations.Async.SubscribeAsync(OnAroundLocations));
 

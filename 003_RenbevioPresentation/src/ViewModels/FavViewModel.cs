@@ -38,12 +38,12 @@ namespace Renbevio.Presentation.ViewModels
 
         bool _showFavorite;
 
-        public bool DisplayFavorites { set => _showFavorite = value; }
+        public bool DisplayFavorites { set => _favoritedisplayed = _showFavorite = value; }
 
         public override void OnViewStarted(bool firstTime)
         {
 
-            Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState);
+            AddLifetimeSubscription(Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState));
 
             // Location events call SearchItems directly; a text sender becomes the search string.
             AddLifetimeSubscription(Reactions.AroundLocations.Async.SubscribeAsync(SearchItems));
