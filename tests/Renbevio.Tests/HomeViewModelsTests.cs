@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using MvvmCross;
 using MvvmCross.Navigation;
 using Renbevio.Client.User;
+using Renbevio.Presentation.Framework;
 using Renbevio.Presentation.ViewModels;
 using Xunit;
 
@@ -72,6 +74,40 @@ namespace Renbevio.Tests
             _fixture.Map.Move(46.2100, 6.1560);
 
             await Until(() => !home.IsQueryRunning && Titles(home).SequenceEqual(new[] { "12 Harbour - Hill Park", "Hill Park", "Hill Park bikes" }));
+        }
+
+        [Fact]
+        public async Task FavouritesSearchAgainAfterASearchThatFailed()
+        {
+            foreach (var favorites in new BaseViewModel[] { Mvx.IoCProvider.IoCConstruct<FavV2ViewModel>(), Mvx.IoCProvider.IoCConstruct<FavViewModel>() })
+            {
+                // The map has no centre yet, so the rows around cannot be asked for.
+                _fixture.Map.Center = null;
+                favorites.ViewAppeared();
+                await Until(() => !favorites.IsQueryRunning);
+                favorites.ViewDisappeared();
+
+                _fixture.Map.Center = new General_Position { Lat = MarketLat, Lon = MarketLon };
+                favorites.ViewAppeared();
+                await Until(() => !favorites.IsQueryRunning && favorites.Items.Any(i => i.Title == "Market Square"));
+                favorites.ViewDisappeared();
+            }
+        }
+
+        [Fact]
+        public void RouteRowShowsItsNearestStopAndEverySavedOneAndSaysSo()
+        {
+            // The row names each stop's heading in the app's language.
+            new Renbevio.Presentation.App();
+            var stops = new[] { 120, 250, 400 }.Select(d => new BusStopViewModel { Name = d + " m", NumDistance = d, IsFavorite = d == 400 }).ToList();
+            var route = new RouteItemViewModel { LstStops = stops };
+            var told = new List<EventArgs>();
+            route.Published += (s, e) => told.Add(e);
+
+            route.LoadItems();
+
+            Assert.Equal(new[] { "120 m", "400 m" }, route.DisplayStops.Select(s => s.Name));
+            Assert.IsType<TransportsChangedEventArgs>(told.Last());
         }
     }
 }

@@ -42,13 +42,13 @@ namespace Renbevio.Presentation.ViewModels
         public bool DisplayFavorites { set => _favoritedisplayed = _showFavorite = value; }
 
         /// <summary>
-        /// The user-state subscription is not lifetime-tracked because OnUserClientState removes it
-        /// itself after the first true value.
+        /// OnUserClientState removes its subscription itself after the first true value; until
+        /// then it ends when the view stops, as the others do.
         /// </summary>
         public override void OnViewStarted(bool firstTime)
         {
 
-            Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState);
+            AddLifetimeSubscription(Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState));
 
             AddLifetimeSubscription(Reactions.AroundLocations.Async.SubscribeAsync(OnAroundLocations));
 
@@ -163,12 +163,11 @@ namespace Renbevio.Presentation.ViewModels
 
                 int n = 0;
 
-                // A code that does not parse leaves n at 0, so the app is shown as a general item
-                // unless its code is null.
+                // A code that does not parse, or no code, leaves n at 0, so the app is shown as a
+                // general item.
                 try {  n = int.Parse(app.Code); } catch { }
 
-                // A null code also takes the stop branch and looks up stop 0.
-                if(n>0 || app.Code == null)
+                if(n>0)
                 {
                     Stop stop = (Stop)(this.Cache.Get(Stop.TableID, n));
 
@@ -185,11 +184,11 @@ namespace Renbevio.Presentation.ViewModels
                 new AroundTransportersQuery(_searchString, _searchMap, QueryRequests.DEFAULT_DISTANCE)),
                 cancellation.Token);
 
-            await result;
+            try { await result; } catch { }
 
-            // When the run is cancelled, the busy flag is cleared and the partial list stays as it
-            // is.
-            if (cancellation.IsCancellationRequested )
+            // When the run is cancelled or fails, the busy flag is cleared and the partial list stays
+            // as it is.
+            if (cancellation.IsCancellationRequested || result.Status != TaskStatus.RanToCompletion)
             {
                 IsQueryRunning = false;
                 
@@ -234,8 +233,7 @@ namespace Renbevio.Presentation.ViewModels
                 Debug.WriteLine("NOTHING!");
             }
 
-            // The busy flag is cleared only when the run reaches this point, so an exception from
-            // the query leaves it set and blocks every later search.
+            // The busy flag is cleared here, or above when the query failed or was cancelled.
             IsQueryRunning = false; 
             cts = null;
         }

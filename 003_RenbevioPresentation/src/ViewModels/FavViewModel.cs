@@ -38,12 +38,12 @@ namespace Renbevio.Presentation.ViewModels
 
         bool _showFavorite;
 
-        public bool DisplayFavorites { set => _showFavorite = value; }
+        public bool DisplayFavorites { set => _favoritedisplayed = _showFavorite = value; }
 
         public override void OnViewStarted(bool firstTime)
         {
 
-            Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState);
+            AddLifetimeSubscription(Reactions.UserClientState.Async.SubscribeAsync(OnUserClientState));
 
             // Location events call SearchItems directly; a text sender becomes the search string.
             AddLifetimeSubscription(Reactions.AroundLocations.Async.SubscribeAsync(SearchItems));
@@ -101,7 +101,7 @@ namespace Renbevio.Presentation.ViewModels
 
                 try { n = int.Parse(app.Code); } catch { }
 
-                if (n > 0 || app.Code == null)
+                if (n > 0)
                 {
                     Stop stop = (Stop)(this.Cache.Get(Stop.TableID, n));
 
@@ -118,9 +118,9 @@ namespace Renbevio.Presentation.ViewModels
                 new AroundTransportersQuery(_searchString, _searchMap, QueryRequests.DEFAULT_DISTANCE)),
                 cancellation.Token);
 
-            await result;
+            try { await result; } catch { }
 
-            if (cancellation.IsCancellationRequested)
+            if (cancellation.IsCancellationRequested || result.Status != TaskStatus.RanToCompletion)
             {
                 IsQueryRunning = false;
 
