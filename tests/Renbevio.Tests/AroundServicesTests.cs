@@ -5,6 +5,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Threading.Tasks;
 using MvvmCross;
+using MvvmCross.Base;
 using Renbevio.Business.BP;
 using Renbevio.Business.Custom;
 using Renbevio.Business.Services;
@@ -117,6 +118,25 @@ namespace Renbevio.Tests
             Assert.True(await user.ToggleFavorite(item, false));
             await fav.UpdateRoutesAroundFav();
             await Until(() => fav.GetRoutesAroundFav().Count == 0);
+        }
+
+        [Fact]
+        public async Task StaleFavouritesAreRemovedOnTheMainThread()
+        {
+            var main = new QueueingDispatcher();
+            Mvx.IoCProvider.RegisterSingleton<IMvxMainThreadAsyncDispatcher>(main);
+            var fav = _fixture.Resolve<IFavService>();
+            var line12 = new Public_Transport_Near_By_Route { Internal_Route_ID = 12 };
+            var line7 = new Public_Transport_Near_By_Route { Internal_Route_ID = 7 };
+            var favs = new ObservableCollection<Public_Transport_Near_By_Route> { line12 };
+            ((FavService)fav).RoutesAroundFav = favs;
+
+            fav.SetRoutesAroundFav(new List<Public_Transport_Near_By_Route> { line7 });
+            await Until(() => main.Queued.Count == 1);
+            Assert.Equal(new[] { line12, line7 }, favs);
+            main.Queued[0]();
+
+            Assert.Equal(new[] { line7 }, favs);
         }
 
         [Fact]
@@ -265,6 +285,22 @@ namespace Renbevio.Tests
 
             Assert.Equal(new[] { 3, 4, 5 }, items);
             Assert.Equal(new[] { NotifyCollectionChangedAction.Reset }, notices);
+        }
+
+        /// <summary>
+        /// The main thread, never the caller's: it keeps what it is given until the test runs it.
+        /// </summary>
+        class QueueingDispatcher : IMvxMainThreadAsyncDispatcher
+        {
+            public List<Action> Queued = new List<Action>();
+
+            public bool IsOnMainThread => false;
+
+            public Task ExecuteOnMainThreadAsync(Action action)
+            {
+                lock (Queued) Queued.Add(action);
+                return Task.CompletedTask;
+            }
         }
 
         /// <summary>

@@ -65,8 +65,8 @@ namespace Renbevio.Business.Services
             set => _routesAroundFav = value;
         }
         /// <summary>
-        /// Adds new routes right away but removes stale ones only after a 500 ms delay on another
-        /// thread, so a route listed in both the old and the new set stays in the collection.
+        /// Adds new routes right away but removes stale ones only after a 500 ms delay, back on the
+        /// main thread, so a route listed in both the old and the new set stays in the collection.
         /// Routes match by Route_Id and Direction_Id. Example: the collection holds A and B and
         /// routes is B and C; C is added now and A is removed 500 ms later.
         /// </summary>
@@ -76,11 +76,11 @@ namespace Renbevio.Business.Services
                 if (!_routesAroundFav.Any(f=> f.Route_Id == item.Route_Id && f.Direction_Id == item.Direction_Id))
                     _routesAroundFav.Add(item);
 
-            TripPlanner.Utilities.PointOSM.EjecutarEnOtroThread(500, () =>
+            TripPlanner.Utilities.PointOSM.EjecutarEnOtroThread(500, () => InvokeOnMainThread(() =>
             {
                 foreach (var item in _routesAroundFav.Where(r => !routes.Any(r2 => r2.Route_Id == r.Route_Id && r2.Direction_Id == r.Direction_Id)).ToList())
                     _routesAroundFav.Remove(item);
-            });
+            }));
         }
 
         ObservableCollection<Renbevio.Client.User.General_Arround_Object> _generalItems = new ObservableCollection<Renbevio.Client.User.General_Arround_Object>();
@@ -439,11 +439,11 @@ namespace Renbevio.Business.Services
                     if (!_routesAroundFav.Any(r => r.Route_Id == p.Route_Id && r.Stop_ID == p.Stop_ID && r.Headsign == p.Headsign && r.Direction_Id == p.Direction_Id))
                         _routesAroundFav.Add(p);
 
-                TripPlanner.Utilities.PointOSM.EjecutarEnOtroThread(500, () =>
+                TripPlanner.Utilities.PointOSM.EjecutarEnOtroThread(500, () => InvokeOnMainThread(() =>
                 {
                     foreach (var item in _routesAroundFav.Where(r => !points.Any(p => p.Route_Id == r.Route_Id && p.Stop_ID == r.Stop_ID && p.Headsign == r.Headsign && p.Direction_Id == r.Direction_Id)).ToList())
                         _routesAroundFav.Remove(item);
-                });
+                }));
 
                 OnItemAroundCollectionChanged(null, new BoolEventArgs(true));
 
