@@ -142,6 +142,7 @@ namespace Renbevio.Client
             }
             else
             {
+                await _proxy.CleanAsync();
                 return null;
             }
         }
@@ -173,6 +174,8 @@ namespace Renbevio.Client
                     await _proxy.CleanAsync();
                 }
             }
+            else
+                await _proxy.CleanAsync();
         }
 
         /// <summary>
@@ -198,6 +201,8 @@ namespace Renbevio.Client
                     await _proxy.CleanAsync();
                 }
             }
+            else
+                await _proxy.CleanAsync();
         }
 
         /// <summary>
@@ -224,6 +229,8 @@ namespace Renbevio.Client
                     await _proxy.CleanAsync();
                 }
             }
+            else
+                await _proxy.CleanAsync();
         }
 
         /// <summary>
@@ -253,6 +260,7 @@ namespace Renbevio.Client
                 // On a failed check the list is reset to empty rather than left holding older
                 // tickers.
                 Tickers = new List<Msg_Ticker>();
+                await _proxy.CleanAsync();
             }
 
             // Raised on a separate task and not awaited, so handlers may run after this method
