@@ -109,6 +109,8 @@ namespace Renbevio.Common.Extensions
             if (!response.IsSuccessStatusCode)
             {
                 var responseBody = await response.Content.ReadAsStringAsync();
+                response.Dispose();
+                request.Dispose();
                 // The message has the form "404 Not Found: {body}", with the numeric code first so
                 // it can be parsed or logged as is.
                 throw new HttpRequestException($"{(int)response.StatusCode} {response.ReasonPhrase}: {responseBody}");
