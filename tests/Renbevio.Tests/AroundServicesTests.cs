@@ -123,19 +123,19 @@ namespace Renbevio.Tests
         [Fact]
         public async Task StaleFavouritesAreRemovedOnTheMainThread()
         {
-            var main = new QueueingDispatcher();
+            var main = new MainThreadDouble();
             Mvx.IoCProvider.RegisterSingleton<IMvxMainThreadAsyncDispatcher>(main);
             var fav = _fixture.Resolve<IFavService>();
             var line12 = new Public_Transport_Near_By_Route { Internal_Route_ID = 12 };
             var line7 = new Public_Transport_Near_By_Route { Internal_Route_ID = 7 };
             var favs = new ObservableCollection<Public_Transport_Near_By_Route> { line12 };
+            var removedOnMain = new TaskCompletionSource<bool>();
+            favs.CollectionChanged += (s, e) => { if (e.Action == NotifyCollectionChangedAction.Remove) removedOnMain.TrySetResult(main.IsOnMainThread); };
             ((FavService)fav).RoutesAroundFav = favs;
 
             fav.SetRoutesAroundFav(new List<Public_Transport_Near_By_Route> { line7 });
-            await Until(() => main.Queued.Count == 1);
-            Assert.Equal(new[] { line12, line7 }, favs);
-            main.Queued[0]();
 
+            Assert.True(await removedOnMain.Task.WaitAsync(TimeSpan.FromSeconds(10)));
             Assert.Equal(new[] { line7 }, favs);
         }
 
@@ -288,17 +288,25 @@ namespace Renbevio.Tests
         }
 
         /// <summary>
-        /// The main thread, never the caller's: it keeps what it is given until the test runs it.
+        /// The main thread: runs what it is given at once, and is current only while it runs it.
         /// </summary>
-        class QueueingDispatcher : IMvxMainThreadAsyncDispatcher
+        class MainThreadDouble : IMvxMainThreadAsyncDispatcher
         {
-            public List<Action> Queued = new List<Action>();
+            readonly System.Threading.ThreadLocal<bool> _running = new System.Threading.ThreadLocal<bool>();
 
-            public bool IsOnMainThread => false;
+            public bool IsOnMainThread => _running.Value;
 
             public Task ExecuteOnMainThreadAsync(Action action)
             {
-                lock (Queued) Queued.Add(action);
+                _running.Value = true;
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    _running.Value = false;
+                }
                 return Task.CompletedTask;
             }
         }
