@@ -5,6 +5,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Threading.Tasks;
 using MvvmCross;
+using MvvmCross.Base;
 using Renbevio.Business.BP;
 using Renbevio.Business.Custom;
 using Renbevio.Business.Services;
@@ -117,6 +118,25 @@ namespace Renbevio.Tests
             Assert.True(await user.ToggleFavorite(item, false));
             await fav.UpdateRoutesAroundFav();
             await Until(() => fav.GetRoutesAroundFav().Count == 0);
+        }
+
+        [Fact]
+        public async Task StaleFavouritesAreRemovedOnTheMainThread()
+        {
+            var main = new MainThreadDouble();
+            Mvx.IoCProvider.RegisterSingleton<IMvxMainThreadAsyncDispatcher>(main);
+            var fav = _fixture.Resolve<IFavService>();
+            var line12 = new Public_Transport_Near_By_Route { Internal_Route_ID = 12 };
+            var line7 = new Public_Transport_Near_By_Route { Internal_Route_ID = 7 };
+            var favs = new ObservableCollection<Public_Transport_Near_By_Route> { line12 };
+            var removedOnMain = new TaskCompletionSource<bool>();
+            favs.CollectionChanged += (s, e) => { if (e.Action == NotifyCollectionChangedAction.Remove) removedOnMain.TrySetResult(main.IsOnMainThread); };
+            ((FavService)fav).RoutesAroundFav = favs;
+
+            fav.SetRoutesAroundFav(new List<Public_Transport_Near_By_Route> { line7 });
+
+            Assert.True(await removedOnMain.Task.WaitAsync(TimeSpan.FromSeconds(10)));
+            Assert.Equal(new[] { line7 }, favs);
         }
 
         [Fact]
@@ -265,6 +285,30 @@ namespace Renbevio.Tests
 
             Assert.Equal(new[] { 3, 4, 5 }, items);
             Assert.Equal(new[] { NotifyCollectionChangedAction.Reset }, notices);
+        }
+
+        /// <summary>
+        /// The main thread: runs what it is given at once, and is current only while it runs it.
+        /// </summary>
+        class MainThreadDouble : IMvxMainThreadAsyncDispatcher
+        {
+            readonly System.Threading.ThreadLocal<bool> _running = new System.Threading.ThreadLocal<bool>();
+
+            public bool IsOnMainThread => _running.Value;
+
+            public Task ExecuteOnMainThreadAsync(Action action)
+            {
+                _running.Value = true;
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    _running.Value = false;
+                }
+                return Task.CompletedTask;
+            }
         }
 
         /// <summary>
