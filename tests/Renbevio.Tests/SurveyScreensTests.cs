@@ -143,13 +143,20 @@ namespace Renbevio.Tests
             Assert.Empty(MainLoop.UnhandledExceptions);
         }
 
+        /// <summary>
+        /// The rider skips the login and opens the feedback pop-up from the home's menu.
+        /// </summary>
+        static SurveyPopUpViewController OpenFeedback()
+        {
+            AppHost.Menu(AppHost.Home(), "Feedback");
+            return UIWindow.WaitForShown<SurveyPopUpViewController>(Wait);
+        }
+
         [Fact]
         public void FeedbackFromTheMenuSendsTheChosenCategoryAndTextToTheServer()
         {
-            var home = AppHost.Home();
             var stored = _server.Service.Answers.Count;
-            AppHost.Menu(home, "Feedback");
-            var popUp = UIWindow.WaitForShown<SurveyPopUpViewController>(Wait);
+            var popUp = OpenFeedback();
 
             MainLoop.Invoke(() =>
             {
@@ -172,10 +179,8 @@ namespace Renbevio.Tests
         [Fact]
         public void FeedbackCategoryPickedAfterAMemoryWarningIsSent()
         {
-            var home = AppHost.Home();
             var stored = _server.Service.Answers.Count;
-            AppHost.Menu(home, "Feedback");
-            var popUp = UIWindow.WaitForShown<SurveyPopUpViewController>(Wait);
+            var popUp = OpenFeedback();
 
             MainLoop.Invoke(() =>
             {
