@@ -161,6 +161,10 @@ namespace Renbevio.Tests
             MainLoop.Invoke(() => picker.TapAction("Ok"));
             Assert.True(date.Wait(Wait));
             Assert.Equal(new DateTime(2026, 3, 2), date.Result);
+            // The time picker's moment reads in local time.
+            var moment = new DateTime(2026, 3, 2, 8, 0, 0, DateTimeKind.Utc);
+            Assert.Equal(DateTimeKind.Local, Renbevio.IOS.Services.DateExtensions.NSDateToDateTime((NSDate)moment).Kind);
+            Assert.Equal(moment, Renbevio.IOS.Services.DateExtensions.NSDateToDateTime((NSDate)moment).ToUniversalTime());
 
             MainLoop.Invoke(() => alert.TapAction("South"));
             Assert.Equal("South", tapped);
