@@ -163,8 +163,9 @@ namespace Renbevio.Tests
             Assert.Equal(new DateTime(2026, 3, 2), date.Result);
             // The time picker's moment reads in local time.
             var moment = new DateTime(2026, 3, 2, 8, 0, 0, DateTimeKind.Utc);
-            Assert.Equal(DateTimeKind.Local, Renbevio.IOS.Services.DateExtensions.NSDateToDateTime((NSDate)moment).Kind);
-            Assert.Equal(moment, Renbevio.IOS.Services.DateExtensions.NSDateToDateTime((NSDate)moment).ToUniversalTime());
+            var read = Renbevio.IOS.Services.DateExtensions.NSDateToDateTime((NSDate)moment);
+            Assert.Equal(DateTimeKind.Local, read.Kind);
+            Assert.Equal(moment, read.ToUniversalTime());
 
             MainLoop.Invoke(() => alert.TapAction("South"));
             Assert.Equal("South", tapped);
