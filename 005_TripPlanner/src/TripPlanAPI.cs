@@ -147,7 +147,7 @@ namespace TripPlanner
     /// One entry of a fare-type-to-amount map; the JSON sends it as a key/value pair, not a
     /// dictionary.
     /// </summary>
-    public class Fare1
+    public class FareEntry
     {
 
         [JsonProperty("keyField")]
@@ -165,12 +165,12 @@ namespace TripPlanner
     }
 
     /// <summary>
-    /// Lists one Fare1 per fare type; null if the response omits fare1Field.
+    /// Lists one FareEntry per fare type; null if the response omits fare1Field.
     /// </summary>
     public class Fare
     {
         [JsonProperty("fare1Field")]
-        public IList<Fare1> fare1 { get; set; }
+        public IList<FareEntry> fare1 { get; set; }
     }
 
     public class LegGeometry
@@ -241,15 +241,15 @@ namespace TripPlanner
         public bool bogusNameFieldSpecified { get; set; }
 
         [JsonProperty("lonField")]
-        public double lonField { get; set; }
+        public double lon { get; set; }
 
         [JsonProperty("latField")]
-        public double latField { get; set; }
+        public double lat { get; set; }
 
         [JsonProperty("alertsField")]
-        public object alertsField { get; set; }
+        public object alerts { get; set; }
 
         [JsonProperty("elevationField")]
-        public string elevationField { get; set; }
+        public string elevation { get; set; }
     }
 }
