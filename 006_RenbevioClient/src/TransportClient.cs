@@ -72,8 +72,7 @@ namespace Renbevio.Client
             // exception still reaches the caller.
             try
             {
-                var cr = await _proxy.GetLinePatternsAsync(securityID, date, fullInfo);
-                return cr;
+                return await _proxy.GetLinePatternsAsync(securityID, date, fullInfo);
             }
             finally
             {
@@ -105,8 +104,7 @@ namespace Renbevio.Client
 
             try
             {
-                var cr = await _proxy.GetTransportLineInfosAsync(securityID,route,shapeId);
-                return cr;
+                return await _proxy.GetTransportLineInfosAsync(securityID,route,shapeId);
             }
             finally
             {
@@ -138,8 +136,7 @@ namespace Renbevio.Client
 
             try
             {
-                var cr = await _proxy.GetRoutePatternsAsync(securityID, route, date);
-                return cr;
+                return await _proxy.GetRoutePatternsAsync(securityID, route, date);
             }
             finally
             {
@@ -168,8 +165,7 @@ namespace Renbevio.Client
 
             try
             {
-                var cr = await _proxy.GetQuestionnaireAsync(securityID);
-                return cr;
+                return await _proxy.GetQuestionnaireAsync(securityID);
             }
             finally
             {
@@ -201,8 +197,7 @@ namespace Renbevio.Client
 
             try
             {
-                var cr = await _proxy.PostQuestionnaireResponseAsync(securityID,items);
-                return cr;
+                return await _proxy.PostQuestionnaireResponseAsync(securityID,items);
             }
             finally
             {
@@ -234,8 +229,7 @@ namespace Renbevio.Client
 
             try
             {
-                var cr = await _proxy.GetGeneralItemsNearBusPositionAsync(securityID,route,pos);
-                return cr;
+                return await _proxy.GetGeneralItemsNearBusPositionAsync(securityID,route,pos);
             }
             finally
             {
