@@ -35,7 +35,7 @@ namespace Renbevio.IOS.Utils
         /// <summary>
         /// The controllers, among those of the key window, whose views this view holds.
         /// </summary>
-        public static List<UIViewController> SearchTextField(this UIView view)
+        public static List<UIViewController> HostedViewControllers(this UIView view)
         {
             var found = new List<UIViewController>();
             var pending = new Stack<UIViewController>();

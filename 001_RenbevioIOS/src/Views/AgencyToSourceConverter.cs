@@ -7,11 +7,10 @@ namespace Renbevio.IOS.Views
     {
         protected override string Convert(int value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var agency = value;
             // Example: agency 2 gives "agency_asm.png"; 0, negative or unknown ids fall back to
             // "agency_customer.png".
             var baseName = @"agency_";
-            switch (agency)
+            switch (value)
             {
                 case 1:
                     return $"{baseName}tim.png";

@@ -187,13 +187,13 @@ namespace Renbevio.IOS.Views
         {
             try
             {
-                // Only the first entry returned by SearchTextField is removed before the new child
+                // Only the first entry returned by HostedViewControllers is removed before the new child
                 // is added. Any further entries stay in place.
-                var myTabBar = viewContainer.SearchTextField();
+                var shownControllers = viewContainer.HostedViewControllers();
 
-                if (myTabBar.Count > 0)
+                if (shownControllers.Count > 0)
                 {
-                    RemoveChildViewController(myTabBar[0]);
+                    RemoveChildViewController(shownControllers[0]);
                 }
 
                 // Child containment order: add the child controller, size and insert its view,

@@ -187,37 +187,37 @@ namespace Renbevio.IOS.Views
         {
             // The theme must be a FontColor whose FontColorList holds both "OffFont" and "OnFont".
             // A missing key fails the lookup.
-            var control = FontColor.Default;
+            var fontColor = FontColor.Default;
 
             if (TraitCollection.UserInterfaceStyle == UIUserInterfaceStyle.Dark)
             {
                 // Dark mode uses the "OffFont" colour for all six summary labels, and light mode
                 // uses "OnFont".
-                this.lblArrival.TextColor = new UIColor(control.FontColorList["OffFont"], 1.0f);
+                this.lblArrival.TextColor = new UIColor(fontColor.FontColorList["OffFont"], 1.0f);
 
-                this.lblCost.TextColor = new UIColor(control.FontColorList["OffFont"], 1.0f);
+                this.lblCost.TextColor = new UIColor(fontColor.FontColorList["OffFont"], 1.0f);
 
-                this.lblDura.TextColor = new UIColor(control.FontColorList["OffFont"], 1.0f);
+                this.lblDura.TextColor = new UIColor(fontColor.FontColorList["OffFont"], 1.0f);
 
-                this.lblTrans.TextColor = new UIColor(control.FontColorList["OffFont"], 1.0f);
+                this.lblTrans.TextColor = new UIColor(fontColor.FontColorList["OffFont"], 1.0f);
 
-                this.lblWait.TextColor = new UIColor(control.FontColorList["OffFont"], 1.0f);
+                this.lblWait.TextColor = new UIColor(fontColor.FontColorList["OffFont"], 1.0f);
 
-                this.lblWalk.TextColor = new UIColor(control.FontColorList["OffFont"], 1.0f);
+                this.lblWalk.TextColor = new UIColor(fontColor.FontColorList["OffFont"], 1.0f);
             }
             else
             {
-                this.lblArrival.TextColor = new UIColor(control.FontColorList["OnFont"], 1.0f);
+                this.lblArrival.TextColor = new UIColor(fontColor.FontColorList["OnFont"], 1.0f);
 
-                this.lblCost.TextColor = new UIColor(control.FontColorList["OnFont"], 1.0f);
+                this.lblCost.TextColor = new UIColor(fontColor.FontColorList["OnFont"], 1.0f);
 
-                this.lblDura.TextColor = new UIColor(control.FontColorList["OnFont"], 1.0f);
+                this.lblDura.TextColor = new UIColor(fontColor.FontColorList["OnFont"], 1.0f);
 
-                this.lblTrans.TextColor = new UIColor(control.FontColorList["OnFont"], 1.0f);
+                this.lblTrans.TextColor = new UIColor(fontColor.FontColorList["OnFont"], 1.0f);
 
-                this.lblWait.TextColor = new UIColor(control.FontColorList["OnFont"], 1.0f);
+                this.lblWait.TextColor = new UIColor(fontColor.FontColorList["OnFont"], 1.0f);
 
-                this.lblWalk.TextColor = new UIColor(control.FontColorList["OnFont"], 1.0f);
+                this.lblWalk.TextColor = new UIColor(fontColor.FontColorList["OnFont"], 1.0f);
             }
         }
 

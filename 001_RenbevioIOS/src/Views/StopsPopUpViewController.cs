@@ -61,8 +61,7 @@ namespace Renbevio.IOS.Views
             // given to the recognizer, so a tap on Close or on a row does not also dismiss.
             touchGesture.ShouldReceiveTouch = (recognizer, touch) =>
             {
-                var sv = touch.View as UIControl;
-                if (sv != null || touch.View.IsDescendantOfView(stopTableView)) return false;
+                if (touch.View is UIControl || touch.View.IsDescendantOfView(stopTableView)) return false;
 
                 return true;
             };
@@ -72,8 +71,7 @@ namespace Renbevio.IOS.Views
             if (stops != null && stops.Count > 0)
             {
                 hasStops = true;
-                // Each stop name maps to the action for its row; the 18 is passed to the source as
-                // is.
+                // Each stop name maps to the action for its row.
                 stopTableView.Source = new StopTableSource(stops, this);
 
                 // Reload is queued onto the main loop so it runs after the source is assigned and
@@ -112,8 +110,7 @@ namespace Renbevio.IOS.Views
 
             touchGesture.ShouldReceiveTouch = (recognizer, touch) =>
             {
-                var sv = touch.View as UIControl;
-                if (sv != null || touch.View.IsDescendantOfView(stopTableView)) return false;
+                if (touch.View is UIControl || touch.View.IsDescendantOfView(stopTableView)) return false;
 
                 return true;
             };

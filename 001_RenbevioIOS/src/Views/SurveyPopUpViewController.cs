@@ -72,7 +72,7 @@ namespace Renbevio.IOS.Views
         /// <summary>
         /// Show popup
         /// </summary>
-        public void ShowInView(UIView aView, bool animated, EventHandler _btnCancelTouchUpInside, EventHandler _btnSubmitTouchUpInside)
+        public void ShowInView(UIView aView, bool animated, EventHandler cancelHandler, EventHandler submitHandler)
         {
             // Fills every label from the translation resources.
             this.lblTitle.Text = MyshareLanguage.feedback_popup_header;
@@ -104,11 +104,11 @@ namespace Renbevio.IOS.Views
                 // Each handler is removed before it is added, so calling ShowInView again does not
                 // attach it twice. This only works when the same delegate instance is passed each
                 // time.
-                btnCancel.TouchUpInside -= _btnCancelTouchUpInside;
-                btnCancel.TouchUpInside += _btnCancelTouchUpInside;
+                btnCancel.TouchUpInside -= cancelHandler;
+                btnCancel.TouchUpInside += cancelHandler;
 
-                btnSubmit.TouchUpInside -= _btnSubmitTouchUpInside;
-                btnSubmit.TouchUpInside += _btnSubmitTouchUpInside;
+                btnSubmit.TouchUpInside -= submitHandler;
+                btnSubmit.TouchUpInside += submitHandler;
             }
 
             // The controller's view is laid over the view passed in. InitiateControls leaves
@@ -132,87 +132,87 @@ namespace Renbevio.IOS.Views
         /// </summary>
         public void ShowInViewForList(UIView aView, bool animated, string num, string sign)
         {
-            int size;
-            UICollectionView CollectionView;
+            int labelWidthLimit;
+            UICollectionView collectionView;
             
             if(sign == "+")
             {
                 // Label width limit: on screens wider than 320 points, "+" gets 180 and anything
                 // else 160; on 320-point screens they get 160 and 140.
-                size = UIScreen.MainScreen.Bounds.Width > 320 ? 180 : 160;
+                labelWidthLimit = UIScreen.MainScreen.Bounds.Width > 320 ? 180 : 160;
             }
             else
             {
-                size = UIScreen.MainScreen.Bounds.Width > 320 ? 160 : 140;
+                labelWidthLimit = UIScreen.MainScreen.Bounds.Width > 320 ? 160 : 140;
             }
 
             // Side margin: 28 on screens wider than 320 points and 32 on 320-point ones, so narrow
             // screens get the larger inset.
-            var newWidth = UIScreen.MainScreen.Bounds.Width > 320 ? 28 : 32;
+            var sideMargin = UIScreen.MainScreen.Bounds.Width > 320 ? 28 : 32;
             // The title and question are both centred horizontally and pinned to the leading
             // edge. Their width limits have to leave room for that, or Auto Layout breaks some of
             // the constraints. Vertically they hang from the top of the card, one below the other.
             var cons = new NSLayoutConstraint[] {
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.CenterX, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.CenterX, 1.0f, 0.0f),
-                NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth),
+                NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, sideMargin),
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Top, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Top, 1.0f, 20),
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, 260),
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Width, NSLayoutRelation.GreaterThanOrEqual, 1, 120),
                 NSLayoutConstraint.Create(lblTitle, NSLayoutAttribute.Height, NSLayoutRelation.LessThanOrEqual, 1, 60),
 
                 NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.CenterX, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.CenterX, 1.0f, 0.0f),
-                NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth),
+                NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, sideMargin),
                 NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.Top, NSLayoutRelation.Equal, lblTitle, NSLayoutAttribute.Bottom, 1.0f, 32),
-                NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, size),
+                NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, labelWidthLimit),
                 NSLayoutConstraint.Create(lblQuestion, NSLayoutAttribute.Height, NSLayoutRelation.LessThanOrEqual, 1, 15),
 
                 NSLayoutConstraint.Create(txtDate, NSLayoutAttribute.CenterX, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.CenterX, 1.0f, 0.0f),
-                NSLayoutConstraint.Create(txtDate, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth),
+                NSLayoutConstraint.Create(txtDate, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, sideMargin),
                 NSLayoutConstraint.Create(txtDate, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, 250),
                 NSLayoutConstraint.Create(txtDate, NSLayoutAttribute.Top, NSLayoutRelation.Equal, lblQuestion, NSLayoutAttribute.Bottom, 1.0f, 32),
                 NSLayoutConstraint.Create(txtDate, NSLayoutAttribute.Height, NSLayoutRelation.LessThanOrEqual, 1, 45),
 
                 NSLayoutConstraint.Create(lblDate, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, txtDate, NSLayoutAttribute.Leading, 1.0f, 0),
-                NSLayoutConstraint.Create(lblDate, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, size),
+                NSLayoutConstraint.Create(lblDate, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, labelWidthLimit),
                 NSLayoutConstraint.Create(lblDate, NSLayoutAttribute.CenterY, NSLayoutRelation.Equal, txtDate, NSLayoutAttribute.CenterY, 1.0f, 0.0f),
 
-                NSLayoutConstraint.Create(txtRoute, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth+40),
+                NSLayoutConstraint.Create(txtRoute, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, sideMargin+40),
                 NSLayoutConstraint.Create(txtRoute, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, 275),
                 NSLayoutConstraint.Create(txtRoute, NSLayoutAttribute.CenterYWithinMargins, NSLayoutRelation.Equal, txtDate, NSLayoutAttribute.Bottom , 1.0f, 45),
                 NSLayoutConstraint.Create(txtRoute, NSLayoutAttribute.Height, NSLayoutRelation.LessThanOrEqual, 1, 45),
 
                 NSLayoutConstraint.Create(lblRoute, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, txtRoute, NSLayoutAttribute.Leading, 1.0f, sign == "+" ? 0 : 73),
-                NSLayoutConstraint.Create(lblRoute, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, size),
+                NSLayoutConstraint.Create(lblRoute, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, labelWidthLimit),
                 NSLayoutConstraint.Create(lblRoute, NSLayoutAttribute.CenterY, NSLayoutRelation.Equal, txtRoute, NSLayoutAttribute.CenterY, 1.0f, 0.0f),
                 
-                NSLayoutConstraint.Create(txtTime, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth),
+                NSLayoutConstraint.Create(txtTime, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, sideMargin),
                 NSLayoutConstraint.Create(txtTime, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, 250),
                 NSLayoutConstraint.Create(txtTime, NSLayoutAttribute.CenterYWithinMargins, NSLayoutRelation.Equal, txtDate, NSLayoutAttribute.Bottom, 1.0f, 45),
                 NSLayoutConstraint.Create(txtTime, NSLayoutAttribute.Height, NSLayoutRelation.LessThanOrEqual, 1, 45),
 
                 NSLayoutConstraint.Create(lblTime, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, txtTime, NSLayoutAttribute.Leading, 1.0f, 0),
-                NSLayoutConstraint.Create(lblTime, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, size),
+                NSLayoutConstraint.Create(lblTime, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, labelWidthLimit),
                 NSLayoutConstraint.Create(lblTime, NSLayoutAttribute.CenterY, NSLayoutRelation.Equal, txtTime, NSLayoutAttribute.CenterY, 1.0f, 0.0f),
 
-                NSLayoutConstraint.Create(txtDirection, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth+40),
+                NSLayoutConstraint.Create(txtDirection, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, sideMargin+40),
                 NSLayoutConstraint.Create(txtDirection, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, 275),
                 NSLayoutConstraint.Create(txtDirection, NSLayoutAttribute.CenterYWithinMargins, NSLayoutRelation.Equal, txtDate, NSLayoutAttribute.Bottom, 1.0f, 95),
                 NSLayoutConstraint.Create(txtDirection, NSLayoutAttribute.Height, NSLayoutRelation.LessThanOrEqual, 1, 45),
 
                 NSLayoutConstraint.Create(lblDirection, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, txtDirection, NSLayoutAttribute.Leading, 1.0f, sign == "+" ? 0 : 75),
-                NSLayoutConstraint.Create(lblDirection, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, size),
+                NSLayoutConstraint.Create(lblDirection, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, labelWidthLimit),
                 NSLayoutConstraint.Create(lblDirection, NSLayoutAttribute.CenterY, NSLayoutRelation.Equal, txtDirection, NSLayoutAttribute.CenterY, 1.0f, 0),
 
-                NSLayoutConstraint.Create(txtFieldQuestion, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth),
+                NSLayoutConstraint.Create(txtFieldQuestion, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, sideMargin),
                 NSLayoutConstraint.Create(txtFieldQuestion, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, 415),
                 NSLayoutConstraint.Create(txtFieldQuestion, NSLayoutAttribute.CenterYWithinMargins, NSLayoutRelation.Equal, txtDate, NSLayoutAttribute.Bottom, 1.0f, 130),
                 NSLayoutConstraint.Create(txtFieldQuestion, NSLayoutAttribute.Height, NSLayoutRelation.LessThanOrEqual, 1, 160),
 
-                NSLayoutConstraint.Create(btnCancel, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, newWidth),
+                NSLayoutConstraint.Create(btnCancel, NSLayoutAttribute.Leading, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Leading, 1.0f, sideMargin),
                 NSLayoutConstraint.Create(btnCancel, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, 150), 
                 NSLayoutConstraint.Create(btnCancel, NSLayoutAttribute.Top, NSLayoutRelation.Equal, txtFieldQuestion, NSLayoutAttribute.Bottom, 1.0f, 35),
 
-                NSLayoutConstraint.Create(btnSubmit, NSLayoutAttribute.Trailing, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Trailing, 1.0f, newWidth * -1),
+                NSLayoutConstraint.Create(btnSubmit, NSLayoutAttribute.Trailing, NSLayoutRelation.Equal, feedbackPopUpView, NSLayoutAttribute.Trailing, 1.0f, sideMargin * -1),
                 NSLayoutConstraint.Create(btnSubmit, NSLayoutAttribute.Top, NSLayoutRelation.Equal, txtFieldQuestion, NSLayoutAttribute.Bottom, 1.0f, 35),
                 NSLayoutConstraint.Create(btnSubmit, NSLayoutAttribute.Width, NSLayoutRelation.LessThanOrEqual, 1, 135)
             };
@@ -235,10 +235,10 @@ namespace Renbevio.IOS.Views
 
             // The collection view takes the card's current bounds. If this runs before layout, the
             // size comes from the nib.
-            CollectionView = new UICollectionView(frame: new CGRect(0, 0, feedbackPopUpView.Bounds.Width, feedbackPopUpView.Bounds.Height),
+            collectionView = new UICollectionView(frame: new CGRect(0, 0, feedbackPopUpView.Bounds.Width, feedbackPopUpView.Bounds.Height),
                                                  layout: flowLayout);
 
-            CollectionView.BackgroundColor = UIColor.White;
+            collectionView.BackgroundColor = UIColor.White;
 
 
 
@@ -304,7 +304,7 @@ namespace Renbevio.IOS.Views
 
             }.ToList();
             // The list view is given the route field's current selection range.
-            this.QuestionListView = new SurveyQuestionListView(CollectionView, kvForQuestion, this.txtRoute.SelectedTextRange);
+            this.QuestionListView = new SurveyQuestionListView(collectionView, kvForQuestion, this.txtRoute.SelectedTextRange);
 
             // Picking an entry writes its value into the route field, or empty when the result is
             // null, and then closes the list, unless a memory warning or removeAnimate dropped it.

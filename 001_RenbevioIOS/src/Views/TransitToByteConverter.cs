@@ -34,7 +34,7 @@ namespace Renbevio.IOS.Views
     /// <summary>
     /// The line drawn beside a leg: dotted for a walk, solid for a ride.
     /// </summary>
-    public class TransitToByteConverter2 : MvxValueConverter<TransportType, byte[]>
+    public class TransitToLineByteConverter : MvxValueConverter<TransportType, byte[]>
     {
         protected override byte[] Convert(TransportType value, Type targetType, object parameter, CultureInfo culture)
         {

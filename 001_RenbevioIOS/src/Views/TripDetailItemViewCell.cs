@@ -104,10 +104,10 @@ namespace Renbevio.IOS.Views
             // follows IsSlided.
             this.DelayBind(() => {
                 var set = this.CreateBindingSet<TripDetailItemViewCell, TripDetailItemViewModel>();
-                set.Bind(imgTransitType).For(vm => vm.ImageData).To(vm => vm.TransitType).WithConversion<TransitToByteConverter>();
-                set.Bind(imgLine).For(vm => vm.ImageData).To(vm => vm.TransitType).WithConversion<TransitToByteConverter2>();
-                set.Bind(lblStepInfos).For(vm => vm.Text).To(vm => vm.StepInfos);
-                set.Bind(imgSlide).For(vm => vm.ImageData).To(vm => vm.ShowDetails).WithConversion<BoolArrowToByteConverter>();
+                set.Bind(imgTransitType).For(v => v.ImageData).To(vm => vm.TransitType).WithConversion<TransitToByteConverter>();
+                set.Bind(imgLine).For(v => v.ImageData).To(vm => vm.TransitType).WithConversion<TransitToLineByteConverter>();
+                set.Bind(lblStepInfos).For(v => v.Text).To(vm => vm.StepInfos);
+                set.Bind(imgSlide).For(v => v.ImageData).To(vm => vm.ShowDetails).WithConversion<BoolArrowToByteConverter>();
                 set.Apply();
             });
 

@@ -14,7 +14,7 @@ namespace Renbevio.IOS.Views.BaseViews
         private int _tickerIndex=0;
         public int TickerIndex { set { _tickerIndex = value; } }
 
-        private UICollectionView lc;
+        private UICollectionView _lstTickers;
 
         public TickerViewController(string nibName, NSBundle bundle) : base(nibName, bundle)
         {
@@ -28,13 +28,13 @@ namespace Renbevio.IOS.Views.BaseViews
                 // TickerIndex 3 scrolls to item 3 of the only section; an index past the item
                 // count makes ScrollToItem fail.
                 var index = NSIndexPath.FromItemSection(_tickerIndex, 0);
-                // lc must have been set through LstTickers before the view appears, or this
+                // _lstTickers must have been set through LstTickers before the view appears, or this
                 // throws.
-                lc.ScrollToItem(index,UICollectionViewScrollPosition.Left,true);
+                _lstTickers.ScrollToItem(index,UICollectionViewScrollPosition.Left,true);
             }
             base.ViewDidAppear(animated);
         }
 
-        public virtual UICollectionView LstTickers { set { lc = value; } }
+        public virtual UICollectionView LstTickers { set { _lstTickers = value; } }
     }
 }

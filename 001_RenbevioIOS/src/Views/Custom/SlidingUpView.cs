@@ -96,7 +96,7 @@ namespace Renbevio.IOS.Views.Custom
             get { return dragRecognizer; }
         }
 
-        public bool Animate1
+        public bool Animated
         {
             set
             {
@@ -127,12 +127,12 @@ namespace Renbevio.IOS.Views.Custom
             }
         }
         /// <summary>
-        /// With anim true the move to the new center runs inside a UIView animation block using
+        /// With animated true the move to the new center runs inside a UIView animation block using
         /// animationDuration; otherwise it jumps at once.
         /// </summary>
-        public void SetOpenedAnimated(bool op, bool anim)
+        public void SetOpenedAnimated(bool open, bool animated)
         {
-            if (anim)
+            if (animated)
             {
                 UIView.BeginAnimations(null);
                 
@@ -140,12 +140,12 @@ namespace Renbevio.IOS.Views.Custom
                 UIView.SetAnimationDidStopSelector(new ObjCRuntime.Selector("AnimationDidStopFinishedContext"));
                 UIView.SetAnimationDelegate(this);
                 UIView.SetAnimationDuration(animationDuration);
-                SetOpenedNoAnim(op);
+                SetOpenedNoAnim(open);
                 UIView.CommitAnimations();
             }
             else
             {
-                SetOpenedNoAnim(op);
+                SetOpenedNoAnim(open);
             }
 
         }
@@ -153,11 +153,11 @@ namespace Renbevio.IOS.Views.Custom
         /// Keeps opened, Center and startPos in step so later drags start from the current rest
         /// position.
         /// </summary>
-        private void SetOpenedNoAnim(bool op)
+        private void SetOpenedNoAnim(bool open)
         {
-            opened = op;
-            Center = op ? openedCenter : closedCenter;
-            startPos = op ? openedCenter : closedCenter;
+            opened = open;
+            Center = open ? openedCenter : closedCenter;
+            startPos = open ? openedCenter : closedCenter;
         }
 
         [Foundation.Export("AnimationDidStopFinishedContext")]
