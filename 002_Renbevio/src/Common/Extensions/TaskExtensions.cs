@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 
-namespace Renbevio.Common.Extentions
+namespace Renbevio.Common.Extensions
 {
     public static class TaskExtensions
     {
