@@ -50,14 +50,14 @@ namespace Renbevio.Business.BP
             var res = await _client.GetRoutePatternsAsync(await _userService.GetSecurityId(), route, date);
 
             // Converts the client array to a list; a null array from the client throws here.
-            return res.ToList<Route_Pattern_Details>();
+            return res.ToList();
         }
 
         public async Task<List<Questionnaire>> GetAllQuestionnaires()
         {
             var res = await _client.GetQuestionnaireAsync(await _userService.GetSecurityId());
 
-            return res.ToList<Questionnaire>();
+            return res.ToList();
         }
 
         public async Task<List<User_Feedback_Item>> GetQuestionnaireItems(int id) 
@@ -81,7 +81,7 @@ namespace Renbevio.Business.BP
             // Nearby points depend on both the route and the traveller position.
             var res = await _client.GetGeneralItemsNearBusPositionAsync(await _userService.GetSecurityId(), route, pos);
 
-            return res.ToList<General_Arround_Object>();
+            return res.ToList();
         }
 
         #region Privates

@@ -38,14 +38,11 @@ namespace Renbevio.Business.BP
         {
             var ienv = Mvx.IoCProvider.Resolve<IEnvironmentService>();
             var devId = ienv.GetIMEI();
-            var platform = ienv.Platform;
 
             // Calls that overlap before the first reply arrives each send their own request.
             if (_securityId == null)
             {
-                var result = await _client.GetSecurityIDAsync(devId, ienv.GetVersion());
-
-                _securityId = result;
+                _securityId = await _client.GetSecurityIDAsync(devId, ienv.GetVersion());
             }
 
             return _securityId;
@@ -161,7 +158,7 @@ namespace Renbevio.Business.BP
         /// <summary>
         /// Client events are passed on with new default args; the incoming args are dropped.
         /// </summary>
-        void client_PTStopsReceived(object sender, BoolEventArgs e)
+        void client_TickersUpdated(object sender, BoolEventArgs e)
         {
             TickersUpdated?.Invoke(this, new BoolEventArgs());
         }
@@ -187,14 +184,14 @@ namespace Renbevio.Business.BP
         /// </summary>
         public void SubscribeToMapMoving()
         {
-            Mvx.IoCProvider.Resolve<IMapService>().MapMoved += MvxMessenger_ShapeChanged;
+            Mvx.IoCProvider.Resolve<IMapService>().MapMoved += mapService_MapMoved;
         }
 
         /// <summary>
         /// Map moves are ignored until StartPositioning is called. As async void, exceptions from
         /// SetUserPosition do not reach the raiser.
         /// </summary>
-        async void MvxMessenger_ShapeChanged(object sender, EventArgs e)
+        async void mapService_MapMoved(object sender, EventArgs e)
         {
             if (_positioningStarted)
             {
@@ -259,16 +256,14 @@ namespace Renbevio.Business.BP
         }
         public string GetBaseUrl()
         {
-            var _envService = Mvx.IoCProvider.Resolve<IEnvironmentService>();
+            var envService = Mvx.IoCProvider.Resolve<IEnvironmentService>();
 
-            var baseUrl = _envService.Platform switch
+            return envService.Platform switch
             {
                 Platform.Android => "file:///android_asset/",
                 Platform.iOS => "",
                 _ => ""
             };
-
-            return baseUrl;
         }
         /// <summary>
         /// Must run before any call that uses _client; the constructor runs it.
@@ -279,7 +274,7 @@ namespace Renbevio.Business.BP
 
             _client.FavoriteUpdated += client_FavoriteUpdated;
             _client.GeneralItemsUpdated += client_GeneralItemsReceived;
-            _client.TickersUpdated += client_PTStopsReceived;
+            _client.TickersUpdated += client_TickersUpdated;
         }
 
         void client_FavoriteUpdated(object sender, BoolEventArgs e)
@@ -300,8 +295,7 @@ namespace Renbevio.Business.BP
         {
             if (_client != null)
             {
-                var timings = _client.CollectTimings;
-                return timings;
+                return _client.CollectTimings;
             }
 
             // Used when Init has not run yet.

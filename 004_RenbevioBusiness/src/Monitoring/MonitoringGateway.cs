@@ -18,7 +18,7 @@ namespace Renbevio.Business.Monitoring
         private TransportClient _transportClient;
         private byte[] _login;
 
-        private bool mq;
+        private bool _testingStarted;
         private MonitoringResult _resServOk;
         private MonitoringResult _resLogin;
         private MonitoringResult _resRoutes;
@@ -29,7 +29,7 @@ namespace Renbevio.Business.Monitoring
         public bool TestingStarted
         {
             // Write-only switch; nothing in this class reads the stored flag back.
-            set { mq = value; }
+            set { _testingStarted = value; }
         }
 
         public MonitoringGateway()

@@ -239,7 +239,7 @@ namespace Renbevio.Business.Services
                     foreach (var r in _routesAroundFav.ToList())
                     {
                         await Task.Delay(300);
-                        var pt_tmp = GetMovingRouteInfo(new List<Public_Transport_Near_By_Route> { r });
+                        _ = GetMovingRouteInfo(new List<Public_Transport_Near_By_Route> { r });
                     }
                 }
 
@@ -279,7 +279,7 @@ namespace Renbevio.Business.Services
                         _generalItems.Remove(item);
 
                     await Task.Delay(300);
-                    var pt_tmp = GetMovingRouteInfoById(new List<Public_Transport_Route> { _selectedRoute });
+                    _ = GetMovingRouteInfoById(new List<Public_Transport_Route> { _selectedRoute });
 
                     UpdateTimeInfoRoutes();
                 }
@@ -290,7 +290,7 @@ namespace Renbevio.Business.Services
                     foreach (var m in _movingBuses.ToList().DistinctBy(b => b.Route?.Internal_Route_ID))
                     {
                         await Task.Delay(300);
-                        var pt_tmp = GetMovingRouteInfoById(new List<Public_Transport_Route> { m.Route });
+                        _ = GetMovingRouteInfoById(new List<Public_Transport_Route> { m.Route });
                     }
                 }
 

@@ -102,9 +102,7 @@ namespace Renbevio.Business.Services
         public async Task<List<Favorites>> GetFavorites(FavoritesType type)
         {
             await CheckTable();
-            var result = await _cnx.Table<Favorites>().Where(f => f.type == type).ToListAsync();
-
-            return result;
+            return await _cnx.Table<Favorites>().Where(f => f.type == type).ToListAsync();
         }
 
         /// <summary>
@@ -113,10 +111,9 @@ namespace Renbevio.Business.Services
         /// </summary>
         private async Task<Favorites> GetFavoriteByFilter(string identifier)
         {
-            var result = await _cnx.Table<Favorites>()
+            return await _cnx.Table<Favorites>()
                          .Where(p => p.Identifier == identifier)
                          .FirstOrDefaultAsync();
-            return result;
         }
 
         /// <summary>
@@ -124,10 +121,9 @@ namespace Renbevio.Business.Services
         /// </summary>
         async Task<Favorites> GetFavoriteByFilter(string identifier, FavoritesType type)
         {
-            var result = await _cnx.Table<Favorites>()
+            return await _cnx.Table<Favorites>()
                         .Where(p => p.Identifier == identifier && p.type == type)
                         .FirstOrDefaultAsync();
-            return result;
         }
 
         async Task<int> DeleteFav(Favorites fav)

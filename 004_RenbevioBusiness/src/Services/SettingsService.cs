@@ -11,21 +11,21 @@ namespace Renbevio.Business.Services
         /// <summary>
         /// Readonly, so both URLs can only be assigned in the constructor.
         /// </summary>
-        private readonly string defaultUrl;
+        private readonly string settingsUrl;
         private readonly string tripplanUrl;
         private readonly IRestService _restClient;
         public SettingsService(IRestService restClient)
 		{
             // Both live on the transit server, so RENBEVIO_SERVER moves them with it.
             var server = new Uri(ProviderConfiguration.GetFullURL("Renbevio.Client.Standard.Configuration.AgencyList.json", "kotol"));
-            defaultUrl = new Uri(server, "/settings").ToString();
+            settingsUrl = new Uri(server, "/settings").ToString();
             tripplanUrl = new Uri(server, "/otp/routers/default/plan").ToString();
             _restClient = restClient;
 		}
 
         public async Task<SettingsModel> GetSettings()
         {
-            return await _restClient.MakeApiCall<SettingsModel>(defaultUrl, HttpMethod.Get);
+            return await _restClient.MakeApiCall<SettingsModel>(settingsUrl, HttpMethod.Get);
         }
 
         public string GetTripPlanUrl()
