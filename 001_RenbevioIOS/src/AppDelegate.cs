@@ -14,7 +14,7 @@ namespace Renbevio.IOS
 {
     /// <summary>
     /// The Register name must match the delegate class name passed to UIApplication.Main in
-    /// Main.cs, or startup cannot find this delegate.
+    /// Application.cs, or startup cannot find this delegate.
     /// </summary>
     [Register ("AppDelegate")]
     public class AppDelegate : MvxApplicationDelegate<Setup, Renbevio.Presentation.App>

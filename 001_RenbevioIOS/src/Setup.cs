@@ -63,13 +63,13 @@ namespace Renbevio.IOS
                 var serv = Mvx.IoCProvider.Resolve<IUserService>();
                 // Blocks the calling thread until the settings load finishes; IUserService must be
                 // registered by then, and serv is used here before the null check below.
-                var lang = serv.GetLastSettingsAsync().GetAwaiter().GetResult();
+                var settings = serv.GetLastSettingsAsync().GetAwaiter().GetResult();
                 // An empty iso code is passed on when no settings exist yet; InitializeLastChance
                 // then overwrites it through SetIsoCode.
                 var isocode = "";
-                if (serv != null && lang != null)
+                if (serv != null && settings != null)
                 {
-                    isocode = lang.AddressLang;
+                    isocode = settings.AddressLang;
                 }
                 return new JsonFileDataManager(Mvx.IoCProvider.Resolve<ILocalizationService>(), isocode);
             }));

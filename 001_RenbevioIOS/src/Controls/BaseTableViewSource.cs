@@ -114,12 +114,11 @@ namespace Renbevio.IOS.Controls
 				// Only acts while offline; if IsConnected is set to true before this, the view is
 				// ignored. Set IsConnected first.
 				if (value == null) return;
-				var _noConnectionView = value;
 				if (!_isConnected)
 				{
 				    // Offline, the table loses its source and touch input, and nothing here
 				    // restores them when connectivity returns.
-				    var vc = new UIViewController { View = _noConnectionView };
+				    var vc = new UIViewController { View = value };
 				    TableView.Frame = vc.View.Frame;
 				    TableView.UserInteractionEnabled = false;
 				    TableView.Source = null;

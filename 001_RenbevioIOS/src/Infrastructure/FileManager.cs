@@ -96,10 +96,10 @@ namespace Renbevio.IOS.Infrastructure
                 throw new FileNotFoundException();
             }
 
-            using (var sw = new StreamReader(path))
+            using (var reader = new StreamReader(path))
             {
-                var content = await sw.ReadToEndAsync();
-                sw.Close();
+                var content = await reader.ReadToEndAsync();
+                reader.Close();
 
                 return content;
             }

@@ -17,7 +17,7 @@ namespace Renbevio.IOS.Services
         /// </summary>
         public int? ConvertDpToPx(int dp)
         {
-            return (int)(dp * 2);
+            return dp * 2;
         }
 
         /// <summary>

@@ -63,24 +63,24 @@ namespace Renbevio.IOS.Services
         /// </summary>
         /// <returns>The logos around.</returns>
         /// <param name="baseUrl">Base URL.</param>
-        /// <param name="ar">Ar.</param>
-        public void GetLogosAround(string baseUrl, List<int> ar)
+        /// <param name="agencyIds">The agency ids.</param>
+        public void GetLogosAround(string baseUrl, List<int> agencyIds)
         {
             THLogger.LogActivity();
 
-            // Both maps are rebuilt on each call. A duplicate id in ar makes Add throw, which
+            // Both maps are rebuilt on each call. A duplicate id in agencyIds makes Add throw, which
             // stops the remaining downloads.
             _logosUrl = new Dictionary<int,string>();
 
 			_logosPath = new Dictionary<int, string>();
 
-            foreach (var agency in ar)
+            foreach (var agencyId in agencyIds)
             {
-                string  urlLogo = baseUrl + agency.ToString() + ".png";
+                string  urlLogo = baseUrl + agencyId.ToString() + ".png";
 
-                _logosUrl.Add(agency , urlLogo);
+                _logosUrl.Add(agencyId , urlLogo);
 
-                GetLogo(urlLogo , agency);
+                GetLogo(urlLogo , agencyId);
             }
 
 

@@ -133,11 +133,10 @@ namespace Renbevio.IOS.Services
         /// Each point is passed as (Y, X), so CGPoint.X holds latitude and CGPoint.Y holds
         /// longitude.
         /// </summary>
-        protected bool IsPositionInCues(List<XYComponent> _lstCues, XYComponent pos)
+        protected bool IsPositionInCues(List<XYComponent> polygon, XYComponent pos)
         {
-            List<XYComponent> _lstCues2 = _lstCues;
             List<CGPoint> points = new List<CGPoint>();
-            points.AddRange(from xy in _lstCues2 select new CGPoint(xy.Y, xy.X));
+            points.AddRange(from xy in polygon select new CGPoint(xy.Y, xy.X));
 
             return this.isPointInBoundary(new CGPoint(pos.Y, pos.X), points);
         }
@@ -161,7 +160,7 @@ namespace Renbevio.IOS.Services
             {
                 p1 = boundary[i];
                 p2 = boundary[j];
-                if (this.isPoint(p, p1, p2))
+                if (this.IsPointOnEdge(p, p1, p2))
                 {
                     return true;
                 }
@@ -181,7 +180,7 @@ namespace Renbevio.IOS.Services
         /// and Y range and the edge is vertical or horizontal or p's angle from p1 is within 0.1
         /// radian of the edge's angle.
         /// </summary>
-        private bool isPoint(CGPoint p, CGPoint p1, CGPoint p2)
+        private bool IsPointOnEdge(CGPoint p, CGPoint p1, CGPoint p2)
         {
             if (p.X == p1.X && p.Y == p1.Y)
             {
@@ -328,7 +327,7 @@ namespace Renbevio.IOS.Services
             CLLocationCoordinate2D coordinate = new CLLocationCoordinate2D { Latitude = pos.Y, Longitude = pos.X };
 
             _mapView.SetCenterCoordinate(coordinate, false);
-            _mapView.SetRegion(new MKCoordinateRegion(new CLLocationCoordinate2D(Convert.ToDouble(pos.Y), Convert.ToDouble(pos.X)), new MKCoordinateSpan()), true);
+            _mapView.SetRegion(new MKCoordinateRegion(new CLLocationCoordinate2D(pos.Y, pos.X), new MKCoordinateSpan()), true);
         }
 
         public void SetGeneralValues(List<General_Arround_Object> lstGeneral)
@@ -549,10 +548,7 @@ namespace Renbevio.IOS.Services
             _movingBusesMarkers.RemoveAll(x => gone.Contains(x));
             do
             {
-                int c;
-                c = index;
-                index++;
-                var p = this._movingBusesPos[c];
+                var p = this._movingBusesPos[index++];
 
                 if (_movingBusesMarkers == null)
                     _movingBusesMarkers = new List<RenbevioMKPointAnnotation>();
@@ -644,13 +640,13 @@ namespace Renbevio.IOS.Services
                 _mapView.ShowsUserLocation = true;
 
                 if (_locationManager.Location != null &&
-                    Convert.ToDouble(_locationManager.Location.Coordinate.Latitude) != 0.0f &&
-                    Convert.ToDouble(_locationManager.Location.Coordinate.Longitude) != 0.0f)
+                    _locationManager.Location.Coordinate.Latitude != 0.0f &&
+                    _locationManager.Location.Coordinate.Longitude != 0.0f)
                 {
                     _mapView.SetCenterCoordinate(
                         new CLLocationCoordinate2D(
-                            Convert.ToDouble(_locationManager.Location.Coordinate.Latitude),
-                            Convert.ToDouble(_locationManager.Location.Coordinate.Longitude)),
+                            _locationManager.Location.Coordinate.Latitude,
+                            _locationManager.Location.Coordinate.Longitude),
                         true);
                     if (this._currentPosition == null)
                     {
@@ -681,9 +677,8 @@ namespace Renbevio.IOS.Services
         void CleanStopMarkersForObject(string shapeId="")
         {
             if (_stopMarkers.Count==0) return;
-            List<Tuple<string, RenbevioMKPointAnnotation>> objMarkers = new List<Tuple<string, RenbevioMKPointAnnotation>>();
             // Works on a copy so that entries can be removed from _stopMarkers inside the loop.
-            objMarkers = string.IsNullOrEmpty(shapeId) ? _stopMarkers.ToList() : _stopMarkers.FindAll(x => x.Item1.Equals(shapeId)).ToList();
+            var objMarkers = string.IsNullOrEmpty(shapeId) ? _stopMarkers.ToList() : _stopMarkers.FindAll(x => x.Item1.Equals(shapeId)).ToList();
             foreach (var marker in objMarkers)
             {
                 _mapView.RemoveAnnotation(marker.Item2);
@@ -727,8 +722,7 @@ namespace Renbevio.IOS.Services
 
         private async Task<bool> CreatePolyline(string shapeId, int colorCode, List<Position> pos, List<Route_Stop> stopPos, IList<Legs> Legs)
         {
-            MKPolyline Polyline = null;
-            Polyline = ((MKPolyline)AsOverlay(pos));
+            var polyline = (MKPolyline)AsOverlay(pos);
             
             if (this._polyline == null)
             {
@@ -738,7 +732,7 @@ namespace Renbevio.IOS.Services
             // and returns false.
             try
             {
-                this._polyline.Add(shapeId, Polyline);
+                this._polyline.Add(shapeId, polyline);
             }
             catch (ArgumentException argEx)
             {
@@ -796,7 +790,7 @@ namespace Renbevio.IOS.Services
             public General_Position MapPosition;
             int _movingCounter;
             public event EventHandler MapMoved;
-            public int col
+            public int VehiclesCount
             {
                 set
                 {

@@ -271,9 +271,7 @@ namespace Renbevio.IOS.Services
             // The title and message are fixed English text. OK only writes to the console.
             var alert = UIAlertController.Create("You are now home", "With this action the alarm FT is set to OFF.", UIAlertControllerStyle.Alert);
 
-            Action action1 = () => { Console.WriteLine("OK button is clicked."); };
-
-            UIAlertAction okAction = UIAlertAction.Create("OK", UIAlertActionStyle.Cancel, (obj) => action1());
+            UIAlertAction okAction = UIAlertAction.Create("OK", UIAlertActionStyle.Cancel, (obj) => Console.WriteLine("OK button is clicked."));
 
             alert.AddAction(okAction);
 

@@ -28,9 +28,7 @@ namespace Renbevio.IOS.Services
             {
                 // The picker is this call's own, even when a newer one is presented before Ok is
                 // tapped.
-                var nsDate = picker.Date;
-                var dDate = DateExtensions.NSDateToDateTime(nsDate);
-                tcs.TrySetResult(dDate);
+                tcs.TrySetResult(DateExtensions.NSDateToDateTime(picker.Date));
             }, obj => tcs.TrySetResult(default(DateTime?)), false);
             picker = datePicker;
 
@@ -86,7 +84,7 @@ namespace Renbevio.IOS.Services
             if (isDatePicker)
                 title = "Select date:";
             // allow right sizex
-            var dobAlert = UIAlertController.Create(title, "\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n", UIAlertControllerStyle.Alert);
+            var pickerAlert = UIAlertController.Create(title, "\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n\n", UIAlertControllerStyle.Alert);
 
             datePicker = new UIDatePicker
             {
@@ -100,14 +98,14 @@ namespace Renbevio.IOS.Services
 
             // Starts the picker at the current moment.
             datePicker.SetDate(NSDate.FromTimeIntervalSinceNow(0), true);
-            dobAlert.Add(datePicker);
+            pickerAlert.Add(datePicker);
 
-            dobAlert.AddAction(UIAlertAction.Create("Ok", UIAlertActionStyle.Default, OkClicked));
+            pickerAlert.AddAction(UIAlertAction.Create("Ok", UIAlertActionStyle.Default, OkClicked));
 
-            dobAlert.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Cancel, CancelClicked));
+            pickerAlert.AddAction(UIAlertAction.Create("Cancel", UIAlertActionStyle.Cancel, CancelClicked));
 
             // The picker is presented on the topmost controller, without animation.
-            UIApplication.SharedApplication.KeyWindow.RootViewController.GetCurrentTopViewController().PresentViewController(dobAlert, false, null);
+            UIApplication.SharedApplication.KeyWindow.RootViewController.GetCurrentTopViewController().PresentViewController(pickerAlert, false, null);
         }
     }
 

@@ -308,7 +308,7 @@ namespace Renbevio.IOS.Views
 
             // Picking an entry writes its value into the route field, or empty when the result is
             // null, and then closes the list, unless a memory warning or removeAnimate dropped it.
-            this.QuestionListView.OnPopulateListVoice =
+            this.QuestionListView.OnQuestionSelected =
             (selectedResult) =>
             {
                 this.txtRoute.Text = selectedResult?.Value ?? string.Empty;

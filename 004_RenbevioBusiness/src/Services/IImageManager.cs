@@ -7,9 +7,9 @@ namespace Renbevio.Business.Services
     public interface IImageManager
     {
         /// <summary>
-        /// ar holds the agency ids whose logos are fetched.
+        /// agencyIds holds the agency ids whose logos are fetched.
         /// </summary>
-        void GetLogosAround(string baseUrl, List<int> ar);
+        void GetLogosAround(string baseUrl, List<int> agencyIds);
 
         /// <summary>
         /// The path and URL variants take the same agency id.

@@ -7,7 +7,7 @@ namespace Renbevio.IOS.ViewControllers.SurveyViewController
 {
     /// <summary>
     /// A list of questions (key: the text shown; value: what choosing it gives) in a collection
-    /// view; touching one hands it to OnPopulateListVoice.
+    /// view; touching one hands it to OnQuestionSelected.
     /// </summary>
     public class SurveyQuestionListView
     {
@@ -23,7 +23,7 @@ namespace Renbevio.IOS.ViewControllers.SurveyViewController
 
         public UICollectionView BaseView { get; }
 
-        public Action<KeyValuePair<string, string>?> OnPopulateListVoice { get; set; }
+        public Action<KeyValuePair<string, string>?> OnQuestionSelected { get; set; }
 
         public void ShowView(bool animated)
         {
@@ -59,7 +59,7 @@ namespace Renbevio.IOS.ViewControllers.SurveyViewController
 
             public override void ItemSelected(UICollectionView collectionView, NSIndexPath indexPath)
             {
-                list.OnPopulateListVoice?.Invoke(list.items[(int)indexPath.Item]);
+                list.OnQuestionSelected?.Invoke(list.items[(int)indexPath.Item]);
             }
         }
     }
