@@ -45,7 +45,7 @@ namespace Renbevio.Presentation.ViewModels
         /// <summary>
         /// The name of the Heading sector.
         /// </summary>
-        public string HeadingDb { set; get; }
+        public string HeadingName { set; get; }
 
         public void RefreshInfos()
         {

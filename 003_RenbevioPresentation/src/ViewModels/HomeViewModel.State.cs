@@ -19,7 +19,7 @@ namespace Renbevio.Presentation.ViewModels
         readonly IMapService _mapService;
 
         bool _showFavorite;
-        string _lfQuery;
+        string _lastQuery;
         LocationsResult _savedLocations;
         TransportersResult _savedTransporters;
 
@@ -31,15 +31,15 @@ namespace Renbevio.Presentation.ViewModels
             Items = new ObservableCollection<TransportIemViewModel>();
 
             ShowInitialViewModelsCommand = new MvxAsyncCommand(ShowInitialViewModels);
-            ShowScheduleViewNModelCommand = new MvxAsyncCommand(ShowScheduleViewModel);
+            ShowScheduleViewModelCommand = new MvxAsyncCommand(ShowScheduleViewModel);
             // A route's details, asked from any list of the routes around, open its timetable.
-            _routesService.ScheduleRequested += (sender, e) => { if (e.GotoSchedule) ShowScheduleViewNModelCommand.Execute(null); };
+            _routesService.ScheduleRequested += (sender, e) => { if (e.GotoSchedule) ShowScheduleViewModelCommand.Execute(null); };
         }
 
         /// <summary>
         /// In favourite mode the search keeps the favourite rows in FilteredItems.
         /// </summary>
-        public bool DisplayFavorites { set { _showFavorite = value; ApplyFilter(_lfQuery); } }
+        public bool DisplayFavorites { set { _showFavorite = value; ApplyFilter(_lastQuery); } }
 
         /// <summary>
         /// The first start brings the tickers and the rows around; each later start, and each move
@@ -69,7 +69,7 @@ namespace Renbevio.Presentation.ViewModels
         void SearchAround()
         {
             _savedLocations = null;
-            ApplyFilter(_lfQuery);
+            ApplyFilter(_lastQuery);
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace Renbevio.Presentation.ViewModels
     {
 
         public IMvxAsyncCommand ShowInitialViewModelsCommand { get; private set; }
-        public IMvxAsyncCommand ShowScheduleViewNModelCommand { get; private set; }
+        public IMvxAsyncCommand ShowScheduleViewModelCommand { get; private set; }
 
 
 
@@ -42,7 +42,7 @@ namespace Renbevio.Presentation.ViewModels
                 // earlier query's items.
                 if (IsQueryRunning) { return; }
 
-                _lfQuery = query;
+                _lastQuery = query;
 
                 this.Items.Clear();
 
@@ -51,9 +51,9 @@ namespace Renbevio.Presentation.ViewModels
 
                 if (_savedLocations == null)
                 {
-                    var result = Task.Run(async () => await Cache.RunAsync(new AroundLocationsQuery(_lfQuery, QueryRequests.DEFAULT_DISTANCE)), cancellation.Token);
+                    var result = Task.Run(async () => await Cache.RunAsync(new AroundLocationsQuery(_lastQuery, QueryRequests.DEFAULT_DISTANCE)), cancellation.Token);
 
-                    var result2 = Task.Run(async () => await Cache.RunAsync(new AroundTransportersQuery(_lfQuery, QueryRequests.DEFAULT_DISTANCE)), cancellation.Token);
+                    var result2 = Task.Run(async () => await Cache.RunAsync(new AroundTransportersQuery(_lastQuery, QueryRequests.DEFAULT_DISTANCE)), cancellation.Token);
 
                     // Both queries must succeed; if either one fails or is cancelled, the
                     // continuation leaves the list empty and clears IsQueryRunning.

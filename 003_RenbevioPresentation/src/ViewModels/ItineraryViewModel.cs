@@ -45,7 +45,7 @@ namespace Renbevio.Presentation.ViewModels
         public Task ExploreItinerary()
         {
             // Opens the detail page, passing this itinerary.
-            return NavigationService.Navigate<TripDetailViewModel, TempModel>(new TempModel { jsonObj = JsonConvert.SerializeObject(Itinerary) });
+            return NavigationService.Navigate<TripDetailViewModel, TripDetailParameter>(new TripDetailParameter { jsonObj = JsonConvert.SerializeObject(Itinerary) });
         }
 
     }

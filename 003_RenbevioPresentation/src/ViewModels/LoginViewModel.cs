@@ -29,13 +29,13 @@ namespace Renbevio.Presentation.ViewModels
 
             Login = new MvxCommand(TryLogin);
             Register = new MvxCommand(() => _navigationService.Navigate<RegisterViewModel>());
-            Skip = new MvxCommand(SetLog);
+            Skip = new MvxCommand(SkipLogin);
         }
 
         /// <summary>
         /// Skip opens the map without checking credentials or loading a profile.
         /// </summary>
-        private async void SetLog()
+        private async void SkipLogin()
         {
             await _navigationService.Navigate<MapViewModel>();
             await _navigationService.Close(this);

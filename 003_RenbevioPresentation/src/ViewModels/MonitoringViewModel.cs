@@ -61,16 +61,16 @@ namespace Renbevio.Presentation.ViewModels
 
             MonitoringRequest reports = new MonitoringRequest("Report Count", "", "IV");
 
-            MonitoringResult result = (MonitoringResult) (await Server.SendAsync(request));
+            MonitoringResult result = await Server.SendAsync(request);
             ProcessResult(result);
 
-            MonitoringResult result_flatten = (MonitoringResult)(await Server.SendAsync(flatten));
+            MonitoringResult result_flatten = await Server.SendAsync(flatten);
             ProcessResult(result_flatten);
 
-            MonitoringResult result_reports = (MonitoringResult)(await Server.SendAsync(reports));
+            MonitoringResult result_reports = await Server.SendAsync(reports);
             ProcessResult(result_reports);
 
-            // Only the login result's start value is logged.
+            // Only the login result's time is logged.
             EvmeRel.Runtime.Debug.Channel.WriteLine("SERVER TEST", result.MonitoringTime, "before end");
 
             UpdateIndicators();

@@ -48,15 +48,15 @@ namespace Renbevio.Presentation.ViewModels
             {
                 // Only the route's id, line and stops around are copied, so the route page
                 // receives a trimmed route object.
-                var new_r = new Public_Transport_Near_By_Route();
-                new_r.Internal_Route_ID = r.Internal_Route_ID;
-                new_r.Line = r.Line;
-                new_r.Stops_Arround = r.Stops_Arround;
+                var trimmedRoute = new Public_Transport_Near_By_Route();
+                trimmedRoute.Internal_Route_ID = r.Internal_Route_ID;
+                trimmedRoute.Line = r.Line;
+                trimmedRoute.Stops_Arround = r.Stops_Arround;
                 //關掉定位
                 App.Current.CloseAllRX();
-                App.Current.ActivateBusRoute(new_r);
+                App.Current.ActivateBusRoute(trimmedRoute);
                 //Initialize the list of stops
-                InitServices();
+                InitStops();
                 //set map view: the middle of the route's stops around
                 Mvx.IoCProvider.Resolve<IMapService>().CenterToObject(new XYComponent { X = r.Stops_Arround.Average(s => s.Position.Lon), Y = r.Stops_Arround.Average(s => s.Position.Lat) });
                 // The route's details are its timetable at its stop around.
@@ -79,7 +79,7 @@ namespace Renbevio.Presentation.ViewModels
             // Clears the selected stop so that no stop from a previous route stays selected.
             App.Default.CurrentStopId = default(string);
             // The row lists its stops around with their next times.
-            InitServices();
+            InitStops();
             LoadItems();
         }
 
@@ -97,9 +97,8 @@ namespace Renbevio.Presentation.ViewModels
                     {
                         // Heading is the compass sector of the stop, in eighths clockwise from
                         // north.
-                        var str = App.Default.IsEn ? Renbevio.Constants.Directions.Headings_En[(int)s.Heading % 8]
-                            : Renbevio.Constants.Directions.Headings_Tw[(int)s.Heading % 8];
-                        s.HeadingDb = str;
+                        s.HeadingName = App.Default.IsEn ? Renbevio.Constants.Directions.Headings_En[s.Heading % 8]
+                            : Renbevio.Constants.Directions.Headings_Tw[s.Heading % 8];
                         // Saved stops are always shown, whatever their distance.
                         if (s.IsFavorite)
                         {
@@ -158,7 +157,7 @@ namespace Renbevio.Presentation.ViewModels
         /// One row per stop of the route around, with its next three times and the sector in which
         /// it lies from the map centre.
         /// </summary>
-        void InitServices()
+        void InitStops()
         {
             var center = Mvx.IoCProvider.Resolve<IMapService>().GetMapCenterPos();
             LstStops = _route.Stops_Arround.Select(s => new BusStopViewModel

@@ -24,19 +24,19 @@ namespace Renbevio.Presentation.ViewModels
         public override async Task Initialize()
         {
             await _plannerService.CheckTable();
-            var n = new ObservableCollection<SavedTripItemViewModel>();
-            foreach (var h in await _plannerService.GetSavedTrips())
+            var items = new ObservableCollection<SavedTripItemViewModel>();
+            foreach (var trip in await _plannerService.GetSavedTrips())
             {
-                var ni = new SavedTripItemViewModel(h, _plannerService);
-                ni.ToDetails = new MvxCommand(() =>
+                var item = new SavedTripItemViewModel(trip, _plannerService);
+                item.ToDetails = new MvxCommand(() =>
                 {
                     // Opening a saved trip shows it in the trip detail as it was saved.
-                    NavigationService.Navigate<TripDetailViewModel, TempModel>(new TempModel { jsonObj = h.Key, fromSave = true });
+                    NavigationService.Navigate<TripDetailViewModel, TripDetailParameter>(new TripDetailParameter { jsonObj = trip.Key, fromSave = true });
                 });
-                ni.TripDeleted += OnItemChanged;
-                n.Add(ni);
+                item.TripDeleted += OnItemChanged;
+                items.Add(item);
             }
-            Items = n;
+            Items = items;
         }
 
         /// <summary>

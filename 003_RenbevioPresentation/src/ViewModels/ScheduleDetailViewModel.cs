@@ -128,17 +128,17 @@ namespace Renbevio.Presentation.ViewModels
             /// Keeps only the 24-hour hour of the key and the minutes of each time. For example, a
             /// key at 14:00 shows "14" and a time at 14:35 shows "35".
             /// </summary>
-            public StopHoursModel(KeyValuePair<DateTime, List<DateTime>> y)
+            public StopHoursModel(KeyValuePair<DateTime, List<DateTime>> hour)
             {
-                Hour = y.Key.ToString(@"HH");
+                Hour = hour.Key.ToString(@"HH");
 
-                var hl = new List<string>();
-                foreach (var item in y.Value)
+                var minutes = new List<string>();
+                foreach (var item in hour.Value)
                 {
-                    hl.Add(item.ToString(@"mm"));
+                    minutes.Add(item.ToString(@"mm"));
                 }
 
-                Hours = hl;
+                Hours = minutes;
             }
 
             public string Hour

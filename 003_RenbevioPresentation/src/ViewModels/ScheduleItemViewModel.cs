@@ -23,29 +23,29 @@ namespace Renbevio.Presentation.ViewModels
             /// "hh:mm" label in the afternoon. For example, a key at 15:00 shows "03:00" with tt
             /// "pm".
             /// </summary>
-            public StopHoursModel(KeyValuePair<DateTime, List<DateTime>> y, bool displayTT)
+            public StopHoursModel(KeyValuePair<DateTime, List<DateTime>> hour, bool displayTT)
             {
-                if (y.Key.Hour < 12 || !displayTT)
-                    Hour = y.Key.ToString(@"HH:mm");
+                if (hour.Key.Hour < 12 || !displayTT)
+                    Hour = hour.Key.ToString(@"HH:mm");
                 else
-                    Hour = y.Key.ToString(@"hh:mm");
+                    Hour = hour.Key.ToString(@"hh:mm");
                 if (displayTT)
                 {
-                    if (y.Key.Hour < 12)
+                    if (hour.Key.Hour < 12)
                         tt = "am";
                     else
                         tt = "pm";
                 }
-                var hl = new List<string>();
-                foreach (var item in y.Value)
+                var minutes = new List<string>();
+                foreach (var item in hour.Value)
                 {
                     // Skips times whose hh:mm equals the key's, so a departure exactly on the hour
                     // label is not listed again as minutes.
-                    if (item.ToString(" hh:mm ") != y.Key.ToString(" hh:mm "))
-                        hl.Add(item.ToString(@"mm"));
+                    if (item.ToString(" hh:mm ") != hour.Key.ToString(" hh:mm "))
+                        minutes.Add(item.ToString(@"mm"));
                 }
 
-                Hours = hl;
+                Hours = minutes;
             }
 
             public string Hour

@@ -82,14 +82,14 @@ namespace Renbevio.Presentation.ViewModels
             private List<string> _hours;
             private string _tt;
                 
-            public StopHoursModel(KeyValuePair<DateTime, List<DateTime>> y)
+            public StopHoursModel(KeyValuePair<DateTime, List<DateTime>> hour)
             {
                 // Only TimeOfDay is compared, so the date part of the key is ignored. Example: at
                 // 14:30 in a 24-hour culture, a 09:00 key reads "Earlier (09:00)" and a 15:00 key
                 // reads "15:00".
-                Hour = DateTime.Now.TimeOfDay > y.Key.TimeOfDay ? $"Earlier ({y.Key.ToShortTimeString()})": y.Key.ToShortTimeString();
+                Hour = DateTime.Now.TimeOfDay > hour.Key.TimeOfDay ? $"Earlier ({hour.Key.ToShortTimeString()})": hour.Key.ToShortTimeString();
                 // Every departure is formatted with the current culture's short time pattern.
-                Hours = y.Value.ConvertAll(new Converter<DateTime, string>(t => t.ToShortTimeString()));
+                Hours = hour.Value.ConvertAll(new Converter<DateTime, string>(t => t.ToShortTimeString()));
             }
 
             public string Hour

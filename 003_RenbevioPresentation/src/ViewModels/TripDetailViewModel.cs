@@ -16,10 +16,10 @@ namespace Renbevio.Presentation.ViewModels {
 	/// Shows the legs of one itinerary and can save it. It inherits the ticker page behaviour from
 	/// PageTickerViewModel.
 	/// </summary>
-	public class TripDetailViewModel : PageTickerViewModel, IMvxViewModel<TempModel> {
+	public class TripDetailViewModel : PageTickerViewModel, IMvxViewModel<TripDetailParameter> {
 		readonly IPlannerService _plannerService;
 		readonly IMapService _mapService;
-		TempModel _trip;
+		TripDetailParameter _trip;
 		List<Position> _path;
 
 		public TripDetailViewModel(IPlannerService plannerService, IMapService mapService) {
@@ -37,7 +37,7 @@ namespace Renbevio.Presentation.ViewModels {
 
 		public bool FromSave { get => Get<bool>(); set => Set(value); }
 
-		public void Prepare(TempModel parameter) { _trip = parameter; }
+		public void Prepare(TripDetailParameter parameter) { _trip = parameter; }
 
 		public override Task Initialize() { return Init(_trip.jsonObj, _trip.fromSave); }
 

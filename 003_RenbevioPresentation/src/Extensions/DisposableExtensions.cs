@@ -6,7 +6,7 @@ using System.Reactive.Linq;
 using System.Reactive.Concurrency;
 using System.Reactive.Subjects;
 
-namespace Renbevio.Presentation.Extentions
+namespace Renbevio.Presentation.Extensions
 {
     public static class DisposableExtensions
     {

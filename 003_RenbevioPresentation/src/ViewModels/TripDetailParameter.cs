@@ -7,7 +7,7 @@ namespace Renbevio.Presentation.ViewModels
     /// Holds a JSON payload as raw text in jsonObj: the itinerary the trip detail opens on, and
     /// fromSave when it is a saved trip.
     /// </summary>
-    public class TempModel
+    public class TripDetailParameter
     {
         private string rt;
 
