@@ -70,11 +70,12 @@ namespace Renbevio.Tests
         public static void Until(Func<bool> done)
         {
             var deadline = DateTime.UtcNow + Wait;
-            while (!MainLoop.Invoke(done) && DateTime.UtcNow < deadline)
+            bool held;
+            while (!(held = MainLoop.Invoke(done)) && DateTime.UtcNow < deadline)
             {
                 Thread.Sleep(100);
             }
-            Assert.True(MainLoop.Invoke(done));
+            Assert.True(held);
         }
     }
 }

@@ -218,12 +218,18 @@ namespace Renbevio.Tests
 
             routes = AppHost.Show<HomeRouteViewController>(home, "btnHomeRoute");
             AppHost.Until(() => RouteNumbers(routes).Contains("12"));
-            MainLoop.Invoke(() =>
+            // A tap made while the routes around are still loading is not taken, so the rider
+            // taps the row again until the timetable shows.
+            HomeScheduleViewController schedule = null;
+            for (var deadline = DateTime.UtcNow + Wait; schedule == null && DateTime.UtcNow < deadline; )
             {
-                var table = routes.TableView;
-                table.SelectRow(table.IndexPathForCell(table.Cells.OfType<HomeRouteCellRController>().First(c => Outlets.Get<UILabel>(c, "lblNumber").Text == "12")));
-            });
-            var schedule = UIWindow.WaitForShown<HomeScheduleViewController>(Wait);
+                MainLoop.Invoke(() =>
+                {
+                    var table = routes.TableView;
+                    table.SelectRow(table.IndexPathForCell(table.Cells.OfType<HomeRouteCellRController>().First(c => Outlets.Get<UILabel>(c, "lblNumber").Text == "12")));
+                });
+                schedule = UIWindow.WaitForShown<HomeScheduleViewController>(TimeSpan.FromSeconds(2));
+            }
             AppHost.Until(() => schedule.TableView.Cells.Count == 1 && Outlets.Get<UILabel>(schedule.TableView.Cells[0], "lblTitle").Text == "12 Harbour - Hill Park");
             Assert.Empty(MainLoop.UnhandledExceptions);
         }
