@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Foundation;
 using MvvmCross;
 using MvvmCross.Navigation;
@@ -37,15 +36,6 @@ namespace Renbevio.Tests
             MainLoop.Stop(Wait);
         }
 
-        static void Until(Func<bool> done)
-        {
-            for (int i = 0; i < 200 && !MainLoop.Invoke(done); i++)
-            {
-                Thread.Sleep(100);
-            }
-            Assert.True(MainLoop.Invoke(done));
-        }
-
         static string Text(NSObject owner, string label)
         {
             return MainLoop.Invoke(() => Outlets.Get<UILabel>(owner, label).Text);
@@ -58,10 +48,10 @@ namespace Renbevio.Tests
         {
             var suggestions = Outlets.Get<UITableView>(planner, table);
             MainLoop.Invoke(() => Outlets.Get<UITextField>(planner, field).TypeText(letters));
-            Until(() => !suggestions.Hidden && suggestions.Cells.Count > 0);
+            AppHost.Until(() => !suggestions.Hidden && suggestions.Cells.Count > 0);
             Assert.True(MainLoop.Invoke(() => suggestions.SelectRow(NSIndexPath.FromRowSection(0, 0))));
             // The field shows the place's name once its details have come back.
-            Until(() => suggestions.Hidden && Outlets.Get<UITextField>(planner, field).Text != letters);
+            AppHost.Until(() => suggestions.Hidden && Outlets.Get<UITextField>(planner, field).Text != letters);
         }
 
         /// <summary>
@@ -88,12 +78,12 @@ namespace Renbevio.Tests
             ChoosePlace(planner, "txtStart", "tableViewStartPlaces", "fish");
             ChoosePlace(planner, "txtEnd", "tableViewEndPlaces", "bota");
             PickDate(planner, "btnDate", MondayMorning);
-            Until(() => Outlets.Get<UIButton>(planner, "btnDate").TitleLabel.Text == "02/03/2026");
+            AppHost.Until(() => Outlets.Get<UIButton>(planner, "btnDate").TitleLabel.Text == "02/03/2026");
             PickDate(planner, "btnHour", MondayMorning);
-            Until(() => Outlets.Get<UIButton>(planner, "btnHour").TitleLabel.Text == "08:00");
+            AppHost.Until(() => Outlets.Get<UIButton>(planner, "btnHour").TitleLabel.Text == "08:00");
             MainLoop.Invoke(() => Outlets.Get<UIButton>(planner, "btnGo").Tap());
             var itineraries = Outlets.Get<UITableView>(planner, "tabelViewItinerary");
-            Until(() => !itineraries.Hidden && itineraries.Cells.Count > 0);
+            AppHost.Until(() => !itineraries.Hidden && itineraries.Cells.Count > 0);
             return planner;
         }
 
@@ -102,7 +92,7 @@ namespace Renbevio.Tests
             var itineraries = Outlets.Get<UITableView>(planner, "tabelViewItinerary");
             Assert.True(MainLoop.Invoke(() => itineraries.SelectRow(NSIndexPath.FromRowSection(0, 0))));
             var detail = UIWindow.WaitForShown<TripDetailViewController>(Wait);
-            Until(() => Outlets.Get<UITableView>(detail, "tableViewList").Cells.Count == 3);
+            AppHost.Until(() => Outlets.Get<UITableView>(detail, "tableViewList").Cells.Count == 3);
             return detail;
         }
 
@@ -142,22 +132,22 @@ namespace Renbevio.Tests
             var detail = OpenFirstTrip(PlanTrip());
             var save = Outlets.Get<UIButton>(detail, "btnSave");
             MainLoop.Invoke(() => save.Tap());
-            Until(() => save.Hidden);
+            AppHost.Until(() => save.Hidden);
 
             AppHost.Menu(_home, "Saved trips");
             var saved = UIWindow.WaitForShown<SavedTripsViewController>(Wait);
             var trips = Outlets.Get<UITableView>(saved, "tableViewTrips");
-            Until(() => trips.Cells.Count == 1);
+            AppHost.Until(() => trips.Cells.Count == 1);
             var row = MainLoop.Invoke(() => trips.Cells[0]);
             Assert.Equal(("Fish Market", "Botanical Garden"), (Text(row, "lblFrom"), Text(row, "lblTo")));
             Assert.Matches("^[0-9]{2}:[0-9]{2}$", Text(row, "lblHour"));
 
             MainLoop.Invoke(() => Outlets.Get<UIButton>(row, "btnDelete").Tap());
-            Until(() => trips.Cells.Count == 0);
+            AppHost.Until(() => trips.Cells.Count == 0);
 
             AppHost.Menu(_home, "Saved trips");
             var again = (SavedTripsViewController)UIWindow.WaitForShown(c => c is SavedTripsViewController && c != saved, Wait);
-            Until(() => Outlets.Get<UITableView>(again, "tableViewTrips").HasLoadedData);
+            AppHost.Until(() => Outlets.Get<UITableView>(again, "tableViewTrips").HasLoadedData);
             Assert.Empty(MainLoop.Invoke(() => Outlets.Get<UITableView>(again, "tableViewTrips").Cells));
             Assert.Empty(MainLoop.UnhandledExceptions);
         }
@@ -168,7 +158,7 @@ namespace Renbevio.Tests
             var detail = OpenFirstTrip(PlanTrip());
 
             var map = Outlets.Get<MapKit.MKMapView>(detail, "mapview");
-            Until(() => map.Overlays.OfType<MapKit.MKPolyline>().Count(p => p.Coordinates.Length > 1) == 1);
+            AppHost.Until(() => map.Overlays.OfType<MapKit.MKPolyline>().Count(p => p.Coordinates.Length > 1) == 1);
 
             // The rider walks to Lakeside meanwhile, goes back and taps Search: the home shows
             // the rows and stop markers around Lakeside.
@@ -177,7 +167,7 @@ namespace Renbevio.Tests
             Assert.Empty(MainLoop.UnhandledExceptions);
             MainLoop.Invoke(() => detail.NavigationController.PopViewController(true));
             var home = AppHost.Show<Renbevio.IOS.HomeViewController>(_home, "btnHomeSearch");
-            Until(() => HomeScreensTests.Titles(Outlets.Get<UITableView>(home, "aroundTableView")).SequenceEqual(new[] { "7 Lakeside - Hospital", "Lakeside" }) && !home.ViewModel.IsQueryRunning);
+            AppHost.Until(() => HomeScreensTests.Titles(Outlets.Get<UITableView>(home, "aroundTableView")).SequenceEqual(new[] { "7 Lakeside - Hospital", "Lakeside" }) && !home.ViewModel.IsQueryRunning);
             Assert.Equal(new[] { "Lakeside" }, MainLoop.Invoke(() => HomeScreensTests.StopMarkers(home)));
         }
 
@@ -189,7 +179,7 @@ namespace Renbevio.Tests
 
             MainLoop.Invoke(() => Outlets.Get<UITextField>(planner, "txtEnd").TypeText(""));
             MainLoop.Invoke(() => Outlets.Get<UIButton>(planner, "btnGo").Tap());
-            Until(() => !planner.ViewModel.IsLoading);
+            AppHost.Until(() => !planner.ViewModel.IsLoading);
 
             Assert.Same(listed, MainLoop.Invoke(() => planner.ViewModel.Items));
         }
